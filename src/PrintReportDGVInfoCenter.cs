@@ -90,6 +90,13 @@ namespace TaldeVio
             {
 
                 dgv = dgv1;
+                // Under Mono a column's InheritedStyle does not take the grid's font and colour, which the
+                // header lines below draw with; the columns take them from the grid here.
+                foreach (DataGridViewColumn GridCol in dgv.Columns)
+                {
+                    GridCol.DefaultCellStyle.Font = GridCol.InheritedStyle.Font ?? dgv.DefaultCellStyle.Font;
+                    GridCol.DefaultCellStyle.ForeColor = GridCol.InheritedStyle.ForeColor.IsEmpty ? dgv.DefaultCellStyle.ForeColor : GridCol.InheritedStyle.ForeColor;
+                }
                 // Only visible grid columns are offered for printing. The header text is the key
                 // that links a grid column to the user's selection, so two columns with the same
                 // header text would both match.

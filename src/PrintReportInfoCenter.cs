@@ -77,6 +77,13 @@ namespace TaldeVio
             try
             {
                 dgv = dgv1;
+                // Under Mono a column's InheritedStyle does not take the grid's font and colour, which the
+                // header lines below draw with; the columns take them from the grid here.
+                foreach (DataGridViewColumn GridCol in dgv.Columns)
+                {
+                    GridCol.DefaultCellStyle.Font = GridCol.InheritedStyle.Font ?? dgv.DefaultCellStyle.Font;
+                    GridCol.DefaultCellStyle.ForeColor = GridCol.InheritedStyle.ForeColor.IsEmpty ? dgv.DefaultCellStyle.ForeColor : GridCol.InheritedStyle.ForeColor;
+                }
 
                 // Only visible columns are offered in the options dialog. Later passes match
                 // columns by header text, so two columns with the same header are picked or
