@@ -5,3 +5,36 @@ namespace Project_ID_Card_Part1.Forms.LOG
     // Not yet written: the mail page (a later issue), opened by MyFunctions.Export_Excel_List.
     public class Direct_Mail : System.Windows.Forms.Form { }
 }
+
+namespace TaldeVio
+{
+    // Not yet written (later issues): the report pages that the main window's Reports menu opens.
+    public class QuotesReport : System.Windows.Forms.Form { }
+    public class DeliveryOrdersReport : System.Windows.Forms.Form { }
+    public class InvoicesReport : System.Windows.Forms.Form { }
+    public class DepositReport : System.Windows.Forms.Form { }
+    public class PurchaseOrdersReport : System.Windows.Forms.Form { }
+    public class PurchaseDeliveryReport : System.Windows.Forms.Form { }
+    public class PurchaseInvoicesReport : System.Windows.Forms.Form { }
+    public class VendorPaymentsReport : System.Windows.Forms.Form { }
+
+    // Not yet written (later issues): the company, client, vendor, item and bank pages.
+    public class CompanySetup : System.Windows.Forms.Form { }
+    public class ClientDetails : System.Windows.Forms.Form { }
+    public class VendorDetails : System.Windows.Forms.Form { }
+    public class ItemCardForm : System.Windows.Forms.Form { }
+    public class ItemListForm : System.Windows.Forms.Form { }
+    public class BankAccounts : System.Windows.Forms.Form { public bool show_bank_list_btn; }
+
+    // Not yet written (later issues): the help, security and mail pages of the main window.
+    public class AboutUs : System.Windows.Forms.Form { }
+    public class LoginOptionForm : System.Windows.Forms.Form { }
+    public class ShortcutKeys : System.Windows.Forms.Form { }
+    public class EmailSendForm : System.Windows.Forms.Form { }
+}
+
+namespace TaldeVio.Forms.Search_Record
+{
+    // Not yet written (a later issue): the records search page.
+    public class Search_Records : System.Windows.Forms.Form { }
+}

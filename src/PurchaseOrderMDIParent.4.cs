@@ -850,6 +850,7 @@ namespace TaldeVio
 
         private void SecurityOptionLabel_Click_1(object sender, EventArgs e)
         {
+            SecurityOptiontoolStripMenuItem_Click(sender, e);
         }
 
         private void toolsMenu_Click(object sender, EventArgs e)
@@ -980,7 +981,7 @@ namespace TaldeVio
 
         private void CompanySetupLabel_Click_1(object sender, EventArgs e)
         {
-            
+            CompanySetupToolStripMenuItem_Click(sender, e);
         }
 
         private void Add_New_Label_Click(object sender, EventArgs e)
