@@ -13,4 +13,26 @@ namespace TaldeVio
     {
         public string RecieptNumber;
     }
+
+    // Not yet written (later issues): the report pages that the main window's Reports menu opens.
+    public class QuotesReport : System.Windows.Forms.Form { }
+    public class DeliveryOrdersReport : System.Windows.Forms.Form { }
+    public class InvoicesReport : System.Windows.Forms.Form { }
+    public class DepositReport : System.Windows.Forms.Form { }
+    public class PurchaseOrdersReport : System.Windows.Forms.Form { }
+    public class PurchaseDeliveryReport : System.Windows.Forms.Form { }
+    public class PurchaseInvoicesReport : System.Windows.Forms.Form { }
+    public class VendorPaymentsReport : System.Windows.Forms.Form { }
+
+    // Not yet written (later issues): the help, security and mail pages of the main window.
+    public class AboutUs : System.Windows.Forms.Form { }
+    public class LoginOptionForm : System.Windows.Forms.Form { }
+    public class ShortcutKeys : System.Windows.Forms.Form { }
+    public class EmailSendForm : System.Windows.Forms.Form { }
+}
+
+namespace TaldeVio.Forms.Search_Record
+{
+    // Not yet written (a later issue): the records search page.
+    public class Search_Records : System.Windows.Forms.Form { }
 }

@@ -12,6 +12,7 @@ namespace TaldeVio.Properties
         }
 
         internal static Bitmap Add => Blank();
+        internal static Bitmap Add3 => Blank();
         internal static Bitmap Add_m => Blank();
         internal static Bitmap Add_p => Blank();
         internal static Bitmap backup_restore => Blank();
@@ -81,11 +82,15 @@ namespace TaldeVio.Properties
         internal static Bitmap purchase3 => Blank();
         internal static Bitmap purchase_delivery => Blank();
         internal static Bitmap purchase_delivery_m => Blank();
+        internal static Bitmap purchase_delivery_p => Blank();
         internal static Bitmap purchase_invoice => Blank();
+        internal static Bitmap purchase_invoice_m => Blank();
+        internal static Bitmap purchase_invoice_p => Blank();
         internal static Bitmap purchase_m => Blank();
         internal static Bitmap purchase_order => Blank();
         internal static Bitmap purchase_order_m => Blank();
         internal static Bitmap purchase_order_organizer => Blank();
+        internal static Bitmap purchase_order_p => Blank();
         internal static Bitmap purchase_p => Blank();
         internal static Bitmap purchase_search => Blank();
         internal static Bitmap purchase_search_m => Blank();
@@ -103,6 +108,7 @@ namespace TaldeVio.Properties
         internal static Bitmap reports_m => Blank();
         internal static Bitmap reports_p => Blank();
         internal static Bitmap sales => Blank();
+        internal static Bitmap sales3 => Blank();
         internal static Bitmap sales_m => Blank();
         internal static Bitmap sales_p => Blank();
         internal static Bitmap sales_search => Blank();
@@ -125,5 +131,7 @@ namespace TaldeVio.Properties
         internal static Bitmap vendor_m => Blank();
         internal static Bitmap vendor_p => Blank();
         internal static Bitmap vendor_payments => Blank();
+        internal static Bitmap vendor_payments_m => Blank();
+        internal static Bitmap vendor_payments_p => Blank();
     }
 }
