@@ -11,7 +11,7 @@ namespace TaldeVio.Tests
     {
         static T Field<T>(object o, string name)
         {
-            return (T)typeof(PurchaseOrderMDIParent).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         static void Click(Control c)
@@ -114,11 +114,18 @@ namespace TaldeVio.Tests
         }
 
         [Fact]
-        public void Before_the_company_is_set_up_a_new_client_leads_to_the_company_setup()
+        public void Before_the_company_is_set_up_a_new_client_leads_to_the_company_setup_and_saving_it_unlocks_add_new()
         {
             PurchaseOrderMDIParent main = Start();
-            Dialogs.Run(() => Field<ToolStripMenuItem>(main, "clientToolStripMenuItem").PerformClick(), f => Dialogs.Click(f, "OK"));
+            ToolStripMenuItem newClient = Field<ToolStripMenuItem>(main, "clientToolStripMenuItem");
+            Dialogs.Run(() => newClient.PerformClick(), f => Dialogs.Click(f, "OK"));
             Assert.Equal(new[] { "CompanySetup" }, Pages(main));
+
+            CompanySetup setup = (CompanySetup)main.Rightpanel.Controls[0];
+            Field<TextBox>(setup, "CompanyNametextBox").Text = "Lee Trading";
+            Dialogs.Run(() => Field<Button>(setup, "Savebutton").PerformClick(), f => Dialogs.Click(f, "OK"));
+            newClient.PerformClick();
+            Assert.Equal(new[] { "CompanySetup", "ClientDetails" }, Pages(main));
             main.Dispose();
         }
     }
