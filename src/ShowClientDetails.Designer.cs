@@ -57,6 +57,7 @@ namespace TaldeVio
             // ShowClientDetails
             // 
             this.ClientSize = new System.Drawing.Size(600, 600);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Controls.Add(this.tableLayoutPanel1);
             this.Text = "Client Details";
             this.Load += new System.EventHandler(this.ShowClientDetails_Load);
