@@ -7,29 +7,11 @@ namespace TaldeVio.Tests
 {
     public class ClientVendorTests : DatabaseTest
     {
-        static T Get<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        // Hosts the page in a window as the main window's right panel does.
-        static T Open<T>(T page) where T : Form
-        {
-            Form host = new Form();
-            host.Size = new System.Drawing.Size(1200, 700);
-            page.TopLevel = false;
-            host.Controls.Add(page);
-            page.WindowState = FormWindowState.Maximized;
-            host.Show();
-            page.Show();
-            return page;
-        }
-
         // Clicks Save and returns the caption of the message box that answered.
         static string Save(Form page)
         {
             string caption = null;
-            Dialogs.Run(() => Get<Button>(page, "Savebutton").PerformClick(), f =>
+            Dialogs.Run(() => Dialogs.Field<Button>(page, "Savebutton").PerformClick(), f =>
             {
                 caption = f.Text;
                 return Dialogs.Click(f, "OK");
@@ -40,7 +22,7 @@ namespace TaldeVio.Tests
         // Clicks the list row whose name column holds the name, as the user does to load it.
         static void ClickRow(Form page, string grid, string name)
         {
-            DataGridView g = Get<DataGridView>(page, grid);
+            DataGridView g = Dialogs.Field<DataGridView>(page, grid);
             foreach (DataGridViewRow row in g.Rows)
                 if (row.Cells[1].Value.ToString() == name)
                     page.GetType().GetMethod(grid + "_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -51,21 +33,21 @@ namespace TaldeVio.Tests
         public void Client_is_saved_with_the_next_code_found_in_its_list_and_changed_under_that_code()
         {
             Sql("INSERT INTO QuoteClientDetails(ClientCode, BillClientName) VALUES(4, 'Old Client')");
-            ClientDetails page = Open(new ClientDetails());
-            Get<TextBox>(page, "BillClientNametextBox").Text = "Ann Lee";
-            Get<TextBox>(page, "ShipCitytextBox").Text = "Reno";
-            Get<TextBox>(page, "StateTaxTextBox").Text = "8.25";
+            ClientDetails page = Dialogs.Host(new ClientDetails());
+            Dialogs.Field<TextBox>(page, "BillClientNametextBox").Text = "Ann Lee";
+            Dialogs.Field<TextBox>(page, "ShipCitytextBox").Text = "Reno";
+            Dialogs.Field<TextBox>(page, "StateTaxTextBox").Text = "8.25";
             Assert.Equal("Successful", Save(page));
             Assert.Equal(5L, Sql("SELECT ClientCode FROM QuoteClientDetails WHERE BillClientName = 'Ann Lee'"));
             Assert.Equal(0.0, System.Convert.ToDouble(Sql("SELECT CitySaleTax FROM QuoteClientDetails WHERE ClientCode = 5")));
             page.Close();
 
-            page = Open(new ClientDetails());
+            page = Dialogs.Host(new ClientDetails());
             ClickRow(page, "ClientsDataGridView", "Ann Lee");
-            Assert.Equal("5", Get<TextBox>(page, "ClientCodeTextBox").Text);
-            Assert.Equal("Reno", Get<TextBox>(page, "ShipCitytextBox").Text);
-            Assert.Equal("8.25", Get<TextBox>(page, "StateTaxTextBox").Text);
-            Get<TextBox>(page, "BillCompanyNametextBox").Text = "Lee Trading";
+            Assert.Equal("5", Dialogs.Field<TextBox>(page, "ClientCodeTextBox").Text);
+            Assert.Equal("Reno", Dialogs.Field<TextBox>(page, "ShipCitytextBox").Text);
+            Assert.Equal("8.25", Dialogs.Field<TextBox>(page, "StateTaxTextBox").Text);
+            Dialogs.Field<TextBox>(page, "BillCompanyNametextBox").Text = "Lee Trading";
             Save(page);
             Assert.Equal("Lee Trading", Sql("SELECT BillCompanyName FROM QuoteClientDetails WHERE ClientCode = 5"));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM QuoteClientDetails"));
@@ -74,24 +56,24 @@ namespace TaldeVio.Tests
         [Fact]
         public void Vendor_is_saved_and_found_again_in_its_list()
         {
-            VendorDetails page = Open(new VendorDetails());
-            Get<TextBox>(page, "NametextBox").Text = "Acme Supply";
-            Get<TextBox>(page, "CountyTaxTextBox").Text = "1.5";
+            VendorDetails page = Dialogs.Host(new VendorDetails());
+            Dialogs.Field<TextBox>(page, "NametextBox").Text = "Acme Supply";
+            Dialogs.Field<TextBox>(page, "CountyTaxTextBox").Text = "1.5";
             Assert.Equal("Successful", Save(page));
             Assert.Equal(1L, Sql("SELECT VendorCode FROM VendorDetails WHERE Name = 'Acme Supply'"));
             page.Close();
 
-            page = Open(new VendorDetails());
+            page = Dialogs.Host(new VendorDetails());
             ClickRow(page, "VendorsDataGridView", "Acme Supply");
-            Assert.Equal("1", Get<TextBox>(page, "VendorCodeTextBox").Text);
-            Assert.Equal("1.5", Get<TextBox>(page, "CountyTaxTextBox").Text);
+            Assert.Equal("1", Dialogs.Field<TextBox>(page, "VendorCodeTextBox").Text);
+            Assert.Equal("1.5", Dialogs.Field<TextBox>(page, "CountyTaxTextBox").Text);
         }
 
         [Fact]
         public void Client_without_a_name_is_refused()
         {
-            ClientDetails page = Open(new ClientDetails());
-            Get<TextBox>(page, "BillCompanyNametextBox").Text = "Nameless Ltd";
+            ClientDetails page = Dialogs.Host(new ClientDetails());
+            Dialogs.Field<TextBox>(page, "BillCompanyNametextBox").Text = "Nameless Ltd";
             Assert.Equal("Message", Save(page));
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM QuoteClientDetails"));
         }
@@ -115,21 +97,9 @@ namespace TaldeVio.Tests
         [Fact]
         public void Client_details_are_laid_out_in_the_print_preview()
         {
-            ClientDetails page = Open(new ClientDetails());
-            Get<TextBox>(page, "BillClientNametextBox").Text = "Ann Lee";
-            int pages = 0;
-            Dialogs.Run(() => Get<Button>(page, "Printbutton").PerformClick(), f =>
-            {
-                if (f is PrintPreviewDialog)
-                {
-                    if (Print_details_Center.PageNum == 0)
-                        return false;
-                    pages = Print_details_Center.PageNum;
-                    f.DialogResult = DialogResult.Cancel;
-                    return true;
-                }
-                return Dialogs.Click(f, "OK");
-            });
+            ClientDetails page = Dialogs.Host(new ClientDetails());
+            Dialogs.Field<TextBox>(page, "BillClientNametextBox").Text = "Ann Lee";
+            int pages = Dialogs.Preview(() => Dialogs.Field<Button>(page, "Printbutton").PerformClick(), () => Print_details_Center.PageNum);
             Assert.Equal(1, pages);
             Assert.Equal("Ann Lee", MyFunctions.Client_details_val.BillClientName);
         }

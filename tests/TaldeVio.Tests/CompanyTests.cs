@@ -7,19 +7,6 @@ namespace TaldeVio.Tests
 {
     public class CompanyTests : DatabaseTest
     {
-        // Shows the page inside a host window, the way the main window's Rightpanel holds it.
-        static T Open<T>(T page) where T : Form
-        {
-            Form host = new Form();
-            host.Size = new System.Drawing.Size(1200, 700);
-            page.TopLevel = false;
-            host.Controls.Add(page);
-            page.WindowState = FormWindowState.Maximized;
-            page.Show();
-            host.Show();
-            return page;
-        }
-
         static void Fill(Control page, string name, string text)
         {
             Dialogs.Find<Control>(page, c => c.Name == name).Text = text;
@@ -40,7 +27,7 @@ namespace TaldeVio.Tests
         [Fact]
         public void Company_setup_saves_what_MyFunctions_reads_and_marks_the_setup_done()
         {
-            CompanySetup page = Open(new CompanySetup());
+            CompanySetup page = Dialogs.Host(new CompanySetup());
             Fill(page, "CompanyNametextBox", "Talde Trading");
             Fill(page, "AddresstextBox", "1 Quay St");
             Fill(page, "PhonetextBox", "555-0100");
@@ -59,7 +46,7 @@ namespace TaldeVio.Tests
             Assert.Equal("dd/MM/yyyy", MyFunctions.DateString);
             Assert.Equal(1L, Sql("SELECT Status FROM FormNumbering"));
 
-            CompanySetup again = Open(new CompanySetup());
+            CompanySetup again = Dialogs.Host(new CompanySetup());
             Assert.Equal("Talde Trading", Dialogs.Find<TextBox>(again, c => c.Name == "CompanyNametextBox").Text);
             Assert.Equal("dd/mm/yyyy", Dialogs.Find<ComboBox>(again, c => c.Name == "DateFormatcomboBox").Text);
         }
@@ -67,13 +54,13 @@ namespace TaldeVio.Tests
         [Fact]
         public void Required_fields_left_empty_are_refused()
         {
-            CompanySetup company = Open(new CompanySetup());
+            CompanySetup company = Dialogs.Host(new CompanySetup());
             Fill(company, "PhonetextBox", "555-0100");
             Assert.Equal("Message", Click(company, "Save"));
             Assert.Equal(0L, Sql("SELECT Status FROM FormNumbering"));
             Assert.Equal("", Sql("SELECT Phone FROM CompanyDetails"));
 
-            BankAccounts bank = Open(new BankAccounts());
+            BankAccounts bank = Dialogs.Host(new BankAccounts());
             Fill(bank, "BankNametextBox", "First Bank");
             Assert.Equal("Message", Click(bank, "Save"));
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM BankAccountDetails"));
@@ -82,7 +69,7 @@ namespace TaldeVio.Tests
         [Fact]
         public void Bank_account_is_saved_found_in_the_list_and_changed()
         {
-            BankAccounts page = Open(new BankAccounts { show_bank_list_btn = true });
+            BankAccounts page = Dialogs.Host(new BankAccounts { show_bank_list_btn = true });
             Fill(page, "BankNametextBox", "First Bank");
             Fill(page, "AccountNotextBox", "12-345");
             Fill(page, "OpeningBalancetextBox", "1,500.00");
@@ -111,7 +98,7 @@ namespace TaldeVio.Tests
         [Fact]
         public void Bank_details_are_laid_out_in_the_print_preview()
         {
-            BankAccounts page = Open(new BankAccounts());
+            BankAccounts page = Dialogs.Host(new BankAccounts());
             Fill(page, "BankNametextBox", "First Bank");
             Fill(page, "AccountNotextBox", "12-345");
             List<string> others = new List<string>();

@@ -103,19 +103,7 @@ namespace TaldeVio.Tests
             Sql("INSERT INTO ItemDetails(ItemCode, ItemName, CurrentDate, SaleItem, PurchaseItem, QtySold) VALUES(1, 'Widget', '2026-01-02', 12.5, 8, 3)");
             ItemCardForm card = OpenCard();
             ClickRow(card, "Widget");
-            int pages = 0;
-            Dialogs.Run(() => Get<Button>(card, "Printbutton").PerformClick(), f =>
-            {
-                if (f is PrintPreviewDialog)
-                {
-                    if (Print_details_Center.PageNum == 0)
-                        return false;
-                    pages = Print_details_Center.PageNum;
-                    f.DialogResult = DialogResult.Cancel;
-                    return true;
-                }
-                return Dialogs.Click(f, "OK");
-            });
+            int pages = Dialogs.Preview(() => Get<Button>(card, "Printbutton").PerformClick(), () => Print_details_Center.PageNum);
             Assert.Equal(1, pages);
             Assert.Equal("01/02/2026", MyFunctions.Item_details_val.CurrentDate);
             Assert.Equal("3", MyFunctions.Item_details_val.QtySold);

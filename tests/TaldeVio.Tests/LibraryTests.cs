@@ -55,22 +55,8 @@ namespace TaldeVio.Tests
         public void Report_grid_is_laid_out_on_pages_in_the_print_preview()
         {
             DataGridView grid = Grid(80);
-            int pages = 0;
-            Dialogs.Run(() => MyFunctions.Print_Data_Grid_With_Date_And_Tot(ref grid, "Item Report", "From: 01/01/2026  To: 01/31/2026",
-                "Quantity Sold", "160.00", "Quantity Purchased", "0.00"), f =>
-            {
-                if (f is PrintOptions)
-                    return Dialogs.Click(f, "OK");
-                if (f is PrintPreviewDialog)
-                {
-                    if (PrintReportInfoCenter.PageNum == 0)
-                        return false;
-                    pages = PrintReportInfoCenter.PageNum;
-                    f.DialogResult = DialogResult.Cancel;
-                    return true;
-                }
-                return Dialogs.Click(f, "OK");
-            });
+            int pages = Dialogs.Preview(() => MyFunctions.Print_Data_Grid_With_Date_And_Tot(ref grid, "Item Report", "From: 01/01/2026  To: 01/31/2026",
+                "Quantity Sold", "160.00", "Quantity Purchased", "0.00"), () => PrintReportInfoCenter.PageNum);
             Assert.True(pages >= 2, "80 rows should need more than one page, got " + pages);
         }
 

@@ -9,11 +9,6 @@ namespace TaldeVio.Tests
 {
     public class MainWindowTests : DatabaseTest
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         static void Click(Control c)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
@@ -39,7 +34,7 @@ namespace TaldeVio.Tests
             PurchaseOrderMDIParent main = Start();
             Assert.True(main.Visible);
             Assert.Same(main, PurchaseOrderMDIParent.mainobj);
-            TableLayoutPanel menu = Field<TableLayoutPanel>(main, "CreateTableLayout");
+            TableLayoutPanel menu = Dialogs.Field<TableLayoutPanel>(main, "CreateTableLayout");
             var sections = new[]
             {
                 new { button = "Createlabel", items = new[] { "QuoteLabel", "ProformaLabel", "InvoiceLabel", "RecieptLabel", "DepositLabel" } },
@@ -50,8 +45,8 @@ namespace TaldeVio.Tests
             };
             foreach (var s in sections)
             {
-                Click(Field<PictureBox>(main, s.button));
-                Control[] expected = new[] { "OptionMenuLabel" }.Concat(s.items).Select(n => (Control)Field<PictureBox>(main, n)).ToArray();
+                Click(Dialogs.Field<PictureBox>(main, s.button));
+                Control[] expected = new[] { "OptionMenuLabel" }.Concat(s.items).Select(n => (Control)Dialogs.Field<PictureBox>(main, n)).ToArray();
                 menu.PerformLayout();
                 Assert.Equal(expected.Length, menu.Controls.Count);
                 for (int row = 0; row < expected.Length; row++)
@@ -101,13 +96,13 @@ namespace TaldeVio.Tests
             // The reports say "No record found." on an empty database: that message is answered.
             foreach (var i in items)
             {
-                Dialogs.Run(() => Field<ToolStripMenuItem>(main, i.item).PerformClick(), f => Dialogs.Click(f, "OK"));
+                Dialogs.Run(() => Dialogs.Field<ToolStripMenuItem>(main, i.item).PerformClick(), f => Dialogs.Click(f, "OK"));
                 Assert.True(Pages(main).Count(p => p == i.page) == 1, i.item + " should leave one " + i.page + ": " + string.Join(", ", Pages(main)));
             }
             Assert.All(main.Rightpanel.Controls.OfType<BankAccounts>(), b => Assert.True(b.show_bank_list_btn));
 
-            Field<ToolStripMenuItem>(main, "ExploreReportsToolStripMenuItem").PerformClick();
-            ToolStripMenuItem reports = Field<ToolStripMenuItem>(main, "reportToolStripMenuItem");
+            Dialogs.Field<ToolStripMenuItem>(main, "ExploreReportsToolStripMenuItem").PerformClick();
+            ToolStripMenuItem reports = Dialogs.Field<ToolStripMenuItem>(main, "reportToolStripMenuItem");
             Assert.True(reports.DropDown.Visible);
             reports.HideDropDown();
             main.Dispose();
@@ -117,13 +112,13 @@ namespace TaldeVio.Tests
         public void Before_the_company_is_set_up_a_new_client_leads_to_the_company_setup_and_saving_it_unlocks_add_new()
         {
             PurchaseOrderMDIParent main = Start();
-            ToolStripMenuItem newClient = Field<ToolStripMenuItem>(main, "clientToolStripMenuItem");
+            ToolStripMenuItem newClient = Dialogs.Field<ToolStripMenuItem>(main, "clientToolStripMenuItem");
             Dialogs.Run(() => newClient.PerformClick(), f => Dialogs.Click(f, "OK"));
             Assert.Equal(new[] { "CompanySetup" }, Pages(main));
 
             CompanySetup setup = (CompanySetup)main.Rightpanel.Controls[0];
-            Field<TextBox>(setup, "CompanyNametextBox").Text = "Lee Trading";
-            Dialogs.Run(() => Field<Button>(setup, "Savebutton").PerformClick(), f => Dialogs.Click(f, "OK"));
+            Dialogs.Field<TextBox>(setup, "CompanyNametextBox").Text = "Lee Trading";
+            Dialogs.Run(() => Dialogs.Field<Button>(setup, "Savebutton").PerformClick(), f => Dialogs.Click(f, "OK"));
             newClient.PerformClick();
             Assert.Equal(new[] { "CompanySetup", "ClientDetails" }, Pages(main));
             main.Dispose();

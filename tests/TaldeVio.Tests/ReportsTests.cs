@@ -10,28 +10,11 @@ namespace TaldeVio.Tests
 {
     public class ReportsTests : DatabaseTest
     {
-        static T Get<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        /// <summary>Hosts the report in a window as the main window does, and shows it so Load runs.</summary>
-        static void Open(Form report)
-        {
-            Form host = new Form();
-            host.Size = new Size(1200, 700);
-            report.TopLevel = false;
-            host.Controls.Add(report);
-            report.WindowState = FormWindowState.Maximized;
-            host.Show();
-            Dialogs.Run(() => { report.Show(); Application.DoEvents(); }, f => Dialogs.Click(f, "OK"));
-        }
-
         /// <summary>Sets the range as a user would, the To date first (it caps the From date).</summary>
         static void Range(Form report, DateTime from, DateTime to)
         {
-            Get<DateTimePicker>(report, "TodateTimePicker").Value = to;
-            Get<DateTimePicker>(report, "FromdateTimePicker").Value = from;
+            Dialogs.Field<DateTimePicker>(report, "TodateTimePicker").Value = to;
+            Dialogs.Field<DateTimePicker>(report, "FromdateTimePicker").Value = from;
         }
 
         void Document(string table, string itemTable, string code, int sno, string date, int status, params object[] lines)
@@ -52,10 +35,10 @@ namespace TaldeVio.Tests
             Document("PurchaseInvoiceInfo", "PurchaseInvoiceItemDetails", "VendorCode", 1, "2025-03-20 00:00:00", 0, "Gadget", 6);
 
             ItemsReport report = new ItemsReport();
-            Open(report);
+            Dialogs.Host(report);
             Range(report, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
-            Get<CheckedListBox>(report, "checkedListBox").SetItemChecked(2, false);
-            Get<Button>(report, "DisplyReptbutton").PerformClick();
+            Dialogs.Field<CheckedListBox>(report, "checkedListBox").SetItemChecked(2, false);
+            Dialogs.Field<Button>(report, "DisplyReptbutton").PerformClick();
             return report;
         }
 
@@ -63,19 +46,19 @@ namespace TaldeVio.Tests
         public void Item_report_totals_sold_and_purchased_quantities_in_the_range()
         {
             ItemsReport report = ItemsInMarch();
-            DataGridView grid = Get<DataGridView>(report, "ItemSelectionDataGridView");
+            DataGridView grid = Dialogs.Field<DataGridView>(report, "ItemSelectionDataGridView");
             Assert.Equal(5, grid.Rows.Count);
-            Assert.Equal("9.00", Get<TextBox>(report, "SoldtextBox").Text);
-            Assert.Equal("16.00", Get<TextBox>(report, "PurchasedtextBox").Text);
+            Assert.Equal("9.00", Dialogs.Field<TextBox>(report, "SoldtextBox").Text);
+            Assert.Equal("16.00", Dialogs.Field<TextBox>(report, "PurchasedtextBox").Text);
             Assert.Equal(new object[] { 1, "Widget", "03/10/2025", "3.00", "0.00", "Delivery Order", "Sold" },
                 grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 
-            ComboBox item = Get<ComboBox>(report, "ItemNamecomboBox");
+            ComboBox item = Dialogs.Field<ComboBox>(report, "ItemNamecomboBox");
             item.SelectedItem = "Widget";
-            Get<Button>(report, "DisplyReptbutton").PerformClick();
+            Dialogs.Field<Button>(report, "DisplyReptbutton").PerformClick();
             Assert.Equal(3, grid.Rows.Count);
-            Assert.Equal("7.00", Get<TextBox>(report, "SoldtextBox").Text);
-            Assert.Equal("10.00", Get<TextBox>(report, "PurchasedtextBox").Text);
+            Assert.Equal("7.00", Dialogs.Field<TextBox>(report, "SoldtextBox").Text);
+            Assert.Equal("10.00", Dialogs.Field<TextBox>(report, "PurchasedtextBox").Text);
         }
 
         [Fact]
@@ -102,19 +85,19 @@ namespace TaldeVio.Tests
             Sql("INSERT INTO PaymentDetails (SNo, PaymentOption) VALUES (1, 'Cash'), (1, 'Cheque'), (1, 'Cash'), (2, 'Cash')");
 
             RecieptReport report = new RecieptReport();
-            Open(report);
+            Dialogs.Host(report);
             Range(report, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
-            Get<Button>(report, "DisplyReptbutton").PerformClick();
+            Dialogs.Field<Button>(report, "DisplyReptbutton").PerformClick();
 
-            DataGridView grid = Get<DataGridView>(report, "RecieptReportdataGridView");
+            DataGridView grid = Dialogs.Field<DataGridView>(report, "RecieptReportdataGridView");
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("1", grid.Rows[0].Cells[9].Value.ToString());
             Assert.Equal("03/10/2025", grid.Rows[0].Cells[10].Value);
             Assert.Equal("Cash, Cheque", grid.Rows[0].Cells[12].Value);
             Assert.Equal("ann@lee.test", grid.Rows[0].Cells[5].Value);
             Assert.Equal("2", grid.Rows[1].Cells[9].Value.ToString());
-            Assert.Equal("150.00", Get<TextBox>(report, "TotaltextBox").Text);
-            Assert.Equal("50.00", Get<TextBox>(report, "SumWithoutInvtextBox").Text);
+            Assert.Equal("150.00", Dialogs.Field<TextBox>(report, "TotaltextBox").Text);
+            Assert.Equal("50.00", Dialogs.Field<TextBox>(report, "SumWithoutInvtextBox").Text);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -75,6 +76,50 @@ namespace TaldeVio.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>A field of a form or page (its controls are private fields).</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>
+        /// Hosts the page in a window as the main window's right panel does and shows it, so that
+        /// Load runs; a message that Load shows is answered with OK.
+        /// </summary>
+        public static T Host<T>(T page) where T : Form
+        {
+            Form host = new Form();
+            host.Size = new System.Drawing.Size(1200, 700);
+            page.TopLevel = false;
+            host.Controls.Add(page);
+            page.WindowState = FormWindowState.Maximized;
+            host.Show();
+            Run(() => { page.Show(); Application.DoEvents(); }, f => Click(f, "OK"));
+            return page;
+        }
+
+        /// <summary>
+        /// Runs a print: its option and page-setup dialogs get OK, and the preview is closed once
+        /// it has laid out its pages. Returns the number of pages laid out.
+        /// </summary>
+        public static int Preview(Action print, Func<int> pageNum)
+        {
+            int pages = 0;
+            Run(print, f =>
+            {
+                if (f is PrintPreviewDialog)
+                {
+                    if (pageNum() == 0)
+                        return false;
+                    pages = pageNum();
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                }
+                return Click(f, "OK");
+            });
+            return pages;
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
