@@ -1,11 +1,5 @@
 // Pages that joined code opens by name but that no issue has written yet. Each stands here as an
 // empty form until the issue that writes it; this list only shrinks.
-namespace Project_ID_Card_Part1.Forms.LOG
-{
-    // Not yet written: the mail page (a later issue), opened by MyFunctions.Export_Excel_List.
-    public class Direct_Mail : System.Windows.Forms.Form { }
-}
-
 namespace TaldeVio
 {
     // Not yet written: the receipt viewer (a later issue), opened by RecieptReport.
@@ -23,12 +17,6 @@ namespace TaldeVio
     public class PurchaseDeliveryReport : System.Windows.Forms.Form { }
     public class PurchaseInvoicesReport : System.Windows.Forms.Form { }
     public class VendorPaymentsReport : System.Windows.Forms.Form { }
-
-    // Not yet written (later issues): the help, security and mail pages of the main window.
-    public class AboutUs : System.Windows.Forms.Form { }
-    public class LoginOptionForm : System.Windows.Forms.Form { }
-    public class ShortcutKeys : System.Windows.Forms.Form { }
-    public class EmailSendForm : System.Windows.Forms.Form { }
 }
 
 namespace TaldeVio.Forms.Search_Record

@@ -150,12 +150,19 @@ CREATE TABLE PrintLayoutPurchase (pLayout TEXT DEFAULT 'Centered', pBusinessName
   pTotal TEXT, pDiscount TEXT, pShipping TEXT, pSalesTax TEXT, pGrandTotal TEXT, pPaidAmount TEXT,
   pBalanceDue TEXT, pReceiverSign TEXT, pAuthorizedSign TEXT, pRptHeader TEXT, pRemarks TEXT,
   pSNoPur TEXT, pItemNamePur TEXT, pQuantityPur TEXT, pUnitPricePur TEXT, pSubTotalPur TEXT);
+-- mail settings, written by EmailSendForm; Direct_Mail and EmailSendForm send with them
+-- (Project_ID_Card_Part1.Mail_Configuration). LoginOption: the security options page.
+CREATE TABLE MailSettings (User_name TEXT DEFAULT '', Email_ID TEXT DEFAULT '', Password TEXT DEFAULT '',
+  SMTP_Server TEXT DEFAULT '', Port_no INTEGER DEFAULT 587);
+CREATE TABLE LoginOption (Status INTEGER NOT NULL DEFAULT 0, Password TEXT DEFAULT '');
 -- the rows that must exist; FormNumbering.Status 0: the company is not set up yet
 INSERT INTO DateFormat VALUES ('mm/dd/yyyy');
 INSERT INTO DocLastNum VALUES (0,0,0,0);
 INSERT INTO FormNumbering VALUES (0,0,0,0,0);
 INSERT INTO PrintLayout VALUES (0,0,0,0,0,0,0);
 INSERT INTO CompanyDetails (CompanyName) VALUES ('');
+INSERT INTO MailSettings (User_name) VALUES ('');
+INSERT INTO LoginOption (Status) VALUES (0);
 INSERT INTO PrintLayoutSales (sDateSale, sRegNoSale, sOrderNo, sDueDate, sCancelDate, sCancel,
   sSubTotal, sDiscount, sShipping, sSalesTax, sGrandTotal, sPaidAmount, sBalanceDue, sReceiverSign,
   sAuthorizedSign, sRptHeader, sRemarks, sSNoSale, sItemNameSale, sQuantitySale, sUnitPriceSale, sTotalSale)

@@ -133,10 +133,12 @@ namespace TaldeVio
         #endregion
         private void LayoutDesignLabel_Click_1(object sender, EventArgs e)
         {
+            layoutDesignToolStripMenuItem_Click(sender, e);
         }
 
         private void BackupRestoreLabel_Click_1(object sender, EventArgs e)
         {
+            dataRestoreToolStripMenuItem_Click(sender, e);
         }
     }
 }

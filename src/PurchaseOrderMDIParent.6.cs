@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace TaldeVio
@@ -413,15 +414,56 @@ namespace TaldeVio
             { MessageBox.Show(ex.Message); }
         }
 
-        // Backup/restore and printing layout: their pages come with their issues.
         private void dataRestoreToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Setting_option_selected(sender, e);
+            Backup_Restore();
         }
 
         private void layoutDesignToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Setting_option_selected(sender, e);
+            try
+            {
+                Setting_option_selected(sender, e);
+                Open_Page(new LayoutDesign());
+            }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
+        }
+
+        /// <summary>
+        /// Copies the database file to a folder chosen in BackupfolderBrowserDialog (backup), or
+        /// the copy in a chosen folder back over it (restore).
+        /// </summary>
+        private void Backup_Restore()
+        {
+            try
+            {
+                DialogResult choice = MessageBox.Show("Yes: back up the data to a folder.\nNo: restore the data from a backup folder.",
+                    "Backup / Restore", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (choice == DialogResult.Cancel || BackupfolderBrowserDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PO Management", "POOrgData.mdb");
+                string backup = Path.Combine(BackupfolderBrowserDialog.SelectedPath, "POOrgData.mdb");
+                if (choice == DialogResult.Yes)
+                {
+                    File.Copy(data, backup, true);
+                    MessageBox.Show("The data has been backed up to '" + backup + "'.", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else if (!File.Exists(backup))
+                {
+                    MessageBox.Show("'" + backup + "' does not exist.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    File.Copy(backup, data, true);
+                    MessageBox.Show("The data has been restored from '" + backup + "'.", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
         #endregion
 
