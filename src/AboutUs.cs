@@ -11,9 +11,9 @@ namespace TaldeVio
             Label Aboutlabel = new Label();
             Aboutlabel.AutoSize = true;
             Aboutlabel.Location = new System.Drawing.Point(20, 20);
-            Aboutlabel.Text = Application.ProductName + " " + Application.ProductVersion + "\n\n" +
-                "Quotes, delivery orders, invoices, receipts and deposits; purchase orders,\n" +
-                "deliveries, invoices and vendor payments; clients, vendors, items and reports.";
+            // The product version without the build's "+commit" suffix.
+            Aboutlabel.Text = Application.ProductName + " " + Application.ProductVersion.Split('+')[0] + "\n\n" +
+                "Sales, purchases, clients, vendors, items and reports\nfor a small trading business.";
             Button OKbutton = new Button();
             OKbutton.Name = "OKbutton";
             OKbutton.Text = "OK";

@@ -29,6 +29,7 @@ namespace TaldeVio
             this.Closebutton = new Button();
             FlowLayoutPanel top = new FlowLayoutPanel();
             FlowLayoutPanel buttons = new FlowLayoutPanel();
+            Panel scroll = new Panel();
             this.SuspendLayout();
             // 
             // top: the title and the kind of documents
@@ -45,15 +46,19 @@ namespace TaldeVio
             top.Controls.Add(label1);
             top.Controls.Add(this.KindcomboBox);
             // 
-            // Fieldspanel: a caption and a box per value, filled by KindcomboBox_SelectedIndexChanged
+            // Fieldspanel: a caption and a box per value, filled by KindcomboBox_SelectedIndexChanged;
+            // it grows with them inside a scrolled panel
             // 
-            this.Fieldspanel.AutoScroll = true;
+            this.Fieldspanel.AutoSize = true;
             this.Fieldspanel.ColumnCount = 2;
             this.Fieldspanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160F));
             this.Fieldspanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.Fieldspanel.Dock = DockStyle.Fill;
+            this.Fieldspanel.Dock = DockStyle.Top;
             this.Fieldspanel.Name = "Fieldspanel";
             this.Fieldspanel.Padding = new Padding(10);
+            scroll.AutoScroll = true;
+            scroll.Dock = DockStyle.Fill;
+            scroll.Controls.Add(this.Fieldspanel);
             // 
             // buttons
             // 
@@ -72,7 +77,7 @@ namespace TaldeVio
             // LayoutDesign
             // 
             this.ClientSize = new Size(755, 609);
-            this.Controls.Add(this.Fieldspanel);
+            this.Controls.Add(scroll);
             this.Controls.Add(buttons);
             this.Controls.Add(top);
             this.FormBorderStyle = FormBorderStyle.None;
