@@ -421,10 +421,10 @@ namespace TaldeVio
                                                             string comments1 = comments;
 
                                                             ValueUpdatedEventArgs f2 = new ValueUpdatedEventArgs(sno, total, purinvbalance, referencenumber, comments1);
-                                                            // ADV_UpdateEvent is raised directly, with no null
-                                                            // check, so it must have a subscriber. It runs only
-                                                            // after a successful commit.
-                                                            ADV_UpdateEvent(this, f2);
+                                                            // ADV_UpdateEvent is raised only when a page has
+                                                            // subscribed, and only after a successful commit.
+                                                            if (ADV_UpdateEvent != null)
+                                                                ADV_UpdateEvent(this, f2);
 
                                                         }
                                                         catch (OleDbException OexUp)
