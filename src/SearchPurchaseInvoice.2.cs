@@ -648,7 +648,7 @@ namespace TaldeVio
         /// OleDb parameters are matched by position, not by name. The values must follow the order
         /// of the '?' markers in the query, which is why every parameter is named "?".
         /// </summary>
-        private static OleDbCommand CommandWithValues(string query, OleDbConnection con, OleDbTransaction trans, params object[] values)
+        internal static OleDbCommand CommandWithValues(string query, OleDbConnection con, OleDbTransaction trans, params object[] values)
         {
             OleDbCommand cmd = new OleDbCommand(query, con, trans);
             foreach (object value in values)
