@@ -47,6 +47,9 @@ namespace TaldeVio
             if (dr.Read())
             {
                 InvoiceDataGridView.Rows.Clear();
+                // DataGridValueUpdated lowers its re-entry flag only after a row, and under Mono
+                // the grid raises RowsRemoved with no row at all (when first shown, on Clear).
+                DataGridValueUpdated_flag = false;
                 ProductsName.Clear();
                 ProductQty.Clear();
                 OleDbCommand lines = new OleDbCommand("SELECT * FROM PurchaseInvoiceItemDetails WHERE VendorCode = ? AND SNo = ?", con);
@@ -174,6 +177,9 @@ namespace TaldeVio
                 MessageBox.Show(ex.Message);
             }
         }
+
+        // True while the grid's CellValueChanged handler runs DataGridValueUpdated.
+        private bool GridUpdating;
 
         /// <summary>The form's DataGridValueUpdated renumbers the lines and totals them.</summary>
         public void BeforeDiscountRupee()

@@ -288,6 +288,9 @@ namespace TaldeVio
             this.PreviousPictureBox.Image = TaldeVio.Properties.Resources.prev_n;
             this.NextPictureBox.Image = TaldeVio.Properties.Resources.next_n;
 
+            // Under Mono a link label draws its link text at the top of its cell.
+            this.VendorCodeLinkLabel.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+
             // Handlers.
             this.VendorCodeLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.VendorCodeLinkLabel_LinkClicked);
             this.Closelabel.Click += new System.EventHandler(this.Closelabel_Click);
