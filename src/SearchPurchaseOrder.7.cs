@@ -22,6 +22,10 @@ namespace TaldeVio
                 DateFormatMethod();
                 CurrencySymbol();
                 path = Application.StartupPath.ToString();
+                // Under Mono a grid rebuilds its new row when the page is first asked for its
+                // BindingContext (the item picker's list asks), and the RowsRemoved handler
+                // then totals a half-built grid; asked here, that happens before the lines.
+                BindingContext context = this.BindingContext;
                 LoadOrder();
             }
             catch (Exception ex)

@@ -280,7 +280,9 @@ namespace TaldeVio.Tests
             Dialogs.Field<Button>(list, "Selectbutton").PerformClick();
             DataGridView grid = Get<DataGridView>(page, "PurOrderDataGridView");
             Assert.Equal(new object[] { "3", "Bolt", "1.00", "04.00", "04.00" }, grid.Rows[2].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Assert.Equal("15.00", grid.Rows[1].Cells[4].Value);
             Assert.Equal("39.00", Text(page, "BeforeDiscounttextBox"));
+            Assert.Equal("02.00", Text(page, "ShipChargetextBox"));
         }
     }
 }
