@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
@@ -128,27 +127,6 @@ namespace TaldeVio
             CheckNextRecord();
         }
 
-        /// <summary>
-        /// The vendor's invoice number before (step -1) or after (step 1) the shown one, in the
-        /// order in which CheckPreviousRecord and CheckNextRecord read the table.
-        /// </summary>
-        private string NeighbourRecord(int step)
-        {
-            ArrayList numbers = new ArrayList();
-            OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
-            OleDbCommand cmd = new OleDbCommand("SELECT SNo FROM PurchaseInvoiceInfo WHERE VendorCode = ?", con);
-            cmd.Parameters.AddWithValue("?", InvoiceVendorCode);
-            OleDbDataReader dr = cmd.ExecuteReader();
-            while (dr.Read())
-            {
-                numbers.Add(dr["SNo"].ToString());
-            }
-            dr.Close();
-            con.Close();
-            return numbers[numbers.IndexOf(SNotextBox.Text) + step].ToString();
-        }
-
         private void PreviousPictureBox_Click(object sender, EventArgs e)
         {
             try
@@ -156,7 +134,7 @@ namespace TaldeVio
                 // PreviousImage is 1 when CheckPreviousRecord found no earlier invoice.
                 if (PreviousImage == 0)
                 {
-                    InvoiceNum = NeighbourRecord(-1);
+                    InvoiceNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, -1, "SELECT SNo FROM PurchaseInvoiceInfo WHERE VendorCode = ?", InvoiceVendorCode);
                     LoadInvoice();
                 }
             }
@@ -172,7 +150,7 @@ namespace TaldeVio
             {
                 if (NextImage == 0)
                 {
-                    InvoiceNum = NeighbourRecord(1);
+                    InvoiceNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, 1, "SELECT SNo FROM PurchaseInvoiceInfo WHERE VendorCode = ?", InvoiceVendorCode);
                     LoadInvoice();
                 }
             }

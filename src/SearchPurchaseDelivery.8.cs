@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
@@ -121,25 +120,6 @@ namespace TaldeVio
             CheckNextRecord();
         }
 
-        /// <summary>
-        /// The delivery number before (step -1) or after (step 1) the shown one, in the order in
-        /// which CheckPreviousRecord and CheckNextRecord read the table.
-        /// </summary>
-        private string NeighbourRecord(int step)
-        {
-            ArrayList numbers = new ArrayList();
-            OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
-            OleDbDataReader dr = new OleDbCommand("SELECT SNo FROM PurchaseDeliveryInfo", con).ExecuteReader();
-            while (dr.Read())
-            {
-                numbers.Add(dr["SNo"].ToString());
-            }
-            dr.Close();
-            con.Close();
-            return numbers[numbers.IndexOf(SNotextBox.Text) + step].ToString();
-        }
-
         private void PreviousPictureBox_Click(object sender, EventArgs e)
         {
             try
@@ -147,7 +127,7 @@ namespace TaldeVio
                 // PreviousImage is 1 when CheckPreviousRecord found no earlier delivery.
                 if (PreviousImage == 0)
                 {
-                    PurDelNum = NeighbourRecord(-1);
+                    PurDelNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, -1, "SELECT SNo FROM PurchaseDeliveryInfo");
                     LoadDelivery();
                 }
             }
@@ -163,7 +143,7 @@ namespace TaldeVio
             {
                 if (NextImage == 0)
                 {
-                    PurDelNum = NeighbourRecord(1);
+                    PurDelNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, 1, "SELECT SNo FROM PurchaseDeliveryInfo");
                     LoadDelivery();
                 }
             }

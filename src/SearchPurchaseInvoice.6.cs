@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
@@ -125,25 +124,6 @@ namespace TaldeVio
             CheckNextRecord();
         }
 
-        /// <summary>
-        /// The invoice number before (step -1) or after (step 1) the shown one, in the order in
-        /// which CheckPreviousRecord and CheckNextRecord read the table.
-        /// </summary>
-        private string NeighbourRecord(int step)
-        {
-            ArrayList numbers = new ArrayList();
-            OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
-            OleDbDataReader dr = new OleDbCommand("SELECT SNo FROM PurchaseInvoiceInfo", con).ExecuteReader();
-            while (dr.Read())
-            {
-                numbers.Add(dr["SNo"].ToString());
-            }
-            dr.Close();
-            con.Close();
-            return numbers[numbers.IndexOf(SNotextBox.Text) + step].ToString();
-        }
-
         private void PreviousPictureBox_Click(object sender, EventArgs e)
         {
             try
@@ -151,7 +131,7 @@ namespace TaldeVio
                 // PreviousImage is 1 when CheckPreviousRecord found no earlier invoice.
                 if (PreviousImage == 0)
                 {
-                    PurInvoiceNum = NeighbourRecord(-1);
+                    PurInvoiceNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, -1, "SELECT SNo FROM PurchaseInvoiceInfo");
                     LoadInvoice();
                 }
             }
@@ -167,7 +147,7 @@ namespace TaldeVio
             {
                 if (NextImage == 0)
                 {
-                    PurInvoiceNum = NeighbourRecord(1);
+                    PurInvoiceNum = PurchaseViewers.NeighbourRecord(connectionString, SNotextBox.Text, 1, "SELECT SNo FROM PurchaseInvoiceInfo");
                     LoadInvoice();
                 }
             }

@@ -223,13 +223,13 @@ namespace TaldeVio
             this.PurInvDataGridView.BackgroundColor = System.Drawing.Color.White;
 
             // Layout: title, vendor / buyer / document header, lines, dates and totals, buttons.
-            PurchaseViewerLayout.Table(this.tableLayoutPanel2, new float[] { 100 }, new float[] { 100 }, this.tableLayoutPanel1);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel1, new float[] { 100 }, new float[] { -30, 30, 37, 33, -34 },
+            PurchaseViewers.Table(this.tableLayoutPanel2, new float[] { 100 }, new float[] { 100 }, this.tableLayoutPanel1);
+            PurchaseViewers.Table(this.tableLayoutPanel1, new float[] { 100 }, new float[] { -30, 30, 37, 33, -34 },
                 this.tableLayoutPanel19, this.tableLayoutPanel3, this.tableLayoutPanel7, this.tableLayoutPanel10, this.tableLayoutPanel15);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel19, new float[] { 100, -50 }, new float[] { 100 }, this.label1, this.Closelabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel3, new float[] { 40, 30, 30 }, new float[] { 100 }, this.panel1, this.panel_buyer, this.tableLayoutPanel5);
-            PurchaseViewerLayout.Box(this.panel1, this.tableLayoutPanel4);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel4, new float[] { 30, 70 }, new float[] { 17, 17, 17, 32, 17 },
+            PurchaseViewers.Table(this.tableLayoutPanel19, new float[] { 100, -50 }, new float[] { 100 }, this.label1, this.Closelabel);
+            PurchaseViewers.Table(this.tableLayoutPanel3, new float[] { 40, 30, 30 }, new float[] { 100 }, this.panel1, this.panel_buyer, this.tableLayoutPanel5);
+            PurchaseViewers.Box(this.panel1, this.tableLayoutPanel4);
+            PurchaseViewers.Table(this.tableLayoutPanel4, new float[] { 30, 70 }, new float[] { 17, 17, 17, 32, 17 },
                 this.VendorCodeLinkLabel, this.VendorCodeTextBox, this.label2, this.VendorNametextBox, this.label3, this.CompanytextBox,
                 this.label4, this.AddresstextBox, this.label5, this.PhonetextBox);
             this.panel_buyer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -241,40 +241,40 @@ namespace TaldeVio
             }
             this.textBox_buyer_add.Height = 48;
             this.panel_buyer.Controls.AddRange(new System.Windows.Forms.Control[] { this.textBox_new_add, this.label21, this.textBox_add_title, this.checkBox_Add_Address, this.textBox_buyer_add, this.label20 });
-            PurchaseViewerLayout.Table(this.tableLayoutPanel5, new float[] { 100 }, new float[] { 100 }, this.tableLayoutPanel20);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel20, new float[] { 100 }, new float[] { 50, 25, 25 }, this.panel2, this.panel7, this.panel8);
-            PurchaseViewerLayout.Box(this.panel2, this.tableLayoutPanel21);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel21, new float[] { 35, 65 }, new float[] { 33, 33, 34 },
+            PurchaseViewers.Table(this.tableLayoutPanel5, new float[] { 100 }, new float[] { 100 }, this.tableLayoutPanel20);
+            PurchaseViewers.Table(this.tableLayoutPanel20, new float[] { 100 }, new float[] { 50, 25, 25 }, this.panel2, this.panel7, this.panel8);
+            PurchaseViewers.Box(this.panel2, this.tableLayoutPanel21);
+            PurchaseViewers.Table(this.tableLayoutPanel21, new float[] { 35, 65 }, new float[] { 33, 33, 34 },
                 this.label15, this.dateTimePicker, this.label16, this.SNotextBox, this.label14, this.RefNotextBox);
-            PurchaseViewerLayout.Box(this.panel7, this.tableLayoutPanel22);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel22, new float[] { 50, 25, 25 }, new float[] { 100 }, this.label17, this.PreviousPictureBox, this.NextPictureBox);
-            PurchaseViewerLayout.Box(this.panel8, this.tableLayoutPanel23);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel23, new float[] { 35, 65 }, new float[] { 100 }, this.label18, this.Statuslabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel7, new float[] { 100 }, new float[] { 100 }, this.panel3);
-            PurchaseViewerLayout.Box(this.panel3, this.tableLayoutPanel8);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel8, new float[] { 100 }, new float[] { 100, -32 }, this.PurInvDataGridView, this.tableLayoutPanel9);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel9, new float[] { 50, -110, -110, 50 }, new float[] { 100 }, this.label8, this.ItemSelectionbutton, this.Removebutton);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel10, new float[] { 45, 55 }, new float[] { 100 }, this.panel4, this.tableLayoutPanel6);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel6, new float[] { 100 }, new float[] { 78, 22 }, this.panel5, this.panel6);
-            PurchaseViewerLayout.Box(this.panel4, this.tableLayoutPanel11);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel11, new float[] { 30, 70 }, new float[] { -30, -30, 100 },
+            PurchaseViewers.Box(this.panel7, this.tableLayoutPanel22);
+            PurchaseViewers.Table(this.tableLayoutPanel22, new float[] { 50, 25, 25 }, new float[] { 100 }, this.label17, this.PreviousPictureBox, this.NextPictureBox);
+            PurchaseViewers.Box(this.panel8, this.tableLayoutPanel23);
+            PurchaseViewers.Table(this.tableLayoutPanel23, new float[] { 35, 65 }, new float[] { 100 }, this.label18, this.Statuslabel);
+            PurchaseViewers.Table(this.tableLayoutPanel7, new float[] { 100 }, new float[] { 100 }, this.panel3);
+            PurchaseViewers.Box(this.panel3, this.tableLayoutPanel8);
+            PurchaseViewers.Table(this.tableLayoutPanel8, new float[] { 100 }, new float[] { 100, -32 }, this.PurInvDataGridView, this.tableLayoutPanel9);
+            PurchaseViewers.Table(this.tableLayoutPanel9, new float[] { 50, -110, -110, 50 }, new float[] { 100 }, this.label8, this.ItemSelectionbutton, this.Removebutton);
+            PurchaseViewers.Table(this.tableLayoutPanel10, new float[] { 45, 55 }, new float[] { 100 }, this.panel4, this.tableLayoutPanel6);
+            PurchaseViewers.Table(this.tableLayoutPanel6, new float[] { 100 }, new float[] { 78, 22 }, this.panel5, this.panel6);
+            PurchaseViewers.Box(this.panel4, this.tableLayoutPanel11);
+            PurchaseViewers.Table(this.tableLayoutPanel11, new float[] { 30, 70 }, new float[] { -30, -30, 100 },
                 this.label9, this.DueDateTimePicker, this.CancelDatelabel, this.CancelDatetextBox, this.label10, this.CommentstextBox);
-            PurchaseViewerLayout.Box(this.panel5, this.tableLayoutPanel12);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel12, new float[] { 70, 30 }, new float[] { 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F },
+            PurchaseViewers.Box(this.panel5, this.tableLayoutPanel12);
+            PurchaseViewers.Table(this.tableLayoutPanel12, new float[] { 70, 30 }, new float[] { 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F, 12.5F },
                 this.label11, this.BeforeDiscounttextBox, this.tableLayoutPanel13, this.DiscounttextBox, this.label19, this.ShipChargetextBox,
                 this.tableLayoutPanel18, this.StateTaxRupeeTextBox, this.tableLayoutPanel17, this.CountyTaxRupeeTextBox,
                 this.tableLayoutPanel16, this.CityTaxRupeeTextBox, this.tableLayoutPanel14, this.SaleTaxRupeeTextBox,
                 this.tableLayoutPanel25, this.TotalPaymenttextBox);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel13, new float[] { 100, -50, -20 }, new float[] { 100 }, this.label12, this.DiscountPercenttextBox, this.label13);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel18, new float[] { 100, -50, -20 }, new float[] { 100 }, this.StatecheckBox, this.StateTaxTextBox, this.StateTaxPercentlabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel17, new float[] { 100, -50, -20 }, new float[] { 100 }, this.CountycheckBox, this.CountyTaxTextBox, this.CountyTaxPercentlabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel16, new float[] { 100, -50, -20 }, new float[] { 100 }, this.CitycheckBox, this.CityTaxTextBox, this.CityTaxPercentlabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel14, new float[] { 100, -50, -20 }, new float[] { 100 }, this.TotalSaleTaxlabel, this.SaleTaxlabel, this.SalesPercentSymlabel);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel25, new float[] { 100, -50 }, new float[] { 100 }, this.TotalPaymentlabel, this.Currencylabel);
-            PurchaseViewerLayout.Box(this.panel6, this.tableLayoutPanel24);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel24, new float[] { 50, -50, 30 }, new float[] { 50, 50 },
+            PurchaseViewers.Table(this.tableLayoutPanel13, new float[] { 100, -50, -20 }, new float[] { 100 }, this.label12, this.DiscountPercenttextBox, this.label13);
+            PurchaseViewers.Table(this.tableLayoutPanel18, new float[] { 100, -50, -20 }, new float[] { 100 }, this.StatecheckBox, this.StateTaxTextBox, this.StateTaxPercentlabel);
+            PurchaseViewers.Table(this.tableLayoutPanel17, new float[] { 100, -50, -20 }, new float[] { 100 }, this.CountycheckBox, this.CountyTaxTextBox, this.CountyTaxPercentlabel);
+            PurchaseViewers.Table(this.tableLayoutPanel16, new float[] { 100, -50, -20 }, new float[] { 100 }, this.CitycheckBox, this.CityTaxTextBox, this.CityTaxPercentlabel);
+            PurchaseViewers.Table(this.tableLayoutPanel14, new float[] { 100, -50, -20 }, new float[] { 100 }, this.TotalSaleTaxlabel, this.SaleTaxlabel, this.SalesPercentSymlabel);
+            PurchaseViewers.Table(this.tableLayoutPanel25, new float[] { 100, -50 }, new float[] { 100 }, this.TotalPaymentlabel, this.Currencylabel);
+            PurchaseViewers.Box(this.panel6, this.tableLayoutPanel24);
+            PurchaseViewers.Table(this.tableLayoutPanel24, new float[] { 50, -50, 30 }, new float[] { 50, 50 },
                 this.label6, this.PaidCurrencylabel, this.PaidtextBox, this.label7, this.BalanceCurrencylabel, this.BalancetextBox);
-            PurchaseViewerLayout.Table(this.tableLayoutPanel15, new float[] { -90, -120, -90, 100, -32, -32, -32, -32 }, new float[] { 100 },
+            PurchaseViewers.Table(this.tableLayoutPanel15, new float[] { -90, -120, -90, 100, -32, -32, -32, -32 }, new float[] { 100 },
                 this.Updatebutton, this.CancelDocbutton, this.Closebutton, null, this.pictureBox_MAIL, this.ExcelPicBox, this.Printbutton, this.CalcpictureBox);
             foreach (System.Windows.Forms.PictureBox p in new System.Windows.Forms.PictureBox[] { this.pictureBox_MAIL, this.ExcelPicBox, this.Printbutton, this.CalcpictureBox })
             {

@@ -1,13 +1,16 @@
+using System.Collections;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace TaldeVio
 {
     /// <summary>
-    /// Lays out the tables of the purchase viewers whose designer part is written anew
-    /// (SearchPurchaseOrder, SearchPurchaseInvoice, PurchaseInvoiceDetails).
+    /// What the purchase viewers share: the layout of the designer parts written anew
+    /// (SearchPurchaseOrder, SearchPurchaseInvoice, PurchaseInvoiceDetails) and the step to the
+    /// previous or next document.
     /// </summary>
-    internal static class PurchaseViewerLayout
+    internal static class PurchaseViewers
     {
         /// <summary>
         /// Gives the table its column widths and row heights (above 0 a percent, below 0 a size in
@@ -50,6 +53,30 @@ namespace TaldeVio
             p.Margin = new Padding(2);
             inner.Dock = DockStyle.Fill;
             p.Controls.Add(inner);
+        }
+
+        /// <summary>
+        /// The document number before (step -1) or after (step 1) the current one among those the
+        /// query lists, in the order in which CheckPreviousRecord and CheckNextRecord read them.
+        /// </summary>
+        internal static string NeighbourRecord(string connectionString, string current, int step, string query, params object[] values)
+        {
+            ArrayList numbers = new ArrayList();
+            OleDbConnection con = new OleDbConnection(connectionString);
+            con.Open();
+            OleDbCommand cmd = new OleDbCommand(query, con);
+            foreach (object value in values)
+            {
+                cmd.Parameters.AddWithValue("?", value);
+            }
+            OleDbDataReader dr = cmd.ExecuteReader();
+            while (dr.Read())
+            {
+                numbers.Add(dr["SNo"].ToString());
+            }
+            dr.Close();
+            con.Close();
+            return numbers[numbers.IndexOf(current) + step].ToString();
         }
     }
 }
