@@ -1176,7 +1176,7 @@ namespace TaldeVio
             this.tableLayoutPanel14.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel14.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
             this.tableLayoutPanel14.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60F));
-            this.tableLayoutPanel14.Controls.Add(this.SaleTaxlabel, 0, 0);
+            this.tableLayoutPanel14.Controls.Add(this.SaleTaxlabel, 1, 0);
             this.tableLayoutPanel14.Controls.Add(this.SalesPercentSymlabel, 2, 0);
             this.tableLayoutPanel14.Controls.Add(this.TotalSaleTaxlabel, 0, 0);
             this.tableLayoutPanel14.Dock = DockStyle.Fill;
