@@ -33,7 +33,9 @@ namespace System.Data.OleDb
         public OleDbDataReader ExecuteReader()
         {
             SqliteCommand command = Build();
-            return new OleDbDataReader(Run(() => command.ExecuteReader()), command);
+            OleDbDataReader reader = new OleDbDataReader(Run(() => command.ExecuteReader()), command);
+            Connection.Readers.Add(reader);
+            return reader;
         }
 
         public int ExecuteNonQuery()

@@ -15,6 +15,8 @@ namespace System.Data.OleDb
         private readonly string connectionString;
         private SqliteConnection sqlite;
         internal string DataFile;
+        // Closing the connection closes the readers left open on it, as with Jet.
+        internal readonly System.Collections.Generic.List<OleDbDataReader> Readers = new System.Collections.Generic.List<OleDbDataReader>();
 
         public OleDbConnection(string connectionString)
         {
@@ -57,6 +59,8 @@ namespace System.Data.OleDb
         {
             if (sqlite != null)
             {
+                Readers.ForEach(r => r.Close());
+                Readers.Clear();
                 sqlite.Dispose();
                 sqlite = null;
             }

@@ -58,9 +58,6 @@ namespace TaldeVio.Tests
         static void ClickAnswering(Form page, string name, params string[] answers)
         {
             Dialogs.Run(() => Click(page, name), f => Dialogs.Click(f, answers));
-            // The save code leaves some readers open; their connections close once collected.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
 
         [Fact]
