@@ -281,9 +281,9 @@ namespace TaldeVio
         // Pages not in the build yet (the Selected* forms, new receipt, new deposit, vendor
         // payment): the issue that joins each page completes its method; until then the caller
         // only switches to the section.
-        private void QuoteLabelClick() { }
-        private void ProformaLabelClick() { }
-        private void InvoiceLabelClick() { }
+        private void QuoteLabelClick() { Open_Page(new SelectedQuoteForm()); }
+        private void ProformaLabelClick() { Open_Page(new SelectedDeliveryProforma()); }
+        private void InvoiceLabelClick() { Open_Page(new SelectedInvoiceForm()); }
         private void RecieptLabelClick() { }
         private void DepositLabelClick() { }
         private void PurchaseOrderLabelClick() { }
