@@ -12,7 +12,6 @@ namespace TaldeVio
         private TableLayoutPanel Headertable;
         private FlowLayoutPanel Buttonsflow;
         private TableLayoutPanel Totalstable;
-        private FlowLayoutPanel OKflow;
         private LinkLabel ClientCodeLinkLabel;
         private TextBox ClientCodeTextBox;
         private TextBox ClientNametextBox;
@@ -95,7 +94,6 @@ namespace TaldeVio
             this.Headertable = new TableLayoutPanel();
             this.Buttonsflow = new FlowLayoutPanel();
             this.Totalstable = new TableLayoutPanel();
-            this.OKflow = new FlowLayoutPanel();
             this.ClientCodeLinkLabel = new LinkLabel();
             this.ClientCodeTextBox = new TextBox();
             this.ClientNametextBox = new TextBox();
@@ -146,11 +144,16 @@ namespace TaldeVio
             this.Headertable.AutoSize = true;
             this.Headertable.Dock = DockStyle.Fill;
             this.Headertable.ColumnCount = 6;
+            for (int i = 0; i < 3; i++)
+            {
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3F));
+            }
             AddRow(this.Headertable, 0, this.ClientCodeLinkLabel, this.ClientCodeTextBox, "Delivery Order No.", this.SNotextBox, "Date", this.dateTimePicker);
             AddRow(this.Headertable, 1, "Name", this.ClientNametextBox, "Company", this.CompanytextBox, "Due Date", this.DueDateTimePicker);
             AddRow(this.Headertable, 2, "Address", this.AddresstextBox, "Phone", this.PhonetextBox);
             // 
-            // Buttonsflow: items, quotes and the tools
+            // Buttonsflow: items, quotes and the tools, then OK and Cancel
             // 
             this.ItemSelectionbutton.Text = "Select Items";
             this.ItemSelectionbutton.AutoSize = true;
@@ -182,7 +185,7 @@ namespace TaldeVio
             this.pictureBox_MAIL.Enabled = false;
             this.Buttonsflow.AutoSize = true;
             this.Buttonsflow.Dock = DockStyle.Fill;
-            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, SelectQuotebutton, CalcpictureBox, HelppictureBox, ExcelPicBox, pictureBox_MAIL });
+            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, SelectQuotebutton, CalcpictureBox, HelppictureBox, ExcelPicBox, pictureBox_MAIL, OKbutton, Cancelbutton, Closelabel });
             // 
             // ProformaDataGridView: S.No, item name, quantity, unit price, total (read by index)
             // 
@@ -193,6 +196,10 @@ namespace TaldeVio
             this.ProformaDataGridView.Columns.Add("Quantity", "Quantity");
             this.ProformaDataGridView.Columns.Add("UnitPrice", "Unit Price");
             this.ProformaDataGridView.Columns.Add("Total", "Total");
+            foreach (DataGridViewColumn column in this.ProformaDataGridView.Columns)
+            {
+                column.CellTemplate = new DataGridViewValueCell();
+            }
             this.ProformaDataGridView.Columns[0].ReadOnly = true;
             this.ProformaDataGridView.Columns[1].FillWeight = 300;
             this.ProformaDataGridView.Columns[4].ReadOnly = true;
@@ -259,7 +266,7 @@ namespace TaldeVio
             AddRow(this.Totalstable, 7, null, null, "Total Payment", null, this.TotalPaymenttextBox);
             this.Totalstable.SetRowSpan(this.CommentstextBox, 8);
             // 
-            // OKflow
+            // OK, Cancel
             // 
             this.OKbutton.Text = "OK";
             this.OKbutton.Click += new EventHandler(this.OKbutton_Click);
@@ -270,9 +277,6 @@ namespace TaldeVio
             this.Closelabel.Margin = new Padding(8, 8, 3, 0);
             this.Closelabel.Cursor = Cursors.Hand;
             this.Closelabel.Click += new EventHandler(this.Closelabel_Click);
-            this.OKflow.AutoSize = true;
-            this.OKflow.Dock = DockStyle.Fill;
-            this.OKflow.Controls.AddRange(new Control[] { OKbutton, Cancelbutton, Closelabel });
             // 
             // tableLayoutPanel1
             // 
@@ -283,16 +287,14 @@ namespace TaldeVio
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(this.Headertable, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.Buttonsflow, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.ProformaDataGridView, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.Totalstable, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.OKflow, 0, 4);
             // 
             // SelectedDeliveryProforma
             // 
-            this.ClientSize = new Size(900, 650);
+            this.ClientSize = new Size(900, 600);
             this.Controls.Add(this.tableLayoutPanel1);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "SelectedDeliveryProforma";
@@ -300,6 +302,30 @@ namespace TaldeVio
             this.Load += new EventHandler(this.SelectedDeliveryProforma_Load);
             this.FormClosed += new FormClosedEventHandler(this.SelectedDeliveryProforma_FormClosed);
             this.ResumeLayout(false);
+        }
+    }
+
+    /// <summary>
+    /// The text cell of the document grids. As in .NET, it raises CellValueChanged only when its
+    /// value changes: Mono's DataGridView raises it on every assignment, so the grid handlers that
+    /// write the formatted values back into their cells (the new-row placeholder too) would call
+    /// themselves without end.
+    /// </summary>
+    internal class DataGridViewValueCell : DataGridViewTextBoxCell
+    {
+        // Mono reads every cell of the new-row placeholder as null, so the value written last is
+        // kept to compare with.
+        private object written;
+
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            object old = DataGridView != null && rowIndex == DataGridView.NewRowIndex ? written : GetValue(rowIndex);
+            written = value;
+            if (old == null ? value == null : old.Equals(value))
+            {
+                return true;
+            }
+            return base.SetValue(rowIndex, value);
         }
     }
 }

@@ -659,7 +659,7 @@ namespace TaldeVio
                         ProformaDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
                     }
                 }
-                else if ((excep.Message == "Object reference not set to an instance of an object."))
+                else if (excep is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     for (int i = 0; i < ProformaDataGridView.Rows.Count - 1; i++)

@@ -12,7 +12,6 @@ namespace TaldeVio
         private TableLayoutPanel Headertable;
         private FlowLayoutPanel Buttonsflow;
         private TableLayoutPanel Totalstable;
-        private FlowLayoutPanel OKflow;
         private LinkLabel ClientCodeLinkLabel;
         private TextBox ClientCodeTextBox;
         private TextBox ClientNametextBox;
@@ -92,7 +91,6 @@ namespace TaldeVio
             this.Headertable = new TableLayoutPanel();
             this.Buttonsflow = new FlowLayoutPanel();
             this.Totalstable = new TableLayoutPanel();
-            this.OKflow = new FlowLayoutPanel();
             this.ClientCodeLinkLabel = new LinkLabel();
             this.ClientCodeTextBox = new TextBox();
             this.ClientNametextBox = new TextBox();
@@ -139,11 +137,16 @@ namespace TaldeVio
             this.Headertable.AutoSize = true;
             this.Headertable.Dock = DockStyle.Fill;
             this.Headertable.ColumnCount = 6;
+            for (int i = 0; i < 3; i++)
+            {
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3F));
+            }
             AddRow(this.Headertable, 0, this.ClientCodeLinkLabel, this.ClientCodeTextBox, "Invoice No.", this.SNotextBox, "Date", this.dateTimePicker);
             AddRow(this.Headertable, 1, "Name", this.ClientNametextBox, "Company", this.CompanytextBox, "Due Date", this.DueDateTimePicker);
             AddRow(this.Headertable, 2, "Address", this.AddresstextBox, "Phone", this.PhonetextBox);
             // 
-            // Buttonsflow: items, quotes, delivery orders and the calculator
+            // Buttonsflow: items, quotes, delivery orders and the calculator, then OK and Cancel
             // 
             this.ItemSelectionbutton.Text = "Select Items";
             this.ItemSelectionbutton.AutoSize = true;
@@ -164,7 +167,7 @@ namespace TaldeVio
             this.CalcpictureBox.Click += new EventHandler(this.Calculatorbutton_Click);
             this.Buttonsflow.AutoSize = true;
             this.Buttonsflow.Dock = DockStyle.Fill;
-            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, SelectQuotebutton, SelectDeliverybutton, CalcpictureBox });
+            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, SelectQuotebutton, SelectDeliverybutton, CalcpictureBox, OKbutton, Cancelbutton });
             // 
             // InvoiceDataGridView: S.No, item name, quantity, unit price, total (read by index)
             // 
@@ -175,6 +178,10 @@ namespace TaldeVio
             this.InvoiceDataGridView.Columns.Add("Quantity", "Quantity");
             this.InvoiceDataGridView.Columns.Add("UnitPrice", "Unit Price");
             this.InvoiceDataGridView.Columns.Add("Total", "Total");
+            foreach (DataGridViewColumn column in this.InvoiceDataGridView.Columns)
+            {
+                column.CellTemplate = new DataGridViewValueCell();
+            }
             this.InvoiceDataGridView.Columns[0].ReadOnly = true;
             this.InvoiceDataGridView.Columns[1].FillWeight = 300;
             this.InvoiceDataGridView.Columns[4].ReadOnly = true;
@@ -229,15 +236,12 @@ namespace TaldeVio
             AddRow(this.Totalstable, 7, null, null, "Total Payment", null, this.TotalPaymenttextBox);
             this.Totalstable.SetRowSpan(this.CommentstextBox, 8);
             // 
-            // OKflow
+            // OK, Cancel
             // 
             this.OKbutton.Text = "OK";
             this.OKbutton.Click += new EventHandler(this.OKbutton_Click);
             this.Cancelbutton.Text = "Cancel";
             this.Cancelbutton.Click += new EventHandler(this.Cancelbutton_Click);
-            this.OKflow.AutoSize = true;
-            this.OKflow.Dock = DockStyle.Fill;
-            this.OKflow.Controls.AddRange(new Control[] { OKbutton, Cancelbutton });
             // 
             // tableLayoutPanel1
             // 
@@ -248,16 +252,14 @@ namespace TaldeVio
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(this.Headertable, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.Buttonsflow, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.InvoiceDataGridView, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.Totalstable, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.OKflow, 0, 4);
             // 
             // SelectedInvoiceForm
             // 
-            this.ClientSize = new Size(900, 650);
+            this.ClientSize = new Size(900, 600);
             this.Controls.Add(this.tableLayoutPanel1);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "SelectedInvoiceForm";

@@ -715,7 +715,7 @@ namespace TaldeVio
                         InvoiceDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
                     }
                 }
-                else if (ex1.Message == "Object reference not set to an instance of an object.")
+                else if (ex1 is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     for (int i = 0; i < InvoiceDataGridView.Rows.Count - 1; i++)

@@ -12,7 +12,6 @@ namespace TaldeVio
         private TableLayoutPanel Headertable;
         private FlowLayoutPanel Buttonsflow;
         private TableLayoutPanel Totalstable;
-        private FlowLayoutPanel OKflow;
         private LinkLabel ClientCodeLinkLabel;
         private TextBox ClientCodeTextBox;
         private TextBox ClientNametextBox;
@@ -92,7 +91,6 @@ namespace TaldeVio
             this.Headertable = new TableLayoutPanel();
             this.Buttonsflow = new FlowLayoutPanel();
             this.Totalstable = new TableLayoutPanel();
-            this.OKflow = new FlowLayoutPanel();
             this.ClientCodeLinkLabel = new LinkLabel();
             this.ClientCodeTextBox = new TextBox();
             this.ClientNametextBox = new TextBox();
@@ -139,11 +137,16 @@ namespace TaldeVio
             this.Headertable.AutoSize = true;
             this.Headertable.Dock = DockStyle.Fill;
             this.Headertable.ColumnCount = 6;
+            for (int i = 0; i < 3; i++)
+            {
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                this.Headertable.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3F));
+            }
             AddRow(this.Headertable, 0, this.ClientCodeLinkLabel, this.ClientCodeTextBox, "Quote No.", this.SNotextBox, "Date", this.dateTimePicker);
             AddRow(this.Headertable, 1, "Name", this.ClientNametextBox, "Company", this.CompanytextBox, "Due Date", this.DueDateTimePicker);
             AddRow(this.Headertable, 2, "Address", this.AddresstextBox, "Phone", this.PhonetextBox);
             // 
-            // Buttonsflow: items, calculator and help
+            // Buttonsflow: items, calculator and help, then OK and Cancel
             // 
             this.ItemSelectionbutton.Text = "Select Items";
             this.ItemSelectionbutton.AutoSize = true;
@@ -163,7 +166,7 @@ namespace TaldeVio
             this.HelppictureBox.Click += new EventHandler(this.Helpbutton_Click);
             this.Buttonsflow.AutoSize = true;
             this.Buttonsflow.Dock = DockStyle.Fill;
-            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, CalcpictureBox, HelppictureBox });
+            this.Buttonsflow.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, CalcpictureBox, HelppictureBox, OKbutton, Cancelbutton });
             // 
             // QuoteDataGridView: S.No, item name, quantity, unit price, total (read by index)
             // 
@@ -174,6 +177,10 @@ namespace TaldeVio
             this.QuoteDataGridView.Columns.Add("Quantity", "Quantity");
             this.QuoteDataGridView.Columns.Add("UnitPrice", "Unit Price");
             this.QuoteDataGridView.Columns.Add("Total", "Total");
+            foreach (DataGridViewColumn column in this.QuoteDataGridView.Columns)
+            {
+                column.CellTemplate = new DataGridViewValueCell();
+            }
             this.QuoteDataGridView.Columns[0].ReadOnly = true;
             this.QuoteDataGridView.Columns[1].FillWeight = 300;
             this.QuoteDataGridView.Columns[4].ReadOnly = true;
@@ -228,15 +235,12 @@ namespace TaldeVio
             AddRow(this.Totalstable, 7, null, null, "Total Payment", this.Currencylabel, this.TotalPaymenttextBox);
             this.Totalstable.SetRowSpan(this.CommentstextBox, 8);
             // 
-            // OKflow
+            // OK, Cancel
             // 
             this.OKbutton.Text = "OK";
             this.OKbutton.Click += new EventHandler(this.OKbutton_Click);
             this.Cancelbutton.Text = "Cancel";
             this.Cancelbutton.Click += new EventHandler(this.Cancelbutton_Click);
-            this.OKflow.AutoSize = true;
-            this.OKflow.Dock = DockStyle.Fill;
-            this.OKflow.Controls.AddRange(new Control[] { OKbutton, Cancelbutton });
             // 
             // tableLayoutPanel1
             // 
@@ -247,16 +251,14 @@ namespace TaldeVio
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(this.Headertable, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.Buttonsflow, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.QuoteDataGridView, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.Totalstable, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.OKflow, 0, 4);
             // 
             // SelectedQuoteForm
             // 
-            this.ClientSize = new Size(900, 650);
+            this.ClientSize = new Size(900, 600);
             this.Controls.Add(this.tableLayoutPanel1);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "SelectedQuoteForm";
