@@ -44,10 +44,6 @@ namespace TaldeVio.Tests
                 message = Dialogs.Field<string>(f, "msgbox_text");
                 return Dialogs.Click(f, "OK");
             });
-            // The delivery order's and invoice's saves leave readers open; they let go of the
-            // database once collected.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             return message;
         }
 
