@@ -160,11 +160,11 @@ namespace TaldeVio
         public int ExceptionFromDataGrid = 0;
         public int ItemNameBlankRowNo = 0;
         /// <summary>
-        /// Keeping each handler in a field keeps the same delegate instance available for a later
-        /// -=.
+        /// The subscribers of ValueUpdated (v, raised after an update) and of ValueUpdated1 (w,
+        /// raised after a cancel).
         /// </summary>
-        private ValueUpdatedEventHandler firstValueUpdatedHandler;
-        private ValueUpdatedEventHandler secondValueUpdatedHandler;
+        private ValueUpdatedEventHandler v;
+        private ValueUpdatedEventHandler w;
         /// <summary>
         /// Both start at 0 and are public, so outside code can change them between uses.
         /// </summary>

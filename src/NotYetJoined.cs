@@ -30,9 +30,3 @@ namespace TaldeVio
     public class ShortcutKeys : System.Windows.Forms.Form { }
     public class EmailSendForm : System.Windows.Forms.Form { }
 }
-
-namespace TaldeVio.Forms.Search_Record
-{
-    // Not yet written (a later issue): the records search page.
-    public class Search_Records : System.Windows.Forms.Form { }
-}
