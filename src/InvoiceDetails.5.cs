@@ -269,6 +269,8 @@ namespace TaldeVio
                     dblTotalBalance = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + dblSaleTaxRupees;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", dblTotalBalance);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception f)
             {
@@ -434,6 +436,8 @@ namespace TaldeVio
                     dblTotalBalance = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + dblSaleTaxRupees;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", dblTotalBalance);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
              }
             catch (Exception f)
             {
@@ -597,6 +601,8 @@ namespace TaldeVio
                     dblTotalBalance = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + dblSaleTaxRupees;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", dblTotalBalance);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception f)
             {

@@ -363,6 +363,8 @@ namespace TaldeVio
                     Tax4 = ((Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + TaxRupes);
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", Tax4);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -527,6 +529,8 @@ namespace TaldeVio
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", Tax4);
                 }
 
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -682,6 +686,8 @@ namespace TaldeVio
                     Tax4 = ((Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + TaxRupes);
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", Tax4);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {

@@ -90,17 +90,17 @@ namespace TaldeVio
                 int c4 = 1;
 
                 oRng = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[c3++, 10];
-                oRng.Value2 = label6.Text;
+                oRng.Value2 = label6.Text + " :";
 
                 oRng = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[c3++, 10];
                 oRng.Value2 = label9.Text + " :";
 
 
                 oRng = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[c3++, 10];
-                oRng.Value2 = label7.Text;
+                oRng.Value2 = label7.Text + " :";
 
                 oRng = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[c3++, 10];
-                oRng.Value2 = label17.Text;
+                oRng.Value2 = label17.Text + " :";
 
                 // The cancel-date caption is written only when a cancel date exists. The matching
                 // value below tests the same condition, so the caption and value rows stay paired

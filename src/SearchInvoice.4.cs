@@ -227,6 +227,8 @@ namespace TaldeVio
                     totalrupee = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + SaleTaxRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalrupee);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -366,6 +368,8 @@ namespace TaldeVio
                     totalrupee = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + SaleTaxRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalrupee);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -502,6 +506,8 @@ namespace TaldeVio
                     totalrupee = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + SaleTaxRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalrupee);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {

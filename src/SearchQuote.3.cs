@@ -147,6 +147,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {
@@ -276,6 +278,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {
@@ -403,6 +407,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {

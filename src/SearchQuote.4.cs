@@ -1013,9 +1013,9 @@ namespace TaldeVio
                 oRange = (Excel.Range)oSheet.Cells[h4++, 5];
                 oRange.Value2 = TotalPaymenttextBox.Text;
 
-                // With 2 items, the totals fill rows 14–18. "Remarks :" then goes to A20 and the
-                // comment text to B21, one row lower.
-                h4 = h4 + 2;
+                // With 2 items, the totals fill rows 14–18. "Remarks :" and the comment text then
+                // share row 20, as in the delivery order's export.
+                h4++;
 
                 h1++;
                 oRange = (Excel.Range)oSheet.Cells[h1++, 1];
