@@ -339,6 +339,7 @@ namespace TaldeVio
                                                                 totalstr = Functions.MyFunctions.Conc_Val_Str(totalstr);
                                                                 totalqty = Convert.ToDouble(totalstr);
                                                             }
+                                                            itemdr.Close();
 
                                                             // For example, if QtySold is 10 and the invoice
                                                             // previously had 4 of the item, QtySold is written
@@ -504,6 +505,7 @@ namespace TaldeVio
                                                                     totalstr = Functions.MyFunctions.Conc_Val_Str(totalstr);
                                                                     totalqty = Convert.ToDouble(totalstr);
                                                                 }
+                                                                itemdr1.Close();
 
                                                                 // Continuing the example above, QtySold of 6 plus a
                                                                 // new quantity of 5 is written back as 11.
@@ -774,6 +776,7 @@ namespace TaldeVio
                                 totalqty = Convert.ToDouble(soldqtystr);
                                 totalreturnqty = Convert.ToDouble(returnqtystr);
                             }
+                            itemdr.Close();
 
                             // For example, with QtySold 10, QtyReturned 1 and a line quantity of
                             // 3, the counts become 7 and 4.

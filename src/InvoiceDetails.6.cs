@@ -52,7 +52,7 @@ namespace TaldeVio
                 }
                 reader.Close();
                 reader.Dispose();
-                reader.Dispose();
+                con.Close();
                 // An empty result disables the previous button: PreviousImage 1 marks it disabled
                 // with the default cursor.
                 if (PreviousSNo == "")
@@ -97,7 +97,7 @@ namespace TaldeVio
                 }
                 reader.Close();
                 reader.Dispose();
-                reader.Dispose();
+                con.Close();
 
                 // NextImage 1 marks the next button disabled, mirroring the previous-record check.
                 if (NextSNo == "")

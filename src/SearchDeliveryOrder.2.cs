@@ -416,6 +416,7 @@ namespace TaldeVio
 																Tempstr = MyFunctions.Conc_Val_Str(Tempstr);
 																ItemQtyVar = Convert.ToDouble(Tempstr);
 															}
+															dreader.Close();
 															ItemQtyVar = ItemQtyVar - Convert.ToDouble(ProductQty[i]);
 															string DecreaseQuery = "UPDATE ItemDetails SET QtySent = ? WHERE ItemName = ?";
 															OleDbCommand DecreaseQueryCMD = new OleDbCommand(DecreaseQuery, myconnection);
@@ -585,6 +586,7 @@ namespace TaldeVio
 																	Tempstr = MyFunctions.Conc_Val_Str(Tempstr);
 																	ItemQtyVar = Convert.ToDouble(Tempstr);
 																}
+																drtoExtractQtyfromItemDet.Close();
 																// Add this row's quantity to the stock sent. This is
 																// the counterpart of the subtraction done before the
 																// transaction.

@@ -56,7 +56,7 @@ namespace TaldeVio
                 }
                 dr.Close();
                 dr.Dispose();
-                dr.Dispose();
+                MyConnection.Close();
                // An empty x means no earlier invoice, so the Previous image is set to prev_d with
                // the default cursor and PreviousImage to 1.
                if (x == "")
@@ -113,7 +113,7 @@ namespace TaldeVio
                 }
                 dr.Close();
                 dr.Dispose();
-                dr.Dispose();
+                MyConnection.Close();
                 if (x == "")
                 {
                     NextImage = 1; NextPictureBox.Image = TaldeVio.Properties.Resources.next_d;

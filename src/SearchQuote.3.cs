@@ -598,7 +598,7 @@ namespace TaldeVio
                 }
                 MyReader.Close();
                 MyReader.Dispose();
-                MyReader.Dispose();
+                MyConnection.Close();
 
                 // An empty Sno means there is no earlier record. The button shows its disabled
                 // image and a default cursor, and PreviousImage is set to 1.
@@ -653,7 +653,7 @@ namespace TaldeVio
                 }
                 MyReader.Close();
                 MyReader.Dispose();
-                MyReader.Dispose();
+                MyConnection.Close();
 
 
                 // Sno is empty when the current SNo is the last row or is not found. In both cases
