@@ -677,7 +677,7 @@ namespace TaldeVio
                         InvoiceDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
                     }
                 }
-                else if (n.Message == "Object reference not set to an instance of an object.")
+                else if (n is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -728,7 +728,7 @@ namespace TaldeVio
 						DeliveryOrderDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
 					}
 				}
-				else if(exc.Message == "Object reference not set to an instance of an object.")
+				else if(exc is NullReferenceException) // Mono words the message without the final period
 				{
 					MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					for(int i = 0; i < (DeliveryOrderDataGridView.Rows.Count - 1); i++)

@@ -219,7 +219,7 @@ namespace TaldeVio
                         SelectRow(RowNumber);
                     }
                 }
-                else if (n.Message == "Object reference not set to an instance of an object.")
+                else if (n is NullReferenceException)
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     SelectRow(ItemNameBlankRowNo);

@@ -131,6 +131,24 @@ namespace TaldeVio.Tests
         }
 
         [Fact]
+        public void An_update_with_a_line_without_quantity_is_refused_and_writes_nothing()
+        {
+            Sql("INSERT INTO ItemDetails (ItemCode, ItemName, QtySent) VALUES (1, 'Widget', 3), (2, 'Gadget', 1)");
+            Document("ClientsDeliveryOrderInfo", "ClientsDeliveryOrderItemDetails", 5);
+            SearchDeliveryOrder page = Dialogs.Host(new SearchDeliveryOrder { DelOrdNumber = "5" });
+            Get<DataGridView>(page, "DeliveryOrderDataGridView").Rows.Add(3, "Gizmo", null, "2.00", null);
+            string message = null;
+            Dialogs.Run(() => Get<Button>(page, "Updatebutton").PerformClick(), f =>
+            {
+                message = Dialogs.Field<string>(f, "msgbox_text");
+                return Dialogs.Click(f, "OK");
+            });
+            Assert.Equal("'Quantity' and 'Unit Price' cannot be zero.", message);
+            Assert.Equal(2L, Sql("SELECT COUNT(*) FROM ClientsDeliveryOrderItemDetails WHERE SNo = 5"));
+            Assert.Equal(3.0, Num("SELECT QtySent FROM ItemDetails WHERE ItemName = 'Widget'"));
+        }
+
+        [Fact]
         public void Cancelling_sets_status_and_cancel_date_reopens_the_sources_and_returns_the_stock()
         {
             Sql("INSERT INTO ItemDetails (ItemCode, ItemName, QtySold, QtyReturned) VALUES (1, 'Widget', 3, 1), (2, 'Gadget', 1, 0)");
