@@ -18,9 +18,3 @@ namespace TaldeVio
     public class PurchaseInvoicesReport : System.Windows.Forms.Form { }
     public class VendorPaymentsReport : System.Windows.Forms.Form { }
 }
-
-namespace TaldeVio.Forms.Search_Record
-{
-    // Not yet written (a later issue): the records search page.
-    public class Search_Records : System.Windows.Forms.Form { }
-}

@@ -416,6 +416,7 @@ namespace TaldeVio
 																Tempstr = MyFunctions.Conc_Val_Str(Tempstr);
 																ItemQtyVar = Convert.ToDouble(Tempstr);
 															}
+															dreader.Close();
 															ItemQtyVar = ItemQtyVar - Convert.ToDouble(ProductQty[i]);
 															string DecreaseQuery = "UPDATE ItemDetails SET QtySent = ? WHERE ItemName = ?";
 															OleDbCommand DecreaseQueryCMD = new OleDbCommand(DecreaseQuery, myconnection);
@@ -585,6 +586,7 @@ namespace TaldeVio
 																	Tempstr = MyFunctions.Conc_Val_Str(Tempstr);
 																	ItemQtyVar = Convert.ToDouble(Tempstr);
 																}
+																drtoExtractQtyfromItemDet.Close();
 																// Add this row's quantity to the stock sent. This is
 																// the counterpart of the subtraction done before the
 																// transaction.
@@ -726,7 +728,7 @@ namespace TaldeVio
 						DeliveryOrderDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
 					}
 				}
-				else if(exc.Message == "Object reference not set to an instance of an object.")
+				else if(exc is NullReferenceException) // Mono words the message without the final period
 				{
 					MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					for(int i = 0; i < (DeliveryOrderDataGridView.Rows.Count - 1); i++)

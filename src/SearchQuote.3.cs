@@ -147,6 +147,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {
@@ -276,6 +278,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {
@@ -403,6 +407,8 @@ namespace TaldeVio
                     U = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + T;
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", U);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Ex)
             {
@@ -592,7 +598,7 @@ namespace TaldeVio
                 }
                 MyReader.Close();
                 MyReader.Dispose();
-                MyReader.Dispose();
+                MyConnection.Close();
 
                 // An empty Sno means there is no earlier record. The button shows its disabled
                 // image and a default cursor, and PreviousImage is set to 1.
@@ -647,7 +653,7 @@ namespace TaldeVio
                 }
                 MyReader.Close();
                 MyReader.Dispose();
-                MyReader.Dispose();
+                MyConnection.Close();
 
 
                 // Sno is empty when the current SNo is the last row or is not found. In both cases
