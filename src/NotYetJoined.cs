@@ -8,12 +8,6 @@ namespace Project_ID_Card_Part1.Forms.LOG
 
 namespace TaldeVio
 {
-    // Not yet written: the receipt viewer (a later issue), opened by RecieptReport.
-    public class SearchReciept : System.Windows.Forms.Form
-    {
-        public string RecieptNumber;
-    }
-
     // Not yet written (later issues): the report pages that the main window's Reports menu opens.
     public class QuotesReport : System.Windows.Forms.Form { }
     public class DeliveryOrdersReport : System.Windows.Forms.Form { }

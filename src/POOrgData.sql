@@ -108,8 +108,11 @@ CREATE TABLE VendorDetails (VendorCode INTEGER PRIMARY KEY, Name TEXT, Company T
 CREATE TABLE ClientsRecieptInfo (id INTEGER PRIMARY KEY AUTOINCREMENT, SNo INTEGER NOT NULL, ClientCode INTEGER NOT NULL,
   ClientName TEXT, Company TEXT, Address TEXT, Phone TEXT,
   RecieptDate DATETIME NOT NULL, InvoiceNo TEXT, TotalPayment REAL NOT NULL DEFAULT 0, Paid REAL DEFAULT 0,
-  PayWithoutInvoice REAL NOT NULL DEFAULT 0, Comments TEXT, Status INTEGER NOT NULL DEFAULT 0);
-CREATE TABLE PaymentDetails (id INTEGER PRIMARY KEY AUTOINCREMENT, SNo INTEGER NOT NULL, PaymentOption TEXT);
+  PayWithoutInvoice REAL NOT NULL DEFAULT 0, Comments TEXT, Status INTEGER NOT NULL DEFAULT 0, CancelDate DATETIME);
+-- one row per receipt: how it was paid; a cheque's DepositNo is the DepositInfo.SNo it went into (0: not yet)
+CREATE TABLE PaymentDetails (id INTEGER PRIMARY KEY AUTOINCREMENT, SNo INTEGER NOT NULL, PaymentOption TEXT,
+  ChequeNo TEXT, ChequeDate DATETIME, BankName TEXT, Branch TEXT, AccountNo TEXT, Amount REAL DEFAULT 0,
+  DepositNo INTEGER DEFAULT 0);
 CREATE TABLE ClientsReceiptInvoicePayment (id INTEGER PRIMARY KEY AUTOINCREMENT, ReceiptNo INTEGER NOT NULL,
   InvoiceNo INTEGER, PaymentOption TEXT, PaidAmount REAL DEFAULT 0, BalanceAmount REAL DEFAULT 0);
 CREATE TABLE VendorPaymentsInvoicePayment (id INTEGER PRIMARY KEY AUTOINCREMENT, ReceiptNo INTEGER NOT NULL,
@@ -117,6 +120,15 @@ CREATE TABLE VendorPaymentsInvoicePayment (id INTEGER PRIMARY KEY AUTOINCREMENT,
 CREATE TABLE VendorPaymentInvoiceDetails (id INTEGER PRIMARY KEY AUTOINCREMENT, InvoiceNo INTEGER NOT NULL,
   ReferenceNum TEXT, Comments TEXT, Total REAL DEFAULT 0, Balance REAL DEFAULT 0,
   Status INTEGER NOT NULL DEFAULT 0);
+-- vendor payments (their lines are VendorPaymentsInvoicePayment by ReceiptNo = SNo) and bank deposits
+CREATE TABLE VendorPaymentsInfo (id INTEGER PRIMARY KEY AUTOINCREMENT, SNo INTEGER NOT NULL, VendorCode INTEGER NOT NULL,
+  Name TEXT, Company TEXT, Address TEXT, Phone TEXT,
+  PaymentDate DATETIME NOT NULL, InvoiceNo TEXT, TotalPayment REAL NOT NULL DEFAULT 0, Paid REAL DEFAULT 0,
+  PayWithoutInvoice REAL NOT NULL DEFAULT 0, PaymentOption TEXT, ChequeNo TEXT, ChequeDate DATETIME, BankName TEXT,
+  Branch TEXT, AccountNo TEXT, Comments TEXT, Status INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE DepositInfo (id INTEGER PRIMARY KEY AUTOINCREMENT, SNo INTEGER NOT NULL, DepositDate DATETIME NOT NULL,
+  BankCode INTEGER, BankName TEXT, Branch TEXT, AccountNo TEXT, BankRef TEXT, PaymentOption TEXT,
+  NoOfCheques INTEGER DEFAULT 0, Total REAL DEFAULT 0, Status INTEGER NOT NULL DEFAULT 0);
 -- single-row settings
 CREATE TABLE DateFormat (DateStyle TEXT NOT NULL);
 CREATE TABLE DocLastNum (DeliveryDoc INTEGER DEFAULT 0, InvoiceDoc INTEGER DEFAULT 0,

@@ -713,9 +713,9 @@ namespace TaldeVio
                 // name is ignored, and only the order of the parameters matters.
                 string sql3 = "SELECT * FROM VendorPaymentsInvoicePayment WHERE ReceiptNo=?";
                 OleDbDataAdapter da3 = new OleDbDataAdapter(sql3, conn3);
-                // A null receipt number is sent as an empty string, which in practice matches no
-                // rows and prints an empty table.
-                da3.SelectCommand.Parameters.AddWithValue("@ReceiptNo", DocNumber ?? "");
+                // A null receipt number is sent as DBNull, which matches no rows and prints an empty
+                // table.
+                da3.SelectCommand.Parameters.AddWithValue("@ReceiptNo", (object)DocNumber ?? DBNull.Value);
                 DataSet ds = new DataSet();
                 // The whole result set is reloaded on each page. State picks the row where this
                 // page starts.

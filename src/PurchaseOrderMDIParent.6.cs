@@ -284,12 +284,12 @@ namespace TaldeVio
         private void QuoteLabelClick() { }
         private void ProformaLabelClick() { }
         private void InvoiceLabelClick() { }
-        private void RecieptLabelClick() { }
-        private void DepositLabelClick() { }
+        private void RecieptLabelClick() { Open_Page(new NewReciept()); }
+        private void DepositLabelClick() { Open_Page(new NewDeposit()); }
         private void PurchaseOrderLabelClick() { }
         private void PurchaseDeliveryLabelClick() { }
         private void PurchaseInvoiceLabelClick() { }
-        private void PayToVendorLabelClick() { }
+        private void PayToVendorLabelClick() { Open_Page(new PayToVendor()); }
         #endregion
 
         #region Menu handlers
