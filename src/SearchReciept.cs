@@ -63,8 +63,9 @@ namespace TaldeVio
         }
 
         /// <summary>
-        /// The receipt's columns in ClientsRecieptInfo and PaymentDetails by name, as shown: dates in
-        /// the date format, amounts as 0,0.00, an empty column as "".
+        /// The receipt's columns in ClientsRecieptInfo and then PaymentDetails by name (the first
+        /// table's SNo and id stand), as shown: dates in the date format, amounts as 0,0.00, an empty
+        /// column or a missing row as "".
         /// </summary>
         private static Dictionary<string, string> Reciept(string RecieptNo)
         {
@@ -74,6 +75,10 @@ namespace TaldeVio
                 DataTable t = Rows("SELECT * FROM " + table + " WHERE SNo = ?", RecieptNo);
                 foreach (DataColumn c in t.Columns)
                 {
+                    if (values.ContainsKey(c.ColumnName))
+                    {
+                        continue;
+                    }
                     object v = t.Rows.Count == 0 ? "" : t.Rows[0][c];
                     values[c.ColumnName] = v is DateTime ? ((DateTime)v).ToString(MyFunctions.DateString)
                         : v is double ? string.Format("{0:0,0.00}", v) : v.ToString();
