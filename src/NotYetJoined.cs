@@ -2,12 +2,6 @@
 // empty form until the issue that writes it; this list only shrinks.
 namespace TaldeVio
 {
-    // Not yet written: the receipt viewer (a later issue), opened by RecieptReport.
-    public class SearchReciept : System.Windows.Forms.Form
-    {
-        public string RecieptNumber;
-    }
-
     // Not yet written (later issues): the report pages that the main window's Reports menu opens.
     public class QuotesReport : System.Windows.Forms.Form { }
     public class DeliveryOrdersReport : System.Windows.Forms.Form { }

@@ -285,12 +285,12 @@ namespace TaldeVio
         private void QuoteLabelClick() { Open_Page(new SelectedQuoteForm()); }
         private void ProformaLabelClick() { Open_Page(new SelectedDeliveryProforma()); }
         private void InvoiceLabelClick() { Open_Page(new SelectedInvoiceForm()); }
-        private void RecieptLabelClick() { }
-        private void DepositLabelClick() { }
+        private void RecieptLabelClick() { Open_Page(new NewReciept()); }
+        private void DepositLabelClick() { Open_Page(new NewDeposit()); }
         private void PurchaseOrderLabelClick() { }
         private void PurchaseDeliveryLabelClick() { }
         private void PurchaseInvoiceLabelClick() { }
-        private void PayToVendorLabelClick() { }
+        private void PayToVendorLabelClick() { Open_Page(new PayToVendor()); }
         #endregion
 
         #region Menu handlers
