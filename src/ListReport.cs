@@ -39,12 +39,8 @@ namespace TaldeVio
         private TableLayoutPanel tableLayoutPanel1;
         private TableLayoutPanel tableLayoutPanel2;
         private FlowLayoutPanel flowLayoutPanel1;
-        private FlowLayoutPanel flowLayoutPanel2;
-        private FlowLayoutPanel flowLayoutPanel3;
         private FlowLayoutPanel flowLayoutPanel4;
         private FlowLayoutPanel flowLayoutPanel5;
-        private GroupBox groupBox1;
-        private GroupBox groupBox2;
         private Label label1;
         private Label Closelabel;
         private Label label2;
@@ -80,12 +76,8 @@ namespace TaldeVio
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.tableLayoutPanel2 = new TableLayoutPanel();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.flowLayoutPanel2 = new FlowLayoutPanel();
-            this.flowLayoutPanel3 = new FlowLayoutPanel();
             this.flowLayoutPanel4 = new FlowLayoutPanel();
             this.flowLayoutPanel5 = new FlowLayoutPanel();
-            this.groupBox1 = new GroupBox();
-            this.groupBox2 = new GroupBox();
             this.label1 = new Label();
             this.Closelabel = new Label();
             this.label2 = new Label();
@@ -138,32 +130,21 @@ namespace TaldeVio
             this.FromdateTimePicker.ValueChanged += new EventHandler(this.FromdateTimePicker_ValueChanged);
             this.TodateTimePicker.Width = 110;
             this.TodateTimePicker.ValueChanged += new EventHandler(this.TodateTimePicker_ValueChanged);
-            this.flowLayoutPanel2.AutoSize = true;
-            this.flowLayoutPanel2.Dock = DockStyle.Fill;
-            this.flowLayoutPanel2.Controls.AddRange(new Control[] { label2, FromdateTimePicker, label3, TodateTimePicker });
-            this.groupBox1.AutoSize = true;
-            this.groupBox1.Text = "Range of Dates";
-            this.groupBox1.Controls.Add(this.flowLayoutPanel2);
-
-            this.label4.Text = "Code  |  Name";
             this.NamecomboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.NamecomboBox.Width = 250;
-            this.flowLayoutPanel3.AutoSize = true;
-            this.flowLayoutPanel3.Dock = DockStyle.Fill;
-            this.flowLayoutPanel3.Controls.AddRange(new Control[] { label4, NamecomboBox });
-            this.groupBox2.AutoSize = true;
-            this.groupBox2.Controls.Add(this.flowLayoutPanel3);
-
             this.CanceledDoccheckBox.AutoSize = true;
+            this.CanceledDoccheckBox.Margin = new Padding(8, 5, 3, 0);
             this.CanceledDoccheckBox.Checked = true;
             this.CanceledDoccheckBox.Text = "Including Canceled Records";
             this.CanceledDoccheckBox.Click += new EventHandler(this.CanceledDoccheckBox_Click);
             this.OnlyCanceledcheckBox.AutoSize = true;
+            this.OnlyCanceledcheckBox.Margin = new Padding(8, 5, 3, 0);
             this.OnlyCanceledcheckBox.Text = "Only Canceled Records";
             this.OnlyCanceledcheckBox.Click += new EventHandler(this.OnlyCanceledcheckBox_Click);
             this.flowLayoutPanel1.AutoSize = true;
             this.flowLayoutPanel1.Dock = DockStyle.Fill;
-            this.flowLayoutPanel1.Controls.AddRange(new Control[] { groupBox1, groupBox2, CanceledDoccheckBox, OnlyCanceledcheckBox });
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { label2, FromdateTimePicker, label3, TodateTimePicker,
+                label4, NamecomboBox, CanceledDoccheckBox, OnlyCanceledcheckBox });
 
             this.ReportdataGridView.Dock = DockStyle.Fill;
             this.ReportdataGridView.AllowUserToAddRows = false;
@@ -315,8 +296,8 @@ namespace TaldeVio
                 label5.Text = Total1Title;
                 label6.Text = Total2Title;
                 label6.Visible = CurrencytextBox1.Visible = Total2textBox.Visible = Total2Column != "";
-                groupBox2.Text = Vendors ? "Select Vendor" : "Select Client";
-                groupBox2.Visible = PartyColumn != "";
+                label4.Text = Vendors ? "Vendor:" : "Client:";
+                label4.Visible = NamecomboBox.Visible = PartyColumn != "";
                 Displaydocbutton.Visible = HasViewer;
                 DateTime datetime1 = System.DateTime.Now.AddDays(-30);
                 string frdate1 = datetime1.ToString(DateString);
@@ -331,18 +312,21 @@ namespace TaldeVio
                 // space as the code. Index 0 is all clients or vendors.
                 NamecomboBox.Items.Add(Vendors ? "All Vendors" : "All Clients");
                 NamecomboBox.SelectedIndex = 0;
-                string qur1 = Vendors ? "SELECT VendorCode AS Code, Name FROM VendorDetails"
-                    : "SELECT ClientCode AS Code, BillClientName AS Name FROM QuoteClientDetails";
-                OleDbConnection conn1 = new OleDbConnection(connectionString);
-                conn1.Open();
-                OleDbCommand cmd1 = new OleDbCommand(qur1, conn1);
-                OleDbDataReader reader1 = cmd1.ExecuteReader();
-                while (reader1.Read())
+                if (PartyColumn != "")
                 {
-                    NamecomboBox.Items.Add(reader1["Code"].ToString().PadRight(7) + "|  " + reader1["Name"].ToString());
+                    string qur1 = Vendors ? "SELECT VendorCode AS Code, Name FROM VendorDetails"
+                        : "SELECT ClientCode AS Code, BillClientName AS Name FROM QuoteClientDetails";
+                    OleDbConnection conn1 = new OleDbConnection(connectionString);
+                    conn1.Open();
+                    OleDbCommand cmd1 = new OleDbCommand(qur1, conn1);
+                    OleDbDataReader reader1 = cmd1.ExecuteReader();
+                    while (reader1.Read())
+                    {
+                        NamecomboBox.Items.Add(reader1["Code"].ToString().PadRight(7) + "|  " + reader1["Name"].ToString());
+                    }
+                    reader1.Close(); reader1.Dispose();
+                    conn1.Close(); conn1.Dispose();
                 }
-                reader1.Close(); reader1.Dispose();
-                conn1.Close(); conn1.Dispose();
                 DisplyReptbutton.Enabled = false;
                 DisplayReport(true);
                 DisplyReptbutton.Enabled = true;
@@ -414,7 +398,7 @@ namespace TaldeVio
                         else if (Kinds[i] == Kind.Amount)
                         {
                             double amount = Convert.ToDouble(MyFunctions.Conc_Val_Str(value));
-                            row[i + 1] = string.Format("{0:0,0.00}", amount);
+                            row[i + 1] = string.Format("{0:#,0.00}", amount);
                             if (Sources[i] == Total1Column) { tot1 = tot1 + amount; }
                             if (Sources[i] == Total2Column) { tot2 = tot2 + amount; }
                         }
@@ -436,8 +420,8 @@ namespace TaldeVio
                 Excelbutton.Image = found ? Properties.Resources.excel_n : Properties.Resources.excel_d;
                 pictureBox_MAIL.Image = found ? Properties.Resources.mail : Properties.Resources.mail_d;
                 Displaydocbutton.Enabled = button_Find.Enabled = Printbutton.Enabled = Excelbutton.Enabled = pictureBox_MAIL.Enabled = found;
-                TotaltextBox.Text = string.Format("{0:0,0.00}", tot1);
-                Total2textBox.Text = string.Format("{0:0,0.00}", tot2);
+                TotaltextBox.Text = string.Format("{0:#,0.00}", tot1);
+                Total2textBox.Text = string.Format("{0:#,0.00}", tot2);
                 CurrencytextBox.Text = CurrencytextBox1.Text = MyFunctions.Get_Comp_Currency_Symbol_Details();
                 if (!found)
                 {

@@ -14,10 +14,6 @@ namespace TaldeVio
         public string RecieptNumber;
     }
 
-    // Not yet written (later issues): the report pages that the main window's Reports menu opens.
-    public class DepositReport : System.Windows.Forms.Form { }
-    public class VendorPaymentsReport : System.Windows.Forms.Form { }
-
     // Not yet written (later issues): the help, security and mail pages of the main window.
     public class AboutUs : System.Windows.Forms.Form { }
     public class LoginOptionForm : System.Windows.Forms.Form { }
