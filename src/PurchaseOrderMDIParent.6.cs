@@ -17,6 +17,9 @@ namespace TaldeVio
         {
             InitializeComponent();
             mainobj = this;
+            // A page shown in Rightpanel comes first in its Controls, as in .NET, where the pages
+            // take Parent.Controls[0] for the page in front; Mono leaves it last.
+            Rightpanel.ControlAdded += delegate (object sender, ControlEventArgs e) { e.Control.BringToFront(); };
             SalesSearchLabel = new PictureBox();
             PurchaseSearchLabel = new PictureBox();
             ReportsLabel = new PictureBox();

@@ -120,7 +120,8 @@ namespace TaldeVio.Tests
             Dialogs.Field<TextBox>(setup, "CompanyNametextBox").Text = "Lee Trading";
             Dialogs.Run(() => Dialogs.Field<Button>(setup, "Savebutton").PerformClick(), f => Dialogs.Click(f, "OK"));
             newClient.PerformClick();
-            Assert.Equal(new[] { "CompanySetup", "ClientDetails" }, Pages(main));
+            // The page opened last is in front, first in Rightpanel.
+            Assert.Equal(new[] { "ClientDetails", "CompanySetup" }, Pages(main));
             main.Dispose();
         }
     }
