@@ -72,6 +72,36 @@ namespace TaldeVio
             }
         }
 
+        /// <summary>
+        /// At start: when the option is on, asks for the password; false when it is not given.
+        /// </summary>
+        public static bool Ask_Password()
+        {
+            OleDbConnection conn = new OleDbConnection(new ConectionString().ConnString());
+            conn.Open();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM LoginOption", conn).ExecuteReader();
+            string password = dr.Read() && Convert.ToInt32(dr["Status"]) == 1 ? dr["Password"].ToString() : null;
+            conn.Close();
+            while (password != null)
+            {
+                Form login = new Form { Text = "Login", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, ClientSize = new System.Drawing.Size(300, 80) };
+                TextBox PasswordtextBox = new TextBox { Name = "PasswordtextBox", UseSystemPasswordChar = true, Location = new System.Drawing.Point(20, 15), Width = 260 };
+                Button OKbutton = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new System.Drawing.Point(205, 45) };
+                login.Controls.AddRange(new Control[] { PasswordtextBox, OKbutton });
+                login.AcceptButton = OKbutton;
+                if (login.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+                if (PasswordtextBox.Text == password)
+                {
+                    return true;
+                }
+                MessageBox.Show("Wrong password.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            return true;
+        }
+
         private void Closebutton_Click(object sender, EventArgs e)
         {
             base.Close();

@@ -8,7 +8,10 @@ namespace TaldeVio
         [STAThread]
         static void Main()
         {
-            Application.Run(new PurchaseOrderMDIParent());
+            if (LoginOptionForm.Ask_Password())
+            {
+                Application.Run(new PurchaseOrderMDIParent());
+            }
         }
     }
 }

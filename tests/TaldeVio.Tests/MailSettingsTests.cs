@@ -187,5 +187,33 @@ namespace TaldeVio.Tests
             Assert.Equal("BILL TO:", Sql("SELECT sSoldToTitle FROM PrintLayoutSales"));
             main.Dispose();
         }
+
+        [Fact]
+        public void A_saved_security_option_asks_for_the_password_at_start()
+        {
+            PurchaseOrderMDIParent main = Start();
+            Dialogs.Field<ToolStripMenuItem>(main, "SecurityOptiontoolStripMenuItem").PerformClick();
+            LoginOptionForm page = main.Rightpanel.Controls.OfType<LoginOptionForm>().Single();
+            Dialogs.Find<CheckBox>(page, c => c.Name == "LogincheckBox").Checked = true;
+            Fill(page, "PasswordtextBox", "s3cret");
+            Assert.Equal("'Password' and 'Confirm Password' do not match.", Click(page, "Save"));
+            Fill(page, "ConfirmPasswordtextBox", "s3cret");
+            Click(page, "Save");
+            main.Dispose();
+
+            // A wrong password is refused and asked again; the right one lets the program start.
+            string[] typed = { "wrong", "s3cret" };
+            int n = 0;
+            bool started = false;
+            Dialogs.Run(() => started = LoginOptionForm.Ask_Password(), f =>
+            {
+                TextBox box = Dialogs.Find<TextBox>(f, c => c.Name == "PasswordtextBox");
+                if (box != null)
+                    box.Text = typed[n++];
+                return Dialogs.Click(f, "OK");
+            });
+            Assert.True(started);
+            Assert.Equal(2, n);
+        }
     }
 }
