@@ -120,9 +120,9 @@ CREATE TABLE VendorPaymentInvoiceDetails (id INTEGER PRIMARY KEY AUTOINCREMENT, 
 -- single-row settings
 CREATE TABLE DateFormat (DateStyle TEXT NOT NULL);
 CREATE TABLE DocLastNum (DeliveryDoc INTEGER DEFAULT 0, InvoiceDoc INTEGER DEFAULT 0,
-  PDeliveryDoc INTEGER DEFAULT 0, PInvoiceDoc INTEGER DEFAULT 0);
+  PDeliveryDoc INTEGER DEFAULT 0, PInvoiceDoc INTEGER DEFAULT 0, POrderDoc INTEGER DEFAULT 0);
 CREATE TABLE FormNumbering (Status INTEGER NOT NULL DEFAULT 0, SDelStatus INTEGER DEFAULT 0,
-  SInvStatus INTEGER DEFAULT 0, PDelStatus INTEGER DEFAULT 0, PInvStatus INTEGER DEFAULT 0);
+  SInvStatus INTEGER DEFAULT 0, PDelStatus INTEGER DEFAULT 0, PInvStatus INTEGER DEFAULT 0, POrdStatus INTEGER DEFAULT 0);
 CREATE TABLE PrintLayout (SaleFrom INTEGER NOT NULL DEFAULT 0, SaleVendor INTEGER NOT NULL DEFAULT 0,
   SaleRemarks INTEGER NOT NULL DEFAULT 0, PurFrom INTEGER NOT NULL DEFAULT 0, PurVendor INTEGER NOT NULL DEFAULT 0,
   PurRemarks INTEGER NOT NULL DEFAULT 0, AmountInWords INTEGER NOT NULL DEFAULT 0);
@@ -152,8 +152,8 @@ CREATE TABLE PrintLayoutPurchase (pLayout TEXT DEFAULT 'Centered', pBusinessName
   pSNoPur TEXT, pItemNamePur TEXT, pQuantityPur TEXT, pUnitPricePur TEXT, pSubTotalPur TEXT);
 -- the rows that must exist; FormNumbering.Status 0: the company is not set up yet
 INSERT INTO DateFormat VALUES ('mm/dd/yyyy');
-INSERT INTO DocLastNum VALUES (0,0,0,0);
-INSERT INTO FormNumbering VALUES (0,0,0,0,0);
+INSERT INTO DocLastNum VALUES (0,0,0,0,0);
+INSERT INTO FormNumbering VALUES (0,0,0,0,0,0);
 INSERT INTO PrintLayout VALUES (0,0,0,0,0,0,0);
 INSERT INTO CompanyDetails (CompanyName) VALUES ('');
 INSERT INTO PrintLayoutSales (sDateSale, sRegNoSale, sOrderNo, sDueDate, sCancelDate, sCancel,

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TaldeVio
@@ -286,9 +287,38 @@ namespace TaldeVio
         private void InvoiceLabelClick() { }
         private void RecieptLabelClick() { }
         private void DepositLabelClick() { }
-        private void PurchaseOrderLabelClick() { }
-        private void PurchaseDeliveryLabelClick() { }
-        private void PurchaseInvoiceLabelClick() { }
+        private void PurchaseOrderLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseOrder { SelectedVendorCode = code });
+        }
+
+        private void PurchaseDeliveryLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseDelivery { SelectedVendorCode = code });
+        }
+
+        private void PurchaseInvoiceLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseInvoice { SelectedVendorCode = code });
+        }
+
+        /// <summary>
+        /// A new purchase document is for a vendor chosen on the vendor page: a double-click on a
+        /// vendor in its list opens the document for that vendor.
+        /// </summary>
+        private void Open_For_Vendor(Func<string, Form> document)
+        {
+            VendorDetails vendors = new VendorDetails();
+            Open_Page(vendors);
+            DataGridView list = vendors.Controls[0].Controls.OfType<DataGridView>().First();
+            list.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0)
+                {
+                    Open_Page(document(list.Rows[e.RowIndex].Cells[0].Value.ToString()));
+                }
+            };
+        }
         private void PayToVendorLabelClick() { }
         #endregion
 

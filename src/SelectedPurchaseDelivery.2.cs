@@ -713,9 +713,6 @@ namespace TaldeVio
                     // space and no symbol.
                     string currencySymbol = "";
                     string printLayout = "";
-                    // This connection is opened but not used or closed in this method.
-                    OleDbConnection nConn1 = new OleDbConnection(connectionString);
-                    nConn1.Open();
 
                     MyFunctions.Get_Print_Layout_Val("P");
                     printLayout = MyFunctions.PrintLayout;

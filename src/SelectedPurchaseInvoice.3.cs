@@ -88,9 +88,6 @@ namespace TaldeVio
                     //------------------------------------
                     //Get Sold, Ship & Business Details
                     //------------------------------------
-                    OleDbConnection conn = new OleDbConnection(connectionString);
-                    conn.Open();
-
                     //Addition of Title 
                     string soldToAddr = "";
                     string shipToAddr = "";

@@ -739,10 +739,10 @@ namespace TaldeVio
 
                
                 cell = (Excel.Range)ws.Cells[n++, 10];
-                cell.Value2 = label7.Text; //"Date";
+                cell.Value2 = label7.Text; //"S. No.";
               
                 cell = (Excel.Range)ws.Cells[n++, 10];
-                cell.Value2 = label14.Text; //"Due Date";
+                cell.Value2 = label14.Text; //"Ref. No.";
               
                 cell = (Excel.Range)ws.Cells[m++, 11];
                 cell.Value2 = dateTimePicker.Text;
@@ -792,19 +792,17 @@ namespace TaldeVio
                     i++;
                 }
                 i++;
-                // a marks where the amount column starts. The labels in column C begin one row
-                // lower. With three items, the labels fill rows 14 to 18 and the amounts fill E13
-                // to E17.
+                // a marks where the amount column starts, on the row of the labels in column C.
+                // With three items, the labels fill rows 13 to 17 and the amounts fill E13 to E17.
                 int a = i;
-                i += 1;
                 cell = (Excel.Range)ws.Cells[i++, 3];
                 cell.Value2 = "Total :";
 
                 cell = (Excel.Range)ws.Cells[i++, 3];
-                cell.Value2 = label12.Text+" :"; //"Before Discount :";
+                cell.Value2 = label12.Text+" :"; //"Discount :";
 
                 cell = (Excel.Range)ws.Cells[i++, 3];
-                cell.Value2 = label15.Text + " :"; //"Discount :";
+                cell.Value2 = label15.Text + " :"; //"Shipping Charges :";
                 
                 cell = (Excel.Range)ws.Cells[i++, 3];
                 cell.Value2 = TotalSaleTaxlabel.Text + " :"; //"Tax :";
@@ -830,7 +828,7 @@ namespace TaldeVio
                 cell = (Excel.Range)ws.Cells[b++, 5];
                 cell.Value2 = TotalPaymenttextBox.Text;
 
-                // With three items this puts "Remarks :" at A20 and the comments text at B19.
+                // With three items this puts "Remarks :" at A19 and the comments text at B19.
                 i++;
                 b++;
 

@@ -1,0 +1,359 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TaldeVio
+{
+    public partial class SelectedPurchaseInvoice
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        private TableLayoutPanel tableLayoutPanel1;
+        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel tableLayoutPanel4;
+        private TableLayoutPanel tableLayoutPanel5;
+        private FlowLayoutPanel flowLayoutPanel1;
+        private FlowLayoutPanel flowLayoutPanel2;
+        private FlowLayoutPanel flowLayoutPanel3;
+        private Label TotalSaleTaxlabel;
+        private TextBox VendorCodeTextBox;
+        private TextBox VendorNametextBox;
+        private TextBox CompanytextBox;
+        private TextBox AddresstextBox;
+        private TextBox PhonetextBox;
+        private TextBox SNotextBox;
+        private TextBox RefNotextBox;
+        private TextBox CommentstextBox;
+        private TextBox textBox_buyer_add;
+        private TextBox textBox_add_title;
+        private TextBox textBox_new_add;
+        private TextBox BeforeDiscounttextBox;
+        private TextBox DiscountPercenttextBox;
+        private TextBox DiscounttextBox;
+        private TextBox StateTaxTextBox;
+        private TextBox CountyTaxTextBox;
+        private TextBox CityTaxTextBox;
+        private TextBox StateTaxRupeeTextBox;
+        private TextBox CountyTaxRupeeTextBox;
+        private TextBox CityTaxRupeeTextBox;
+        private TextBox SaleTaxlabel;
+        private TextBox SaleTaxRupeeTextBox;
+        private TextBox ShipChargetextBox;
+        private TextBox TotalPaymenttextBox;
+        private DateTimePicker dateTimePicker;
+        private DateTimePicker DueDateTimePicker;
+        private CheckBox StatecheckBox;
+        private CheckBox CountycheckBox;
+        private CheckBox CitycheckBox;
+        private CheckBox checkBox_Add_Address;
+        private Button PurOrdSelbutton;
+        private Button PurOrdDelverbutton;
+        private Button ItemSelectionbutton;
+        private Button Removebutton;
+        private Button OKbutton;
+        private Button Cancelbutton;
+        private Label Closelabel;
+        private PictureBox CalcpictureBox;
+        private PictureBox HelppictureBox;
+        private PictureBox ExcelButton;
+        private PictureBox pictureBox_MAIL;
+        private DataGridView PurInvoiceDataGridView;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static Label Caption(string text)
+        {
+            Label l = new Label();
+            l.Text = text;
+            l.AutoSize = true;
+            l.Anchor = AnchorStyles.Left;
+            return l;
+        }
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.tableLayoutPanel2 = new TableLayoutPanel();
+            this.tableLayoutPanel3 = new TableLayoutPanel();
+            this.tableLayoutPanel4 = new TableLayoutPanel();
+            this.tableLayoutPanel5 = new TableLayoutPanel();
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.flowLayoutPanel2 = new FlowLayoutPanel();
+            this.flowLayoutPanel3 = new FlowLayoutPanel();
+            this.TotalSaleTaxlabel = Caption("Total Sales Tax");
+            this.VendorCodeTextBox = new TextBox();
+            this.VendorNametextBox = new TextBox();
+            this.CompanytextBox = new TextBox();
+            this.AddresstextBox = new TextBox();
+            this.PhonetextBox = new TextBox();
+            this.SNotextBox = new TextBox();
+            this.RefNotextBox = new TextBox();
+            this.CommentstextBox = new TextBox();
+            this.textBox_buyer_add = new TextBox();
+            this.textBox_add_title = new TextBox();
+            this.textBox_new_add = new TextBox();
+            this.BeforeDiscounttextBox = new TextBox();
+            this.DiscountPercenttextBox = new TextBox();
+            this.DiscounttextBox = new TextBox();
+            this.StateTaxTextBox = new TextBox();
+            this.CountyTaxTextBox = new TextBox();
+            this.CityTaxTextBox = new TextBox();
+            this.StateTaxRupeeTextBox = new TextBox();
+            this.CountyTaxRupeeTextBox = new TextBox();
+            this.CityTaxRupeeTextBox = new TextBox();
+            this.SaleTaxlabel = new TextBox();
+            this.SaleTaxRupeeTextBox = new TextBox();
+            this.ShipChargetextBox = new TextBox();
+            this.TotalPaymenttextBox = new TextBox();
+            this.dateTimePicker = new DateTimePicker();
+            this.DueDateTimePicker = new DateTimePicker();
+            this.StatecheckBox = new CheckBox();
+            this.CountycheckBox = new CheckBox();
+            this.CitycheckBox = new CheckBox();
+            this.checkBox_Add_Address = new CheckBox();
+            this.PurOrdSelbutton = new Button();
+            this.PurOrdDelverbutton = new Button();
+            this.ItemSelectionbutton = new Button();
+            this.Removebutton = new Button();
+            this.OKbutton = new Button();
+            this.Cancelbutton = new Button();
+            this.Closelabel = Caption("Close");
+            this.CalcpictureBox = new PictureBox();
+            this.HelppictureBox = new PictureBox();
+            this.ExcelButton = new PictureBox();
+            this.pictureBox_MAIL = new PictureBox();
+            this.PurInvoiceDataGridView = new DataGridView();
+            this.SuspendLayout();
+
+            foreach (TextBox t in new TextBox[] { VendorCodeTextBox, VendorNametextBox, CompanytextBox, AddresstextBox, PhonetextBox, SNotextBox, RefNotextBox,
+                BeforeDiscounttextBox, DiscountPercenttextBox, DiscounttextBox, StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, StateTaxRupeeTextBox,
+                CountyTaxRupeeTextBox, CityTaxRupeeTextBox, SaleTaxlabel, SaleTaxRupeeTextBox, ShipChargetextBox, TotalPaymenttextBox })
+            {
+                t.Dock = DockStyle.Fill;
+            }
+            foreach (TextBox t in new TextBox[] { BeforeDiscounttextBox, DiscounttextBox, StateTaxRupeeTextBox, CountyTaxRupeeTextBox, CityTaxRupeeTextBox,
+                SaleTaxRupeeTextBox, TotalPaymenttextBox })
+            {
+                t.ReadOnly = true;
+                t.Text = "00.00";
+            }
+            foreach (TextBox t in new TextBox[] { DiscountPercenttextBox, StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, SaleTaxlabel })
+            {
+                t.Text = "0.00";
+                t.MaxLength = 6;
+            }
+            this.ShipChargetextBox.Text = "00.00";
+            this.VendorCodeTextBox.ReadOnly = true;
+            this.SNotextBox.ReadOnly = true;
+            this.SaleTaxlabel.ReadOnly = true;
+            this.CompanytextBox.ReadOnly = true;
+            this.AddresstextBox.Multiline = true;
+            this.AddresstextBox.Height = 40;
+            this.CommentstextBox.Multiline = true;
+            this.CommentstextBox.Dock = DockStyle.Fill;
+            this.textBox_buyer_add.Multiline = true;
+            this.textBox_buyer_add.Size = new Size(300, 45);
+            this.textBox_add_title.Text = "Ship To :";
+            this.textBox_new_add.Multiline = true;
+            this.textBox_new_add.Size = new Size(300, 45);
+            this.dateTimePicker.Dock = DockStyle.Fill;
+            this.DueDateTimePicker.Dock = DockStyle.Fill;
+            this.StatecheckBox.Text = "State Sale Tax";
+            this.CountycheckBox.Text = "County Sale Tax";
+            this.CitycheckBox.Text = "City Sale Tax";
+            foreach (CheckBox c in new CheckBox[] { StatecheckBox, CountycheckBox, CitycheckBox })
+            {
+                c.AutoSize = true;
+                c.Checked = true;
+            }
+            this.checkBox_Add_Address.Text = "Add another Address";
+            this.checkBox_Add_Address.AutoSize = true;
+            this.PurOrdSelbutton.Text = "Select Purchase Orders";
+            this.PurOrdSelbutton.AutoSize = true;
+            this.PurOrdDelverbutton.Text = "Select Purchase Deliveries";
+            this.PurOrdDelverbutton.AutoSize = true;
+            this.ItemSelectionbutton.Text = "Select Items";
+            this.ItemSelectionbutton.AutoSize = true;
+            this.Removebutton.Text = "Remove Items";
+            this.Removebutton.AutoSize = true;
+            this.OKbutton.Text = "&Save";
+            this.Cancelbutton.Text = "&Cancel";
+            this.Closelabel.Cursor = Cursors.Hand;
+            this.CalcpictureBox.Image = Properties.Resources.calc_n;
+            this.HelppictureBox.Image = Properties.Resources.help_n;
+            this.ExcelButton.Image = Properties.Resources.excel_d;
+            this.ExcelButton.Enabled = false;
+            this.pictureBox_MAIL.Image = Properties.Resources.mail_d;
+            this.pictureBox_MAIL.Enabled = false;
+            foreach (PictureBox p in new PictureBox[] { CalcpictureBox, HelppictureBox, ExcelButton, pictureBox_MAIL })
+            {
+                p.Size = new Size(32, 32);
+                p.BorderStyle = BorderStyle.FixedSingle;
+                p.SizeMode = PictureBoxSizeMode.StretchImage;
+                p.Cursor = Cursors.Hand;
+            }
+
+            // PurInvoiceDataGridView: 0 S No., 1 item, 2 quantity, 3 unit price, 4 total; the
+            // last row is the new-row placeholder.
+            this.PurInvoiceDataGridView.Dock = DockStyle.Fill;
+            this.PurInvoiceDataGridView.AllowUserToResizeRows = false;
+            this.PurInvoiceDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.PurInvoiceDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            DocumentGridCell.AddColumns(this.PurInvoiceDataGridView);
+            this.PurInvoiceDataGridView.Columns[0].ReadOnly = true;
+            this.PurInvoiceDataGridView.Columns[0].FillWeight = 30;
+            this.PurInvoiceDataGridView.Columns[1].FillWeight = 250;
+            this.PurInvoiceDataGridView.Columns[4].ReadOnly = true;
+
+            // tableLayoutPanel3: the vendor; tableLayoutPanel4: the invoice's number and dates
+            this.tableLayoutPanel3.Dock = DockStyle.Fill;
+            this.tableLayoutPanel3.AutoSize = true;
+            this.tableLayoutPanel3.ColumnCount = 2;
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel3.Controls.Add(Caption("Vendor Code"), 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.VendorCodeTextBox, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(Caption("Name"), 0, 1);
+            this.tableLayoutPanel3.Controls.Add(this.VendorNametextBox, 1, 1);
+            this.tableLayoutPanel3.Controls.Add(Caption("Company"), 0, 2);
+            this.tableLayoutPanel3.Controls.Add(this.CompanytextBox, 1, 2);
+            this.tableLayoutPanel3.Controls.Add(Caption("Address"), 0, 3);
+            this.tableLayoutPanel3.Controls.Add(this.AddresstextBox, 1, 3);
+            this.tableLayoutPanel3.Controls.Add(Caption("Phone"), 0, 4);
+            this.tableLayoutPanel3.Controls.Add(this.PhonetextBox, 1, 4);
+            this.tableLayoutPanel4.Dock = DockStyle.Fill;
+            this.tableLayoutPanel4.AutoSize = true;
+            this.tableLayoutPanel4.ColumnCount = 2;
+            this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel4.Controls.Add(Caption("S. No."), 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.SNotextBox, 1, 0);
+            this.tableLayoutPanel4.Controls.Add(Caption("Date"), 0, 1);
+            this.tableLayoutPanel4.Controls.Add(this.dateTimePicker, 1, 1);
+            this.tableLayoutPanel4.Controls.Add(Caption("Due Date"), 0, 2);
+            this.tableLayoutPanel4.Controls.Add(this.DueDateTimePicker, 1, 2);
+            this.tableLayoutPanel4.Controls.Add(Caption("Ref. No."), 0, 3);
+            this.tableLayoutPanel4.Controls.Add(this.RefNotextBox, 1, 3);
+            this.tableLayoutPanel2.Dock = DockStyle.Fill;
+            this.tableLayoutPanel2.AutoSize = true;
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel4, 1, 0);
+
+            // flowLayoutPanel3: the buyer's own address and an optional other address
+            this.flowLayoutPanel3.Dock = DockStyle.Fill;
+            this.flowLayoutPanel3.Controls.AddRange(new Control[] { Caption("Buyer Details :"), textBox_buyer_add, checkBox_Add_Address, textBox_add_title, textBox_new_add });
+
+            this.flowLayoutPanel1.AutoSize = true;
+            this.flowLayoutPanel1.Dock = DockStyle.Fill;
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { PurOrdSelbutton, PurOrdDelverbutton, ItemSelectionbutton, Removebutton });
+
+            // tableLayoutPanel5: remarks on the left, the amounts on the right
+            this.tableLayoutPanel5.Dock = DockStyle.Fill;
+            this.tableLayoutPanel5.AutoSize = true;
+            this.tableLayoutPanel5.ColumnCount = 4;
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
+            this.tableLayoutPanel5.Controls.Add(Caption("Remarks"), 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.CommentstextBox, 0, 1);
+            this.tableLayoutPanel5.SetRowSpan(this.CommentstextBox, 7);
+            this.tableLayoutPanel5.Controls.Add(Caption("Total before Discount"), 1, 0);
+            this.tableLayoutPanel5.Controls.Add(this.BeforeDiscounttextBox, 3, 0);
+            this.tableLayoutPanel5.Controls.Add(Caption("Discount"), 1, 1);
+            this.tableLayoutPanel5.Controls.Add(this.DiscountPercenttextBox, 2, 1);
+            this.tableLayoutPanel5.Controls.Add(this.DiscounttextBox, 3, 1);
+            this.tableLayoutPanel5.Controls.Add(this.StatecheckBox, 1, 2);
+            this.tableLayoutPanel5.Controls.Add(this.StateTaxTextBox, 2, 2);
+            this.tableLayoutPanel5.Controls.Add(this.StateTaxRupeeTextBox, 3, 2);
+            this.tableLayoutPanel5.Controls.Add(this.CountycheckBox, 1, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CountyTaxTextBox, 2, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CountyTaxRupeeTextBox, 3, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CitycheckBox, 1, 4);
+            this.tableLayoutPanel5.Controls.Add(this.CityTaxTextBox, 2, 4);
+            this.tableLayoutPanel5.Controls.Add(this.CityTaxRupeeTextBox, 3, 4);
+            this.tableLayoutPanel5.Controls.Add(this.TotalSaleTaxlabel, 1, 5);
+            this.tableLayoutPanel5.Controls.Add(this.SaleTaxlabel, 2, 5);
+            this.tableLayoutPanel5.Controls.Add(this.SaleTaxRupeeTextBox, 3, 5);
+            this.tableLayoutPanel5.Controls.Add(Caption("Shipping Charges"), 1, 6);
+            this.tableLayoutPanel5.Controls.Add(this.ShipChargetextBox, 3, 6);
+            this.tableLayoutPanel5.Controls.Add(Caption("Total Payment"), 1, 7);
+            this.tableLayoutPanel5.Controls.Add(this.TotalPaymenttextBox, 3, 7);
+
+            this.flowLayoutPanel2.AutoSize = true;
+            this.flowLayoutPanel2.Dock = DockStyle.Fill;
+            this.flowLayoutPanel2.Controls.AddRange(new Control[] { OKbutton, Cancelbutton, CalcpictureBox, HelppictureBox, ExcelButton, pictureBox_MAIL, Closelabel });
+
+            this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 52F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.Controls.Add(Caption("Purchase Invoice"), 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel3, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.PurInvoiceDataGridView, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel5, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel2, 0, 6);
+
+            // the handlers
+            this.PurOrdSelbutton.Click += new System.EventHandler(this.PurOrdSelbutton_Click);
+            this.PurOrdDelverbutton.Click += new System.EventHandler(this.PurOrdDelverbutton_Click);
+            this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
+            this.PhonetextBox.KeyPress += new KeyPressEventHandler(this.PhonetextBox_KeyPress);
+            this.PurInvoiceDataGridView.Click += new System.EventHandler(this.PurInvoiceDataGridView_Click);
+            this.PurInvoiceDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.PurInvoiceDataGridView_CellValueChanged);
+            this.PurInvoiceDataGridView.CurrentCellDirtyStateChanged += new System.EventHandler(this.PurInvoiceDataGridView_CurrentCellDirtyStateChanged);
+            this.PurInvoiceDataGridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.PurInvoiceDataGridView_RowsRemoved);
+            this.DiscountPercenttextBox.KeyPress += new KeyPressEventHandler(this.DiscountPercenttextBox_KeyPress);
+            this.DiscountPercenttextBox.Leave += new System.EventHandler(this.DiscountPercenttextBox_Leave);
+            this.StateTaxTextBox.KeyPress += new KeyPressEventHandler(this.StateTaxTextBox_KeyPress);
+            this.CountyTaxTextBox.KeyPress += new KeyPressEventHandler(this.CountyTaxTextBox_KeyPress);
+            this.CityTaxTextBox.KeyPress += new KeyPressEventHandler(this.CityTaxTextBox_KeyPress);
+            this.SaleTaxlabel.TextChanged += new System.EventHandler(this.SaleTaxlabel_TextChanged);
+            this.SaleTaxlabel.KeyPress += new KeyPressEventHandler(this.SaleTaxlabel_KeyPress);
+            this.ShipChargetextBox.TextChanged += new System.EventHandler(this.ShipChargetextBox_TextChanged);
+            this.ShipChargetextBox.KeyPress += new KeyPressEventHandler(this.ShipChargetextBox_KeyPress);
+            this.Closelabel.Click += new System.EventHandler(this.Closelabel_Click);
+            this.CalcpictureBox.Click += new System.EventHandler(this.Calculatorbutton_Click);
+            this.CalcpictureBox.MouseDown += new MouseEventHandler(this.CalcpictureBox_MouseDown);
+            this.CalcpictureBox.MouseUp += new MouseEventHandler(this.CalcpictureBox_MouseUp);
+            this.HelppictureBox.MouseDown += new MouseEventHandler(this.HelppictureBox_MouseDown);
+            this.HelppictureBox.MouseUp += new MouseEventHandler(this.HelppictureBox_MouseUp);
+            this.BeforeDiscounttextBox.TextChanged += new System.EventHandler(this.BeforeDiscounttextBox_TextChanged);
+            this.DiscountPercenttextBox.TextChanged += new System.EventHandler(this.DiscountPercenttextBox_TextChanged);
+            this.StatecheckBox.Click += new System.EventHandler(this.StatecheckBox_Click);
+            this.CountycheckBox.Click += new System.EventHandler(this.CountycheckBox_Click);
+            this.CitycheckBox.Click += new System.EventHandler(this.CitycheckBox_Click);
+            this.StateTaxTextBox.TextChanged += new System.EventHandler(this.StateTaxTextBox_TextChanged);
+            this.CountyTaxTextBox.TextChanged += new System.EventHandler(this.CountyTaxTextBox_TextChanged);
+            this.CityTaxTextBox.TextChanged += new System.EventHandler(this.CityTaxTextBox_TextChanged);
+            this.OKbutton.Click += new System.EventHandler(this.OKbutton_Click);
+            this.Cancelbutton.Click += new System.EventHandler(this.Cancelbutton_Click);
+
+            this.ClientSize = new Size(1000, 680);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Name = "SelectedPurchaseInvoice";
+            this.Text = "Purchase Invoice";
+            this.Load += new System.EventHandler(this.SelectedPurchaseInvoice_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,430 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TaldeVio
+{
+    public partial class SelectedPurchaseOrder
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        private TableLayoutPanel tableLayoutPanel1;
+        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel tableLayoutPanel4;
+        private TableLayoutPanel tableLayoutPanel5;
+        private FlowLayoutPanel flowLayoutPanel1;
+        private FlowLayoutPanel flowLayoutPanel2;
+        private FlowLayoutPanel flowLayoutPanel3;
+        private Panel panel_buyer;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Label label6;
+        private Label label7;
+        private Label label12;
+        private Label label14;
+        private Label label15;
+        private Label TotalSaleTaxlabel;
+        private TextBox VendorCodeTextBox;
+        private TextBox VendorNametextBox;
+        private TextBox CompanytextBox;
+        private TextBox AddresstextBox;
+        private TextBox PhonetextBox;
+        private TextBox SNotextBox;
+        private TextBox RefNotextBox;
+        private TextBox CommentstextBox;
+        private TextBox textBox_buyer_add;
+        private TextBox textBox_add_title;
+        private TextBox textBox_new_add;
+        private TextBox BeforeDiscounttextBox;
+        private TextBox DiscountPercenttextBox;
+        private TextBox DiscounttextBox;
+        private TextBox StateTaxTextBox;
+        private TextBox CountyTaxTextBox;
+        private TextBox CityTaxTextBox;
+        private TextBox StateTaxRupeeTextBox;
+        private TextBox CountyTaxRupeeTextBox;
+        private TextBox CityTaxRupeeTextBox;
+        private TextBox SaleTaxlabel;
+        private TextBox SaleTaxRupeeTextBox;
+        private TextBox ShipChargetextBox;
+        private TextBox TotalPaymenttextBox;
+        private DateTimePicker dateTimePicker;
+        private DateTimePicker DueDateTimePicker;
+        private CheckBox StatecheckBox;
+        private CheckBox CountycheckBox;
+        private CheckBox CitycheckBox;
+        private CheckBox checkBox_Add_Address;
+        private Button ItemSelectionbutton;
+        private Button Removebutton;
+        private Button button1;
+        private Button OKbutton;
+        private Button Cancelbutton;
+        private PictureBox CalcpictureBox;
+        private PictureBox HelppictureBox;
+        private PictureBox ExcelPicBox;
+        private PictureBox pictureBox_MAIL;
+        private DataGridView PurOrderDataGridView;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static Label Caption(string text)
+        {
+            Label l = new Label();
+            l.Text = text;
+            l.AutoSize = true;
+            l.Anchor = AnchorStyles.Left;
+            return l;
+        }
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new TableLayoutPanel();
+            this.tableLayoutPanel2 = new TableLayoutPanel();
+            this.tableLayoutPanel3 = new TableLayoutPanel();
+            this.tableLayoutPanel4 = new TableLayoutPanel();
+            this.tableLayoutPanel5 = new TableLayoutPanel();
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.flowLayoutPanel2 = new FlowLayoutPanel();
+            this.flowLayoutPanel3 = new FlowLayoutPanel();
+            this.panel_buyer = new Panel();
+            this.label1 = Caption("Purchase Order");
+            this.label2 = Caption("To");
+            this.label3 = Caption("Company");
+            this.label4 = Caption("Address");
+            this.label5 = Caption("Phone");
+            // The Excel sheet pairs label6, appTitle, label7 and label14 with the date, due date,
+            // S. No. and Ref. No.
+            this.label6 = Caption("Date");
+            this.label7 = Caption("S. No.");
+            this.label14 = Caption("Ref. No.");
+            this.label12 = Caption("Discount");
+            this.label15 = Caption("Shipping Charges");
+            this.TotalSaleTaxlabel = Caption("Total Sales Tax");
+            this.VendorCodeTextBox = new TextBox();
+            this.VendorNametextBox = new TextBox();
+            this.CompanytextBox = new TextBox();
+            this.AddresstextBox = new TextBox();
+            this.PhonetextBox = new TextBox();
+            this.SNotextBox = new TextBox();
+            this.RefNotextBox = new TextBox();
+            this.CommentstextBox = new TextBox();
+            this.textBox_buyer_add = new TextBox();
+            this.textBox_add_title = new TextBox();
+            this.textBox_new_add = new TextBox();
+            this.BeforeDiscounttextBox = new TextBox();
+            this.DiscountPercenttextBox = new TextBox();
+            this.DiscounttextBox = new TextBox();
+            this.StateTaxTextBox = new TextBox();
+            this.CountyTaxTextBox = new TextBox();
+            this.CityTaxTextBox = new TextBox();
+            this.StateTaxRupeeTextBox = new TextBox();
+            this.CountyTaxRupeeTextBox = new TextBox();
+            this.CityTaxRupeeTextBox = new TextBox();
+            this.SaleTaxlabel = new TextBox();
+            this.SaleTaxRupeeTextBox = new TextBox();
+            this.ShipChargetextBox = new TextBox();
+            this.TotalPaymenttextBox = new TextBox();
+            this.dateTimePicker = new DateTimePicker();
+            this.DueDateTimePicker = new DateTimePicker();
+            this.StatecheckBox = new CheckBox();
+            this.CountycheckBox = new CheckBox();
+            this.CitycheckBox = new CheckBox();
+            this.checkBox_Add_Address = new CheckBox();
+            this.ItemSelectionbutton = new Button();
+            this.Removebutton = new Button();
+            this.button1 = new Button();
+            this.OKbutton = new Button();
+            this.Cancelbutton = new Button();
+            this.CalcpictureBox = new PictureBox();
+            this.HelppictureBox = new PictureBox();
+            this.ExcelPicBox = new PictureBox();
+            this.pictureBox_MAIL = new PictureBox();
+            this.PurOrderDataGridView = new DataGridView();
+            this.SuspendLayout();
+
+            foreach (TextBox t in new TextBox[] { VendorCodeTextBox, VendorNametextBox, CompanytextBox, AddresstextBox, PhonetextBox, SNotextBox, RefNotextBox,
+                BeforeDiscounttextBox, DiscountPercenttextBox, DiscounttextBox, StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, StateTaxRupeeTextBox,
+                CountyTaxRupeeTextBox, CityTaxRupeeTextBox, SaleTaxlabel, SaleTaxRupeeTextBox, ShipChargetextBox, TotalPaymenttextBox })
+            {
+                t.Dock = DockStyle.Fill;
+            }
+            foreach (TextBox t in new TextBox[] { BeforeDiscounttextBox, DiscounttextBox, StateTaxRupeeTextBox, CountyTaxRupeeTextBox, CityTaxRupeeTextBox,
+                SaleTaxRupeeTextBox, TotalPaymenttextBox })
+            {
+                t.ReadOnly = true;
+                t.Text = "00.00";
+            }
+            foreach (TextBox t in new TextBox[] { DiscountPercenttextBox, StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, SaleTaxlabel })
+            {
+                t.Text = "0.00";
+                t.MaxLength = 6;
+            }
+            this.ShipChargetextBox.Text = "00.00";
+            this.VendorCodeTextBox.ReadOnly = true;
+            this.SNotextBox.ReadOnly = true;
+            this.SaleTaxlabel.ReadOnly = true;
+            this.CompanytextBox.ReadOnly = true;
+            this.AddresstextBox.Multiline = true;
+            this.AddresstextBox.Height = 40;
+            this.CommentstextBox.Multiline = true;
+            this.CommentstextBox.Dock = DockStyle.Fill;
+            this.textBox_buyer_add.Multiline = true;
+            this.textBox_buyer_add.Size = new Size(300, 45);
+            this.textBox_add_title.Text = "Ship To :";
+            this.textBox_add_title.Enabled = false;
+            this.textBox_new_add.Multiline = true;
+            this.textBox_new_add.Size = new Size(300, 45);
+            this.textBox_new_add.Enabled = false;
+            this.dateTimePicker.Dock = DockStyle.Fill;
+            this.DueDateTimePicker.Dock = DockStyle.Fill;
+            this.StatecheckBox.Text = "State Sale Tax";
+            this.CountycheckBox.Text = "County Sale Tax";
+            this.CitycheckBox.Text = "City Sale Tax";
+            foreach (CheckBox c in new CheckBox[] { StatecheckBox, CountycheckBox, CitycheckBox })
+            {
+                c.AutoSize = true;
+                c.Checked = true;
+            }
+            this.checkBox_Add_Address.Text = "Add another Address";
+            this.checkBox_Add_Address.AutoSize = true;
+            this.ItemSelectionbutton.Text = "Select Items";
+            this.ItemSelectionbutton.AutoSize = true;
+            this.Removebutton.Text = "Remove Items";
+            this.Removebutton.AutoSize = true;
+            // button1_Click is empty: the button does nothing and stays hidden.
+            this.button1.Text = "button1";
+            this.button1.Visible = false;
+            this.OKbutton.Text = "&Save";
+            this.Cancelbutton.Text = "&Cancel";
+            this.CalcpictureBox.Image = Properties.Resources.calc_n;
+            this.HelppictureBox.Image = Properties.Resources.help_n;
+            this.ExcelPicBox.Image = Properties.Resources.excel_d;
+            this.ExcelPicBox.Enabled = false;
+            this.pictureBox_MAIL.Image = Properties.Resources.mail_d;
+            this.pictureBox_MAIL.Enabled = false;
+            foreach (PictureBox p in new PictureBox[] { CalcpictureBox, HelppictureBox, ExcelPicBox, pictureBox_MAIL })
+            {
+                p.Size = new Size(32, 32);
+                p.BorderStyle = BorderStyle.FixedSingle;
+                p.SizeMode = PictureBoxSizeMode.StretchImage;
+                p.Cursor = Cursors.Hand;
+            }
+
+            // PurOrderDataGridView: 0 S No., 1 item, 2 quantity, 3 unit price, 4 total; the last
+            // row is the new-row placeholder.
+            this.PurOrderDataGridView.Dock = DockStyle.Fill;
+            this.PurOrderDataGridView.AllowUserToResizeRows = false;
+            this.PurOrderDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.PurOrderDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            DocumentGridCell.AddColumns(this.PurOrderDataGridView);
+            this.PurOrderDataGridView.Columns[0].ReadOnly = true;
+            this.PurOrderDataGridView.Columns[0].FillWeight = 30;
+            this.PurOrderDataGridView.Columns[1].FillWeight = 250;
+            this.PurOrderDataGridView.Columns[4].ReadOnly = true;
+
+            // tableLayoutPanel3: the vendor; tableLayoutPanel4: the order's number and dates
+            this.tableLayoutPanel3.Dock = DockStyle.Fill;
+            this.tableLayoutPanel3.AutoSize = true;
+            this.tableLayoutPanel3.ColumnCount = 2;
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel3.Controls.Add(Caption("Vendor Code"), 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.VendorCodeTextBox, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(this.label2, 0, 1);
+            this.tableLayoutPanel3.Controls.Add(this.VendorNametextBox, 1, 1);
+            this.tableLayoutPanel3.Controls.Add(this.label3, 0, 2);
+            this.tableLayoutPanel3.Controls.Add(this.CompanytextBox, 1, 2);
+            this.tableLayoutPanel3.Controls.Add(this.label4, 0, 3);
+            this.tableLayoutPanel3.Controls.Add(this.AddresstextBox, 1, 3);
+            this.tableLayoutPanel3.Controls.Add(this.label5, 0, 4);
+            this.tableLayoutPanel3.Controls.Add(this.PhonetextBox, 1, 4);
+            this.tableLayoutPanel4.Dock = DockStyle.Fill;
+            this.tableLayoutPanel4.AutoSize = true;
+            this.tableLayoutPanel4.ColumnCount = 2;
+            this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel4.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel4.Controls.Add(this.label7, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.SNotextBox, 1, 0);
+            this.tableLayoutPanel4.Controls.Add(this.label6, 0, 1);
+            this.tableLayoutPanel4.Controls.Add(this.dateTimePicker, 1, 1);
+            this.tableLayoutPanel4.Controls.Add(Caption(appTitle), 0, 2);
+            this.tableLayoutPanel4.Controls.Add(this.DueDateTimePicker, 1, 2);
+            this.tableLayoutPanel4.Controls.Add(this.label14, 0, 3);
+            this.tableLayoutPanel4.Controls.Add(this.RefNotextBox, 1, 3);
+            this.tableLayoutPanel2.Dock = DockStyle.Fill;
+            this.tableLayoutPanel2.AutoSize = true;
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel4, 1, 0);
+
+            // panel_buyer: the buyer's own address and an optional other address
+            this.flowLayoutPanel3.Dock = DockStyle.Fill;
+            this.flowLayoutPanel3.Controls.AddRange(new Control[] { Caption("Buyer Details :"), textBox_buyer_add, checkBox_Add_Address, textBox_add_title, textBox_new_add });
+            this.panel_buyer.Dock = DockStyle.Fill;
+            this.panel_buyer.Height = 52;
+            this.panel_buyer.Controls.Add(this.flowLayoutPanel3);
+
+            this.flowLayoutPanel1.AutoSize = true;
+            this.flowLayoutPanel1.Dock = DockStyle.Fill;
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { ItemSelectionbutton, Removebutton, button1 });
+
+            // tableLayoutPanel5: remarks on the left, the amounts on the right
+            this.tableLayoutPanel5.Dock = DockStyle.Fill;
+            this.tableLayoutPanel5.AutoSize = true;
+            this.tableLayoutPanel5.ColumnCount = 4;
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
+            this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
+            this.tableLayoutPanel5.Controls.Add(Caption("Remarks"), 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.CommentstextBox, 0, 1);
+            this.tableLayoutPanel5.SetRowSpan(this.CommentstextBox, 7);
+            this.tableLayoutPanel5.Controls.Add(Caption("Total before Discount"), 1, 0);
+            this.tableLayoutPanel5.Controls.Add(this.BeforeDiscounttextBox, 3, 0);
+            this.tableLayoutPanel5.Controls.Add(this.label12, 1, 1);
+            this.tableLayoutPanel5.Controls.Add(this.DiscountPercenttextBox, 2, 1);
+            this.tableLayoutPanel5.Controls.Add(this.DiscounttextBox, 3, 1);
+            this.tableLayoutPanel5.Controls.Add(this.StatecheckBox, 1, 2);
+            this.tableLayoutPanel5.Controls.Add(this.StateTaxTextBox, 2, 2);
+            this.tableLayoutPanel5.Controls.Add(this.StateTaxRupeeTextBox, 3, 2);
+            this.tableLayoutPanel5.Controls.Add(this.CountycheckBox, 1, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CountyTaxTextBox, 2, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CountyTaxRupeeTextBox, 3, 3);
+            this.tableLayoutPanel5.Controls.Add(this.CitycheckBox, 1, 4);
+            this.tableLayoutPanel5.Controls.Add(this.CityTaxTextBox, 2, 4);
+            this.tableLayoutPanel5.Controls.Add(this.CityTaxRupeeTextBox, 3, 4);
+            this.tableLayoutPanel5.Controls.Add(this.TotalSaleTaxlabel, 1, 5);
+            this.tableLayoutPanel5.Controls.Add(this.SaleTaxlabel, 2, 5);
+            this.tableLayoutPanel5.Controls.Add(this.SaleTaxRupeeTextBox, 3, 5);
+            this.tableLayoutPanel5.Controls.Add(this.label15, 1, 6);
+            this.tableLayoutPanel5.Controls.Add(this.ShipChargetextBox, 3, 6);
+            this.tableLayoutPanel5.Controls.Add(Caption("Total Payment"), 1, 7);
+            this.tableLayoutPanel5.Controls.Add(this.TotalPaymenttextBox, 3, 7);
+
+            this.flowLayoutPanel2.AutoSize = true;
+            this.flowLayoutPanel2.Dock = DockStyle.Fill;
+            this.flowLayoutPanel2.Controls.AddRange(new Control[] { OKbutton, Cancelbutton, CalcpictureBox, HelppictureBox, ExcelPicBox, pictureBox_MAIL });
+
+            this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 52F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.panel_buyer, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.PurOrderDataGridView, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel5, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel2, 0, 6);
+
+            // the handlers
+            this.PhonetextBox.KeyPress += new KeyPressEventHandler(this.PhonetextBox_KeyPress);
+            this.checkBox_Add_Address.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.panel_buyer.Paint += new PaintEventHandler(this.panel_buyer_Paint);
+            this.tableLayoutPanel3.Paint += new PaintEventHandler(this.tableLayoutPanel3_Paint);
+            this.tableLayoutPanel5.Paint += new PaintEventHandler(this.tableLayoutPanel5_Paint);
+            this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.PurOrderDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.PurOrderDataGridView_CellValueChanged);
+            this.PurOrderDataGridView.CurrentCellDirtyStateChanged += new System.EventHandler(this.PurOrderDataGridView_CurrentCellDirtyStateChanged);
+            this.PurOrderDataGridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.PurOrderDataGridView_RowsRemoved);
+            this.BeforeDiscounttextBox.TextChanged += new System.EventHandler(this.BeforeDiscounttextBox_TextChanged);
+            this.DiscountPercenttextBox.TextChanged += new System.EventHandler(this.DiscountPercenttextBox_TextChanged);
+            this.DiscountPercenttextBox.Leave += new System.EventHandler(this.DiscountPercenttextBox_Leave);
+            this.StatecheckBox.Click += new System.EventHandler(this.StatecheckBox_Click);
+            this.CountycheckBox.Click += new System.EventHandler(this.CountycheckBox_Click);
+            this.CitycheckBox.Click += new System.EventHandler(this.CitycheckBox_Click);
+            this.StateTaxTextBox.TextChanged += new System.EventHandler(this.StateTaxTextBox_TextChanged);
+            this.StateTaxTextBox.Leave += new System.EventHandler(this.StateTaxTextBox_Leave);
+            this.CountyTaxTextBox.TextChanged += new System.EventHandler(this.CountyTaxTextBox_TextChanged);
+            this.CountyTaxTextBox.KeyPress += new KeyPressEventHandler(this.CountyTaxTextBox_KeyPress);
+            this.CountyTaxTextBox.Leave += new System.EventHandler(this.CountyTaxTextBox_Leave);
+            this.CityTaxTextBox.TextChanged += new System.EventHandler(this.CityTaxTextBox_TextChanged);
+            this.CityTaxTextBox.KeyPress += new KeyPressEventHandler(this.CityTaxTextBox_KeyPress);
+            this.CityTaxTextBox.Leave += new System.EventHandler(this.CityTaxTextBox_Leave);
+            this.SaleTaxlabel.TextChanged += new System.EventHandler(this.SaleTaxlabel_TextChanged);
+            this.SaleTaxlabel.KeyPress += new KeyPressEventHandler(this.SaleTaxlabel_KeyPress);
+            this.SaleTaxlabel.Leave += new System.EventHandler(this.SaleTaxlabel_Leave);
+            this.ShipChargetextBox.TextChanged += new System.EventHandler(this.ShipChargetextBox_TextChanged);
+            this.ShipChargetextBox.KeyPress += new KeyPressEventHandler(this.ShipChargetextBox_KeyPress);
+            this.ShipChargetextBox.Leave += new System.EventHandler(this.ShipChargetextBox_Leave);
+            this.OKbutton.Click += new System.EventHandler(this.OKbutton_Click);
+            this.Cancelbutton.Click += new System.EventHandler(this.Cancelbutton_Click);
+            this.CalcpictureBox.Click += new System.EventHandler(this.Calculatorbutton_Click);
+            this.CalcpictureBox.MouseDown += new MouseEventHandler(this.CalcpictureBox_MouseDown);
+            this.CalcpictureBox.MouseUp += new MouseEventHandler(this.CalcpictureBox_MouseUp);
+            this.HelppictureBox.Click += new System.EventHandler(this.HelppictureBox_Click);
+            this.HelppictureBox.MouseDown += new MouseEventHandler(this.HelppictureBox_MouseDown);
+            this.HelppictureBox.MouseUp += new MouseEventHandler(this.HelppictureBox_MouseUp);
+            this.ExcelPicBox.Click += new System.EventHandler(this.ExcelPicBox_Click);
+            this.ExcelPicBox.MouseDown += new MouseEventHandler(this.ExcelPicBox_MouseDown);
+            this.ExcelPicBox.MouseUp += new MouseEventHandler(this.ExcelPicBox_MouseUp);
+            this.pictureBox_MAIL.Click += new System.EventHandler(this.pictureBox_MAIL_Click);
+            this.pictureBox_MAIL.MouseDown += new MouseEventHandler(this.pictureBox_MAIL_MouseDown);
+            this.pictureBox_MAIL.MouseUp += new MouseEventHandler(this.pictureBox_MAIL_MouseUp);
+
+            this.ClientSize = new Size(1000, 680);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Name = "SelectedPurchaseOrder";
+            this.Text = "Purchase Order";
+            this.FormClosed += new FormClosedEventHandler(this.SelectedPurchaseOrder_FormClosed);
+            this.Load += new System.EventHandler(this.SelectedPurchaseOrder_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}
+
+namespace TaldeVio
+{
+    /// <summary>
+    /// The cells of the purchase document grids. Mono raises CellValueChanged for every write,
+    /// even of the value a cell already holds, and shows no value written to the new-row
+    /// placeholder; the forms' CellValueChanged handlers rewrite every cell, the placeholder's
+    /// too, so under Mono they would call themselves without end. As in .NET, a write that
+    /// changes nothing raises no event here, and a write to the placeholder is dropped.
+    /// </summary>
+    internal class DocumentGridCell : DataGridViewTextBoxCell
+    {
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            if (Equals(GetValue(rowIndex), value) || (DataGridView != null && rowIndex == DataGridView.NewRowIndex))
+            {
+                return true;
+            }
+            return base.SetValue(rowIndex, value);
+        }
+
+        /// <summary>The five document columns: S No., item, quantity, unit price, total.</summary>
+        internal static void AddColumns(DataGridView grid)
+        {
+            string[,] columns = { { "SNo", "S No." }, { "ItemName", "Item Name" }, { "Quantity", "Quantity" }, { "UnitPrice", "Unit Price" }, { "Total", "Total" } };
+            for (int c = 0; c < 5; c++)
+            {
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.Name = columns[c, 0];
+                column.HeaderText = columns[c, 1];
+                column.CellTemplate = new DocumentGridCell();
+                grid.Columns.Add(column);
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TaldeVio.Tests
+{
+    public class PurchaseDocumentTests : DatabaseTest
+    {
+        PurchaseOrderMDIParent main;
+
+        public PurchaseDocumentTests()
+        {
+            Sql("UPDATE FormNumbering SET Status = 1");
+            Sql("INSERT INTO VendorDetails(VendorCode, Name, Company, Address, Phone, StateSaleTax, CountySaleTax, CitySaleTax) " +
+                "VALUES(1, 'Bob Supplier', 'Bob Co', '5 Market Rd', '555-1234', 5, 2, 1), (2, 'Ann Parts', 'Ann Ltd', '9 Mill Ln', '555-9999', 4, 0, 0)");
+        }
+
+        /// <summary>
+        /// Opens a new document as a user does: the Purchase menu item shows the vendor page and
+        /// a double-click on the vendor opens the document for that vendor.
+        /// </summary>
+        T Open<T>(string menuItem, int vendorRow = 0) where T : Form
+        {
+            main = new PurchaseOrderMDIParent();
+            main.Show();
+            Application.DoEvents();
+            Dialogs.Field<ToolStripMenuItem>(main, menuItem).PerformClick();
+            DataGridView vendors = Dialogs.Field<DataGridView>(main.Rightpanel.Controls.OfType<VendorDetails>().Single(), "VendorsDataGridView");
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(vendors, new object[] { new DataGridViewCellEventArgs(1, vendorRow) });
+            Application.DoEvents();
+            return main.Rightpanel.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Types a line into the grid's empty row.</summary>
+        static void Line(DataGridView grid, string item, string quantity, string price)
+        {
+            int r = grid.Rows.Add();
+            grid[1, r].Value = item;
+            grid[2, r].Value = quantity;
+            grid[3, r].Value = price;
+        }
+
+        /// <summary>Picks the listed documents of the given numbers in the picker the button opened.</summary>
+        void Pick(Form page, string button, params string[] numbers)
+        {
+            Dialogs.Field<Button>(page, button).PerformClick();
+            Application.DoEvents();
+            PurchaseOrderInvoiceSelection picker = Dialogs.Find<PurchaseOrderInvoiceSelection>(main.Rightpanel, x => true);
+            DataGridView list = Dialogs.Field<DataGridView>(picker, "DocumentsDataGridView");
+            list.ClearSelection();
+            foreach (DataGridViewRow row in list.Rows)
+                row.Selected = numbers.Contains(row.Cells[0].Value.ToString());
+            Dialogs.Field<Button>(picker, "Selectbutton").PerformClick();
+        }
+
+        /// <summary>
+        /// After a delivery or invoice save: the save leaves its readers open, and they keep
+        /// their database connection open until they are collected.
+        /// </summary>
+        static void Collect()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        void Order(int sno, int vendor, int status, params object[] lines)
+        {
+            Sql("INSERT INTO PurchaseOrderInfo(SNo, VendorCode, QuoteDate, DiscountPercent, TotalPayment, Status) VALUES(?, ?, '2025-03-01 00:00:00', 10, 0, ?)", sno, vendor, status);
+            for (int i = 0; i < lines.Length; i += 3)
+                Sql("INSERT INTO PurchaseOrderItemDetails(SNo, VendorCode, Details, Quantity, UnitPrice, Total) VALUES(?, ?, ?, ?, ?, ?)",
+                    sno, vendor, lines[i], lines[i + 1], lines[i + 2], Convert.ToDouble(lines[i + 1]) * Convert.ToDouble(lines[i + 2]));
+        }
+
+        [Fact]
+        public void A_purchase_order_is_saved_with_its_lines_taxes_totals_and_the_next_number()
+        {
+            Sql("UPDATE DocLastNum SET POrderDoc = 6");
+            SelectedPurchaseOrder page = Open<SelectedPurchaseOrder>("PurchOrdToolStripMenuItem");
+            Assert.Equal("Bob Supplier", Dialogs.Field<TextBox>(page, "VendorNametextBox").Text);
+            Assert.Equal("7", Dialogs.Field<TextBox>(page, "SNotextBox").Text);
+            Assert.Equal("8.00", Dialogs.Field<TextBox>(page, "SaleTaxlabel").Text);
+
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurOrderDataGridView");
+            Line(grid, "Widget", "2", "10");
+            Line(grid, "Gadget", "3", "1250");
+            Assert.Equal("3,770.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+            Dialogs.Field<TextBox>(page, "ShipChargetextBox").Text = "10";
+            Dialogs.Run(() => Dialogs.Field<Button>(page, "OKbutton").PerformClick(), f => Dialogs.Click(f, "No"));
+
+            Assert.True(page.IsDisposed);
+            Assert.Equal(7L, Sql("SELECT POrderDoc FROM DocLastNum"));
+            Assert.Equal("1|Bob Supplier|3770.0|301.6|4081.6|0", Sql("SELECT VendorCode || '|' || Name || '|' || BeforeDiscount || '|' || SalesTax || '|' || TotalPayment || '|' || Status FROM PurchaseOrderInfo WHERE SNo = 7"));
+            Assert.Equal("State Sale Tax 5.0 188.5", Sql("SELECT StateSaleTaxName || ' ' || StateSalesTaxPercent || ' ' || StateSalesTax FROM PurchaseOrderInfo"));
+            Assert.Equal("Widget 2.0 10.0 20.0,Gadget 3.0 1250.0 3750.0",
+                Sql("SELECT group_concat(Details || ' ' || Quantity || ' ' || UnitPrice || ' ' || Total) FROM PurchaseOrderItemDetails WHERE SNo = 7 AND VendorCode = 1"));
+            // An order names new items but changes no stock.
+            Assert.Equal("Widget 0.0,Gadget 0.0", Sql("SELECT group_concat(ItemName || ' ' || QtyBought1) FROM ItemDetails"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void A_delivery_made_from_an_order_takes_its_lines_marks_the_order_adds_to_stock_and_prints()
+        {
+            Sql("INSERT INTO ItemDetails(ItemCode, ItemName, QtyBought1) VALUES(1, 'Widget', 4)");
+            Order(7, 1, 0, "Widget", 2, 10, "Gadget", 3, 5);
+            Order(8, 1, 2, "Widget", 50, 10);
+            Order(9, 2, 0, "Widget", 60, 10);
+            SelectedPurchaseDelivery page = Open<SelectedPurchaseDelivery>("purchaseDeliveryToolStripMenuItem");
+            Assert.Equal("1", Dialogs.Field<TextBox>(page, "SNotextBox").Text);
+
+            Dialogs.Field<Button>(page, "PurOrdSelbutton").PerformClick();
+            Application.DoEvents();
+            PurchaseOrderInvoiceSelection picker = Dialogs.Find<PurchaseOrderInvoiceSelection>(main.Rightpanel, x => true);
+            // Only the vendor's open orders are offered.
+            Assert.Equal(new[] { "7" }, Dialogs.Field<DataGridView>(picker, "DocumentsDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            Dialogs.Field<Button>(picker, "Selectbutton").PerformClick();
+
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurDeliveryDataGridView");
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.True(grid.ReadOnly);
+            Assert.Equal("10.00", Dialogs.Field<TextBox>(page, "DiscountPercenttextBox").Text);
+            Assert.Equal("35.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+
+            int pages = Dialogs.Preview(() => Dialogs.Run(() => Dialogs.Field<Button>(page, "OKbutton").PerformClick(), f => Dialogs.Click(f, "Yes")),
+                () => PrintReportDGVInfoCenter.PageNum);
+            Assert.Equal(1, pages);
+            Collect();
+            Assert.Equal("7|34.02", Sql("SELECT PurOrderNo || '|' || TotalPayment FROM PurchaseDeliveryInfo WHERE SNo = 1 AND VendorCode = 1"));
+            Assert.Equal(2L, Sql("SELECT COUNT(*) FROM PurchaseDeliveryItemDetails WHERE SNo = 1"));
+            Assert.Equal("1 Delivery 1", Sql("SELECT Status || ' ' || SelectionMethod || ' ' || MethodSNo FROM PurchaseOrderInfo WHERE SNo = 7"));
+            Assert.Equal("Widget 6.0,Gadget 3.0", Sql("SELECT group_concat(ItemName || ' ' || QtyBought1) FROM ItemDetails"));
+            Assert.Equal(1L, Sql("SELECT PDeliveryDoc FROM DocLastNum"));
+            main.Dispose();
+        }
+    }
+}
