@@ -43,19 +43,6 @@ namespace TaldeVio.Tests
             grid[3, r].Value = price;
         }
 
-        /// <summary>Picks the listed documents of the given numbers in the picker the button opened.</summary>
-        void Pick(Form page, string button, params string[] numbers)
-        {
-            Dialogs.Field<Button>(page, button).PerformClick();
-            Application.DoEvents();
-            PurchaseOrderInvoiceSelection picker = Dialogs.Find<PurchaseOrderInvoiceSelection>(main.Rightpanel, x => true);
-            DataGridView list = Dialogs.Field<DataGridView>(picker, "DocumentsDataGridView");
-            list.ClearSelection();
-            foreach (DataGridViewRow row in list.Rows)
-                row.Selected = numbers.Contains(row.Cells[0].Value.ToString());
-            Dialogs.Field<Button>(picker, "Selectbutton").PerformClick();
-        }
-
         /// <summary>
         /// After a delivery or invoice save: the save leaves its readers open, and they keep
         /// their database connection open until they are collected.
@@ -66,11 +53,12 @@ namespace TaldeVio.Tests
             GC.WaitForPendingFinalizers();
         }
 
-        void Order(int sno, int vendor, int status, params object[] lines)
+        /// <summary>An open or used order or delivery; lines are item, quantity, unit price.</summary>
+        void Document(string kind, int sno, int vendor, int status, params object[] lines)
         {
-            Sql("INSERT INTO PurchaseOrderInfo(SNo, VendorCode, QuoteDate, DiscountPercent, TotalPayment, Status) VALUES(?, ?, '2025-03-01 00:00:00', 10, 0, ?)", sno, vendor, status);
+            Sql("INSERT INTO " + kind + "Info(SNo, VendorCode, QuoteDate, DiscountPercent, TotalPayment, Status) VALUES(?, ?, '2025-03-01 00:00:00', 10, 0, ?)", sno, vendor, status);
             for (int i = 0; i < lines.Length; i += 3)
-                Sql("INSERT INTO PurchaseOrderItemDetails(SNo, VendorCode, Details, Quantity, UnitPrice, Total) VALUES(?, ?, ?, ?, ?, ?)",
+                Sql("INSERT INTO " + kind + "ItemDetails(SNo, VendorCode, Details, Quantity, UnitPrice, Total) VALUES(?, ?, ?, ?, ?, ?)",
                     sno, vendor, lines[i], lines[i + 1], lines[i + 2], Convert.ToDouble(lines[i + 1]) * Convert.ToDouble(lines[i + 2]));
         }
 
@@ -105,9 +93,9 @@ namespace TaldeVio.Tests
         public void A_delivery_made_from_an_order_takes_its_lines_marks_the_order_adds_to_stock_and_prints()
         {
             Sql("INSERT INTO ItemDetails(ItemCode, ItemName, QtyBought1) VALUES(1, 'Widget', 4)");
-            Order(7, 1, 0, "Widget", 2, 10, "Gadget", 3, 5);
-            Order(8, 1, 2, "Widget", 50, 10);
-            Order(9, 2, 0, "Widget", 60, 10);
+            Document("PurchaseOrder", 7, 1, 0, "Widget", 2, 10, "Gadget", 3, 5);
+            Document("PurchaseOrder", 8, 1, 2, "Widget", 50, 10);
+            Document("PurchaseOrder", 9, 2, 0, "Widget", 60, 10);
             SelectedPurchaseDelivery page = Open<SelectedPurchaseDelivery>("purchaseDeliveryToolStripMenuItem");
             Assert.Equal("1", Dialogs.Field<TextBox>(page, "SNotextBox").Text);
 
@@ -116,7 +104,7 @@ namespace TaldeVio.Tests
             PurchaseOrderInvoiceSelection picker = Dialogs.Find<PurchaseOrderInvoiceSelection>(main.Rightpanel, x => true);
             // Only the vendor's open orders are offered.
             Assert.Equal(new[] { "7" }, Dialogs.Field<DataGridView>(picker, "DocumentsDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-            Dialogs.Field<Button>(picker, "Selectbutton").PerformClick();
+            Dialogs.Click(picker, "Select");
 
             DataGridView grid = Dialogs.Field<DataGridView>(page, "PurDeliveryDataGridView");
             Assert.Equal(3, grid.Rows.Count);
@@ -133,6 +121,49 @@ namespace TaldeVio.Tests
             Assert.Equal("1 Delivery 1", Sql("SELECT Status || ' ' || SelectionMethod || ' ' || MethodSNo FROM PurchaseOrderInfo WHERE SNo = 7"));
             Assert.Equal("Widget 6.0,Gadget 3.0", Sql("SELECT group_concat(ItemName || ' ' || QtyBought1) FROM ItemDetails"));
             Assert.Equal(1L, Sql("SELECT PDeliveryDoc FROM DocLastNum"));
+            main.Dispose();
+        }
+    
+        [Fact]
+        public void An_invoice_made_from_a_delivery_sets_its_balance_and_moves_the_quantities_to_invoiced()
+        {
+            Sql("INSERT INTO ItemDetails(ItemCode, ItemName, QtyBought1, QtyBought2) VALUES(1, 'Widget', 10, 1)");
+            Document("PurchaseDelivery", 3, 1, 0, "Widget", 4, 10);
+            SelectedPurchaseInvoice page = Open<SelectedPurchaseInvoice>("purchaseInvoiceToolStripMenuItem");
+
+            Dialogs.Field<Button>(page, "PurOrdDelverbutton").PerformClick();
+            Application.DoEvents();
+            Dialogs.Click(Dialogs.Find<PurchaseDeliveryInvoiceSelection>(main.Rightpanel, x => true), "Select");
+            Assert.Equal("40.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+            Dialogs.Run(() => Dialogs.Field<Button>(page, "OKbutton").PerformClick(), f => Dialogs.Click(f, "No"));
+            Collect();
+
+            Assert.Equal("3|38.88|38.88", Sql("SELECT PurDeliveryNo || '|' || TotalPayment || '|' || Balance FROM PurchaseInvoiceInfo WHERE SNo = 1 AND VendorCode = 1"));
+            Assert.Equal("1 Invoice 1", Sql("SELECT Status || ' ' || SelectionMethod || ' ' || MethodSNo FROM PurchaseDeliveryInfo WHERE SNo = 3"));
+            Assert.Equal("6.0 5.0", Sql("SELECT QtyBought1 || ' ' || QtyBought2 FROM ItemDetails"));
+            Assert.Equal(1L, Sql("SELECT PInvoiceDoc FROM DocLastNum"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void A_line_without_a_quantity_is_refused_and_nothing_is_saved()
+        {
+            SelectedPurchaseOrder page = Open<SelectedPurchaseOrder>("PurchOrdToolStripMenuItem");
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurOrderDataGridView");
+            Line(grid, "Widget", "2", "10");
+            Line(grid, "Gadget", null, "5");
+            string message = null;
+            Dialogs.Run(() => Dialogs.Field<Button>(page, "OKbutton").PerformClick(), f =>
+            {
+                message = Dialogs.Field<string>(f, "msgbox_text");
+                return Dialogs.Click(f, "OK");
+            });
+
+            Assert.Equal("'Quantity' and 'Unit Price' cannot be zero.", message);
+            Assert.True(grid.Rows[1].Selected);
+            Assert.False(page.IsDisposed);
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM PurchaseOrderInfo"));
+            Assert.Equal(0L, Sql("SELECT POrderDoc FROM DocLastNum"));
             main.Dispose();
         }
     }
