@@ -124,7 +124,7 @@ namespace TaldeVio
                 BeforeDiscounttextBox, DiscountPercenttextBox, DiscounttextBox, StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, StateTaxRupeeTextBox,
                 CountyTaxRupeeTextBox, CityTaxRupeeTextBox, SaleTaxlabel, SaleTaxRupeeTextBox, ShipChargetextBox, TotalPaymenttextBox })
             {
-                t.Dock = DockStyle.Fill;
+                t.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             }
             foreach (TextBox t in new TextBox[] { BeforeDiscounttextBox, DiscounttextBox, StateTaxRupeeTextBox, CountyTaxRupeeTextBox, CityTaxRupeeTextBox,
                 SaleTaxRupeeTextBox, TotalPaymenttextBox })
@@ -147,12 +147,12 @@ namespace TaldeVio
             this.CommentstextBox.Multiline = true;
             this.CommentstextBox.Dock = DockStyle.Fill;
             this.textBox_buyer_add.Multiline = true;
-            this.textBox_buyer_add.Size = new Size(300, 45);
+            this.textBox_buyer_add.Size = new Size(260, 40);
             this.textBox_add_title.Text = "Ship To :";
             this.textBox_new_add.Multiline = true;
-            this.textBox_new_add.Size = new Size(300, 45);
-            this.dateTimePicker.Dock = DockStyle.Fill;
-            this.DueDateTimePicker.Dock = DockStyle.Fill;
+            this.textBox_new_add.Size = new Size(260, 40);
+            this.dateTimePicker.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            this.DueDateTimePicker.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.StatecheckBox.Text = "State Sale Tax";
             this.CountycheckBox.Text = "County Sale Tax";
             this.CitycheckBox.Text = "City Sale Tax";
@@ -215,14 +215,18 @@ namespace TaldeVio
             this.tableLayoutPanel4.Controls.Add(this.RefNotextBox, 1, 3);
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
             this.tableLayoutPanel2.AutoSize = true;
-            this.tableLayoutPanel2.ColumnCount = 2;
-            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
+            this.tableLayoutPanel2.ColumnCount = 3;
             this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel4, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.flowLayoutPanel3, 2, 0);
 
             // flowLayoutPanel3: the buyer's own address and an optional other address
             this.flowLayoutPanel3.Dock = DockStyle.Fill;
+            this.flowLayoutPanel3.FlowDirection = FlowDirection.TopDown;
+            this.flowLayoutPanel3.WrapContents = false;
             this.flowLayoutPanel3.Controls.AddRange(new Control[] { Caption("Buyer Details :"), textBox_buyer_add, checkBox_Add_Address, textBox_add_title, textBox_new_add });
 
             this.flowLayoutPanel1.AutoSize = true;
@@ -239,7 +243,8 @@ namespace TaldeVio
             this.tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
             this.tableLayoutPanel5.Controls.Add(Caption("Remarks"), 0, 0);
             this.tableLayoutPanel5.Controls.Add(this.CommentstextBox, 0, 1);
-            this.tableLayoutPanel5.SetRowSpan(this.CommentstextBox, 7);
+            this.tableLayoutPanel5.SetRowSpan(this.CommentstextBox, 6);
+            this.tableLayoutPanel5.Controls.Add(this.flowLayoutPanel2, 0, 7);
             this.tableLayoutPanel5.Controls.Add(Caption("Total before Discount"), 1, 0);
             this.tableLayoutPanel5.Controls.Add(this.BeforeDiscounttextBox, 3, 0);
             this.tableLayoutPanel5.Controls.Add(Caption("Discount"), 1, 1);
@@ -264,6 +269,7 @@ namespace TaldeVio
 
             this.flowLayoutPanel2.AutoSize = true;
             this.flowLayoutPanel2.Dock = DockStyle.Fill;
+            this.flowLayoutPanel2.Margin = new Padding(0);
             this.flowLayoutPanel2.Controls.AddRange(new Control[] { OKbutton, Cancelbutton });
 
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
@@ -271,18 +277,14 @@ namespace TaldeVio
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 52F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(Caption("Purchase Delivery"), 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel3, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.PurDeliveryDataGridView, 0, 4);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel5, 0, 5);
-            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel2, 0, 6);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.PurDeliveryDataGridView, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel5, 0, 4);
 
             // the handlers
             this.PurOrdSelbutton.Click += new System.EventHandler(this.PurOrdSelbutton_Click);
