@@ -77,11 +77,11 @@ namespace TaldeVio
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(Titlelabel, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.DocumentsDataGridView, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.DocumentsDataGridView, 0, 2);
 
             this.ClientSize = new Size(700, 450);
             this.Controls.Add(this.tableLayoutPanel1);

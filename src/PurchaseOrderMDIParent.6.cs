@@ -304,7 +304,7 @@ namespace TaldeVio
 
         /// <summary>
         /// A new purchase document is for a vendor chosen on the vendor page: a double-click on a
-        /// vendor in its list opens the document for that vendor.
+        /// vendor in its list opens the document for that vendor in its place.
         /// </summary>
         private void Open_For_Vendor(Func<string, Form> document)
         {
@@ -315,7 +315,13 @@ namespace TaldeVio
             {
                 if (e.RowIndex >= 0)
                 {
-                    Open_Page(document(list.Rows[e.RowIndex].Cells[0].Value.ToString()));
+                    string code = list.Rows[e.RowIndex].Cells[0].Value.ToString();
+                    // The list's own event must end before its page closes.
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        vendors.Close();
+                        Open_Page(document(code));
+                    }));
                 }
             };
         }

@@ -184,7 +184,18 @@ namespace TaldeVio
             try
             {
                 MyFunctions.set_english_culture();
-                PurDeliveryDataGridView.Rows.Add(new object[] { PurDeliveryDataGridView.Rows.Count.ToString(), e.NewValue1, e.NewValue2, e.NewValue3, e.NewValue4 });
+                PurDeliveryDataGridView.Rows.Add(new object[] {
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[0].Value = PurDeliveryDataGridView.Rows.Count.ToString(),
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[1].Value = e.NewValue1,
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[2].Value = e.NewValue2,
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[3].Value = e.NewValue3,
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[4].Value = e.NewValue4
+                });
+                // The add left the values in the bottom row too; it is blanked again.
+                for (int c = 0; c < 5; c++)
+                {
+                    PurDeliveryDataGridView.Rows[PurDeliveryDataGridView.Rows.Count - 1].Cells[c].Value = "";
+                }
                 PurDeliveryDataGridView.ReadOnly = true;
                 PurDeliveryDataGridView.AllowUserToDeleteRows = false;
                 ItemSelectionbutton.Enabled = false;

@@ -397,19 +397,35 @@ namespace TaldeVio
 namespace TaldeVio
 {
     /// <summary>
-    /// The cells of the purchase document grids. Mono raises CellValueChanged for every write,
-    /// even of the value a cell already holds, and shows no value written to the new-row
-    /// placeholder; the forms' CellValueChanged handlers rewrite every cell, the placeholder's
-    /// too, so under Mono they would call themselves without end. As in .NET, a write that
-    /// changes nothing raises no event here, and a write to the placeholder is dropped.
+    /// The cells of the purchase document grids, as .NET keeps them: Mono raises CellValueChanged
+    /// for every write, even of the value a cell already holds, and hides what is written to the
+    /// new-row placeholder, so the forms' CellValueChanged handlers, which rewrite every cell, the
+    /// placeholder's too, would call themselves without end. Here, as in .NET, a write that
+    /// changes nothing raises no event and the placeholder shows what is written to it.
     /// </summary>
     internal class DocumentGridCell : DataGridViewTextBoxCell
     {
+        private object newRowValue;
+
+        private bool InNewRow(int rowIndex)
+        {
+            return DataGridView != null && rowIndex >= 0 && rowIndex == DataGridView.NewRowIndex;
+        }
+
+        protected override object GetValue(int rowIndex)
+        {
+            return InNewRow(rowIndex) ? newRowValue : base.GetValue(rowIndex);
+        }
+
         protected override bool SetValue(int rowIndex, object value)
         {
-            if (Equals(GetValue(rowIndex), value) || (DataGridView != null && rowIndex == DataGridView.NewRowIndex))
+            if (Equals(GetValue(rowIndex), value))
             {
                 return true;
+            }
+            if (InNewRow(rowIndex))
+            {
+                newRowValue = value;
             }
             return base.SetValue(rowIndex, value);
         }
