@@ -792,8 +792,10 @@ namespace TaldeVio
                     i++;
                 }
                 i++;
-                // a marks where the amount column starts, on the row of the labels in column C.
-                // With three items, the labels fill rows 13 to 17 and the amounts fill E13 to E17.
+                // i is now the last item row. a marks where the amount column starts, on the row
+                // of the labels in column C just below the items. With three items, the labels
+                // fill rows 14 to 18 and the amounts fill E14 to E18.
+                i += 1;
                 int a = i;
                 cell = (Excel.Range)ws.Cells[i++, 3];
                 cell.Value2 = "Total :";
@@ -828,7 +830,7 @@ namespace TaldeVio
                 cell = (Excel.Range)ws.Cells[b++, 5];
                 cell.Value2 = TotalPaymenttextBox.Text;
 
-                // With three items this puts "Remarks :" at A19 and the comments text at B19.
+                // With three items this puts "Remarks :" at A20 and the comments text at B20.
                 i++;
                 b++;
 
