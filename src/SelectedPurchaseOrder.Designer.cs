@@ -16,7 +16,6 @@ namespace TaldeVio
         private FlowLayoutPanel flowLayoutPanel2;
         private FlowLayoutPanel flowLayoutPanel3;
         private Panel panel_buyer;
-        private Label label1;
         private Label label2;
         private Label label3;
         private Label label4;
@@ -97,7 +96,6 @@ namespace TaldeVio
             this.flowLayoutPanel2 = new FlowLayoutPanel();
             this.flowLayoutPanel3 = new FlowLayoutPanel();
             this.panel_buyer = new Panel();
-            this.label1 = Caption("Purchase Order");
             this.label2 = Caption("To");
             this.label3 = Caption("Company");
             this.label4 = Caption("Address");
@@ -330,7 +328,7 @@ namespace TaldeVio
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(Caption("Purchase Order"), 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.PurOrderDataGridView, 0, 3);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -164,6 +165,27 @@ namespace TaldeVio.Tests
             Assert.False(page.IsDisposed);
             Assert.Equal(0L, Sql("SELECT COUNT(*) FROM PurchaseOrderInfo"));
             Assert.Equal(0L, Sql("SELECT POrderDoc FROM DocLastNum"));
+            main.Dispose();
+        }
+    
+        [Fact]
+        public void The_order_sheet_has_each_total_beside_its_caption_below_the_items()
+        {
+            SelectedPurchaseOrder page = Open<SelectedPurchaseOrder>("PurchOrdToolStripMenuItem", 1);
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurOrderDataGridView");
+            Line(grid, "Bolt", "4", "2.5");
+            Line(grid, "Nut", "10", "0.2");
+            Line(grid, "Washer", "3", "1000");
+            string file = Path.Combine(AppData, "order.xls");
+            PictureBox excel = Dialogs.Field<PictureBox>(page, "ExcelPicBox");
+            Dialogs.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(excel, new object[] { EventArgs.Empty }),
+                f => Dialogs.SaveAs(f, file) || Dialogs.Click(f, "No"));
+
+            string[] rows = File.ReadAllLines(file).Select(r => r.TrimEnd(',')).ToArray();
+            Assert.Equal("Address,9 Mill Ln,,,,,,,,S. No.,1", rows[2]);
+            int last = Array.IndexOf(rows, "3,Washer,3.00,\"1,000.00\",\"3,000.00\"");
+            Assert.Equal(new[] { ",,Total :,,\"3,012.00\"", ",,Discount :,,00.00", ",,Shipping Charges :,,00.00", ",,Total Sales Tax :,,120.48", ",,Grand Total :,,\"3,132.48\"" },
+                rows.Skip(last + 1).Take(5));
             main.Dispose();
         }
     }
