@@ -395,35 +395,24 @@ namespace TaldeVio
 namespace TaldeVio
 {
     /// <summary>
-    /// The cells of the purchase document grids, as .NET keeps them: Mono raises CellValueChanged
-    /// for every write, even of the value a cell already holds, and hides what is written to the
-    /// new-row placeholder, so the forms' CellValueChanged handlers, which rewrite every cell, the
-    /// placeholder's too, would call themselves without end. Here, as in .NET, a write that
-    /// changes nothing raises no event and the placeholder shows what is written to it.
+    /// The cells of the purchase document grids. As in .NET, a cell raises CellValueChanged only
+    /// when its value changes: Mono raises it on every write, so the forms' CellValueChanged
+    /// handlers, which write the formatted values back into every cell (the new-row placeholder's
+    /// too), would call themselves without end.
     /// </summary>
     internal class DocumentGridCell : DataGridViewTextBoxCell
     {
-        private object newRowValue;
-
-        private bool InNewRow(int rowIndex)
-        {
-            return DataGridView != null && rowIndex >= 0 && rowIndex == DataGridView.NewRowIndex;
-        }
-
-        protected override object GetValue(int rowIndex)
-        {
-            return InNewRow(rowIndex) ? newRowValue : base.GetValue(rowIndex);
-        }
+        // Mono reads every cell of the new-row placeholder as null, so the value written last is
+        // kept to compare with.
+        private object written;
 
         protected override bool SetValue(int rowIndex, object value)
         {
-            if (Equals(GetValue(rowIndex), value))
+            object old = DataGridView != null && rowIndex == DataGridView.NewRowIndex ? written : GetValue(rowIndex);
+            written = value;
+            if (Equals(old, value))
             {
                 return true;
-            }
-            if (InNewRow(rowIndex))
-            {
-                newRowValue = value;
             }
             return base.SetValue(rowIndex, value);
         }
