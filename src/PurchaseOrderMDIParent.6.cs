@@ -325,6 +325,7 @@ namespace TaldeVio
                 }
             };
         }
+
         private void PayToVendorLabelClick() { }
         #endregion
 
