@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TaldeVio
@@ -282,17 +283,51 @@ namespace TaldeVio
             Open_Page(bank);
         }
 
-        // Pages not in the build yet (the Selected* forms, new receipt, new deposit, vendor
-        // payment): the issue that joins each page completes its method; until then the caller
-        // only switches to the section.
+        // The new documents and payments (the section labels and the menu items call these).
         private void QuoteLabelClick() { Open_Page(new SelectedQuoteForm()); }
         private void ProformaLabelClick() { Open_Page(new SelectedDeliveryProforma()); }
         private void InvoiceLabelClick() { Open_Page(new SelectedInvoiceForm()); }
         private void RecieptLabelClick() { Open_Page(new NewReciept()); }
         private void DepositLabelClick() { Open_Page(new NewDeposit()); }
-        private void PurchaseOrderLabelClick() { }
-        private void PurchaseDeliveryLabelClick() { }
-        private void PurchaseInvoiceLabelClick() { }
+        private void PurchaseOrderLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseOrder { SelectedVendorCode = code });
+        }
+
+        private void PurchaseDeliveryLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseDelivery { SelectedVendorCode = code });
+        }
+
+        private void PurchaseInvoiceLabelClick()
+        {
+            Open_For_Vendor(code => new SelectedPurchaseInvoice { SelectedVendorCode = code });
+        }
+
+        /// <summary>
+        /// A new purchase document is for a vendor chosen on the vendor page: a double-click on a
+        /// vendor in its list opens the document for that vendor in its place.
+        /// </summary>
+        private void Open_For_Vendor(Func<string, Form> document)
+        {
+            VendorDetails vendors = new VendorDetails();
+            Open_Page(vendors);
+            DataGridView list = vendors.Controls[0].Controls.OfType<DataGridView>().First();
+            list.CellDoubleClick += delegate (object sender, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0)
+                {
+                    string code = list.Rows[e.RowIndex].Cells[0].Value.ToString();
+                    // The list's own event must end before its page closes.
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        vendors.Close();
+                        Open_Page(document(code));
+                    }));
+                }
+            };
+        }
+
         private void PayToVendorLabelClick() { Open_Page(new PayToVendor()); }
         #endregion
 
