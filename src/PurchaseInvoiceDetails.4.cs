@@ -244,15 +244,7 @@ namespace TaldeVio
         {
             try
             {
-                // Under Mono every cell write raises CellValueChanged again, an unchanged value and
-                // a write to the new-row placeholder (which never keeps it) too, so the writes of
-                // DataGridValueUpdated are not handled again.
-                if (!GridUpdating)
-                {
-                    GridUpdating = true;
-                    DataGridValueUpdated();
-                    GridUpdating = false;
-                }
+                DataGridValueUpdated();
             }
             catch
             { }

@@ -160,9 +160,6 @@ namespace TaldeVio
             }
         }
 
-        // True while the grid's CellValueChanged handler runs DataGridValueUpdated.
-        private bool GridUpdating;
-
         /// <summary>The form's DataGridValueUpdated renumbers the lines and totals them.</summary>
         public void BeforeDiscountRupee()
         {

@@ -203,6 +203,10 @@ namespace TaldeVio
             this.Total.HeaderText = "Total";
             this.Total.FillWeight = 150F;
             this.InvoiceDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.SNo, this.ItemName, this.Quantity, this.UnitPrice, this.Total });
+            foreach (System.Windows.Forms.DataGridViewColumn c in this.InvoiceDataGridView.Columns)
+            {
+                c.CellTemplate = new DataGridViewValueCell();
+            }
             this.InvoiceDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.InvoiceDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.InvoiceDataGridView.BackgroundColor = System.Drawing.Color.White;

@@ -154,8 +154,6 @@ namespace TaldeVio
             }
         }
 
-        private bool GridValueUpdating;
-
         /// <summary>
         /// Loads delivery order sno: the columns that Updatebutton_Click writes, the status and cancel date,
         /// and the lines. The rates go in before the lines and the stored amounts last, because
@@ -477,22 +475,13 @@ namespace TaldeVio
             foreach (DataGridViewColumn c in this.DeliveryOrderDataGridView.Columns)
             {
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
+                c.CellTemplate = new DataGridViewValueCell();
             }
             this.DeliveryOrderDataGridView.Dock = DockStyle.Fill;
             this.DeliveryOrderDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.DeliveryOrderDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.DeliveryOrderDataGridView.Click += new EventHandler(this.DeliveryOrderDataGridView_Click);
-            // Mono raises CellValueChanged again when the handler writes back an equal value (.NET
-            // does not), so the cells that the handler itself rewrites do not call it again.
-            this.DeliveryOrderDataGridView.CellValueChanged += delegate (object sender, DataGridViewCellEventArgs e)
-            {
-                if (!GridValueUpdating)
-                {
-                    GridValueUpdating = true;
-                    try { this.DeliveryOrderDataGridView_CellValueChanged(sender, e); }
-                    finally { GridValueUpdating = false; }
-                }
-            };
+            this.DeliveryOrderDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.DeliveryOrderDataGridView_CellValueChanged);
             this.DeliveryOrderDataGridView.CurrentCellDirtyStateChanged += new EventHandler(this.DeliveryOrderDataGridView_CurrentCellDirtyStateChanged);
             this.DeliveryOrderDataGridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.DeliveryOrderDataGridView_RowsRemoved);
             // 

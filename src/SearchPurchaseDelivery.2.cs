@@ -823,6 +823,7 @@ namespace TaldeVio
             // 
             // SNo
             // 
+            this.SNo.CellTemplate = new DataGridViewValueCell();
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.SNo.DefaultCellStyle = dataGridViewCellStyle2;
             this.SNo.FillWeight = 45F;
@@ -834,6 +835,7 @@ namespace TaldeVio
             // 
             // ItemName
             // 
+            this.ItemName.CellTemplate = new DataGridViewValueCell();
             this.ItemName.FillWeight = 315F;
             this.ItemName.HeaderText = "Item Name";
             this.ItemName.MaxInputLength = 250;
@@ -842,6 +844,7 @@ namespace TaldeVio
             // 
             // Quantity
             // 
+            this.Quantity.CellTemplate = new DataGridViewValueCell();
             dataGridViewCellStyle3.Format = "N2";
             dataGridViewCellStyle3.NullValue = null;
             this.Quantity.DefaultCellStyle = dataGridViewCellStyle3;
@@ -852,6 +855,7 @@ namespace TaldeVio
             // 
             // UnitPrice
             // 
+            this.UnitPrice.CellTemplate = new DataGridViewValueCell();
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
@@ -864,6 +868,7 @@ namespace TaldeVio
             // 
             // Total
             // 
+            this.Total.CellTemplate = new DataGridViewValueCell();
             dataGridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             this.Total.DefaultCellStyle = dataGridViewCellStyle5;

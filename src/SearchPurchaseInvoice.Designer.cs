@@ -218,6 +218,10 @@ namespace TaldeVio
             this.Total.HeaderText = "Total";
             this.Total.FillWeight = 150F;
             this.PurInvDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.SNo, this.ItemName, this.Quantity, this.UnitPrice, this.Total });
+            foreach (System.Windows.Forms.DataGridViewColumn c in this.PurInvDataGridView.Columns)
+            {
+                c.CellTemplate = new DataGridViewValueCell();
+            }
             this.PurInvDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.PurInvDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.PurInvDataGridView.BackgroundColor = System.Drawing.Color.White;

@@ -322,6 +322,10 @@ namespace TaldeVio
             this.Total.HeaderText = "Total";
             this.Total.FillWeight = 150F;
             this.PurOrderDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.SNo, this.ItemName, this.Quantity, this.UnitPrice, this.Total });
+            foreach (System.Windows.Forms.DataGridViewColumn c in this.PurOrderDataGridView.Columns)
+            {
+                c.CellTemplate = new DataGridViewValueCell();
+            }
             this.PurOrderDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.PurOrderDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.PurOrderDataGridView.BackgroundColor = System.Drawing.Color.White;

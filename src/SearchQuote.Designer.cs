@@ -133,8 +133,6 @@ namespace TaldeVio
             }
         }
 
-        private bool GridValueUpdating;
-
         /// <summary>
         /// Loads quote sno: the columns that Updatebutton_Click writes, the status and cancel date,
         /// and the lines. The rates go in before the lines and the stored amounts last, because
@@ -451,22 +449,13 @@ namespace TaldeVio
             foreach (DataGridViewColumn c in this.QuoteDataGridView.Columns)
             {
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
+                c.CellTemplate = new DataGridViewValueCell();
             }
             this.QuoteDataGridView.Dock = DockStyle.Fill;
             this.QuoteDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.QuoteDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.QuoteDataGridView.Click += new EventHandler(this.QuoteDataGridView_Click);
-            // Mono raises CellValueChanged again when the handler writes back an equal value (.NET
-            // does not), so the cells that the handler itself rewrites do not call it again.
-            this.QuoteDataGridView.CellValueChanged += delegate (object sender, DataGridViewCellEventArgs e)
-            {
-                if (!GridValueUpdating)
-                {
-                    GridValueUpdating = true;
-                    try { this.QuoteDataGridView_CellValueChanged(sender, e); }
-                    finally { GridValueUpdating = false; }
-                }
-            };
+            this.QuoteDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.QuoteDataGridView_CellValueChanged);
             this.QuoteDataGridView.CurrentCellDirtyStateChanged += new EventHandler(this.QuoteDataGridView_CurrentCellDirtyStateChanged);
             this.QuoteDataGridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.QuoteDataGridView_RowsRemoved);
             // 
