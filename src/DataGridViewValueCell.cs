@@ -24,5 +24,19 @@ namespace TaldeVio
             }
             return base.SetValue(rowIndex, value);
         }
+
+        /// <summary>The five document columns: S No., item, quantity, unit price, total.</summary>
+        internal static void AddColumns(DataGridView grid)
+        {
+            string[,] columns = { { "SNo", "S No." }, { "ItemName", "Item Name" }, { "Quantity", "Quantity" }, { "UnitPrice", "Unit Price" }, { "Total", "Total" } };
+            for (int c = 0; c < 5; c++)
+            {
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.Name = columns[c, 0];
+                column.HeaderText = columns[c, 1];
+                column.CellTemplate = new DataGridViewValueCell();
+                grid.Columns.Add(column);
+            }
+        }
     }
 }

@@ -178,7 +178,7 @@ namespace TaldeVio
             this.PurDeliveryDataGridView.AllowUserToResizeRows = false;
             this.PurDeliveryDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.PurDeliveryDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            DocumentGridCell.AddColumns(this.PurDeliveryDataGridView);
+            DataGridViewValueCell.AddColumns(this.PurDeliveryDataGridView);
             this.PurDeliveryDataGridView.Columns[0].ReadOnly = true;
             this.PurDeliveryDataGridView.Columns[0].FillWeight = 30;
             this.PurDeliveryDataGridView.Columns[1].FillWeight = 250;

@@ -206,7 +206,7 @@ namespace TaldeVio
             this.PurInvoiceDataGridView.AllowUserToResizeRows = false;
             this.PurInvoiceDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.PurInvoiceDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            DocumentGridCell.AddColumns(this.PurInvoiceDataGridView);
+            DataGridViewValueCell.AddColumns(this.PurInvoiceDataGridView);
             this.PurInvoiceDataGridView.Columns[0].ReadOnly = true;
             this.PurInvoiceDataGridView.Columns[0].FillWeight = 30;
             this.PurInvoiceDataGridView.Columns[1].FillWeight = 250;

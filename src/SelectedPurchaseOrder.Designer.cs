@@ -224,7 +224,7 @@ namespace TaldeVio
             this.PurOrderDataGridView.AllowUserToResizeRows = false;
             this.PurOrderDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.PurOrderDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            DocumentGridCell.AddColumns(this.PurOrderDataGridView);
+            DataGridViewValueCell.AddColumns(this.PurOrderDataGridView);
             this.PurOrderDataGridView.Columns[0].ReadOnly = true;
             this.PurOrderDataGridView.Columns[0].FillWeight = 30;
             this.PurOrderDataGridView.Columns[1].FillWeight = 250;
@@ -388,47 +388,6 @@ namespace TaldeVio
             this.FormClosed += new FormClosedEventHandler(this.SelectedPurchaseOrder_FormClosed);
             this.Load += new System.EventHandler(this.SelectedPurchaseOrder_Load);
             this.ResumeLayout(false);
-        }
-    }
-}
-
-namespace TaldeVio
-{
-    /// <summary>
-    /// The cells of the purchase document grids. As in .NET, a cell raises CellValueChanged only
-    /// when its value changes: Mono raises it on every write, so the forms' CellValueChanged
-    /// handlers, which write the formatted values back into every cell (the new-row placeholder's
-    /// too), would call themselves without end.
-    /// </summary>
-    internal class DocumentGridCell : DataGridViewTextBoxCell
-    {
-        // Mono reads every cell of the new-row placeholder as null, so the value written last is
-        // kept to compare with.
-        private object written;
-
-        protected override bool SetValue(int rowIndex, object value)
-        {
-            object old = DataGridView != null && rowIndex == DataGridView.NewRowIndex ? written : GetValue(rowIndex);
-            written = value;
-            if (Equals(old, value))
-            {
-                return true;
-            }
-            return base.SetValue(rowIndex, value);
-        }
-
-        /// <summary>The five document columns: S No., item, quantity, unit price, total.</summary>
-        internal static void AddColumns(DataGridView grid)
-        {
-            string[,] columns = { { "SNo", "S No." }, { "ItemName", "Item Name" }, { "Quantity", "Quantity" }, { "UnitPrice", "Unit Price" }, { "Total", "Total" } };
-            for (int c = 0; c < 5; c++)
-            {
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = columns[c, 0];
-                column.HeaderText = columns[c, 1];
-                column.CellTemplate = new DocumentGridCell();
-                grid.Columns.Add(column);
-            }
         }
     }
 }
