@@ -288,6 +288,8 @@ namespace TaldeVio
 
             // the handlers
             this.PurOrdSelbutton.Click += new System.EventHandler(this.PurOrdSelbutton_Click);
+            this.ItemSelectionbutton.Click += new System.EventHandler(this.ItemSelectionbutton_Click);
+            this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
             this.BeforeDiscounttextBox.TextChanged += new System.EventHandler(this.BeforeDiscounttextBox_TextChanged);
             this.DiscountPercenttextBox.TextChanged += new System.EventHandler(this.DiscountPercenttextBox_TextChanged);
             this.StatecheckBox.Click += new System.EventHandler(this.StatecheckBox_Click);

@@ -117,5 +117,38 @@ namespace TaldeVio
             }
             catch (Exception) { }
         }
+
+        private void ItemSelectionbutton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ItemListForm itemlistform = new ItemListForm();
+                itemlistform.TopLevel = false;
+                itemlistform.PriceType = "Purchase";
+                this.Parent.Controls[0].Controls.Add(itemlistform);
+                itemlistform.ValueUpdated += new ValueUpdatedEventHandler(ItemListForm_ValueUpdated);
+                itemlistform.WindowState = FormWindowState.Maximized;
+                itemlistform.Show();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>The picked item (NewValue1) comes in as one unit at its purchase price (NewValue2).</summary>
+        void ItemListForm_ValueUpdated(object sender, ValueUpdatedEventArgs e)
+        {
+            try
+            {
+                MyFunctions.set_english_culture();
+                PurInvoiceDataGridView.Rows.Add(PurInvoiceDataGridView.Rows.Count, e.NewValue1, "1.00", e.NewValue2, e.NewValue2);
+                BeforeDiscountRupee();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
     }
 }

@@ -317,6 +317,7 @@ namespace TaldeVio
             // the handlers
             this.PurOrdSelbutton.Click += new System.EventHandler(this.PurOrdSelbutton_Click);
             this.PurOrdDelverbutton.Click += new System.EventHandler(this.PurOrdDelverbutton_Click);
+            this.ItemSelectionbutton.Click += new System.EventHandler(this.ItemSelectionbutton_Click);
             this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
             this.PhonetextBox.KeyPress += new KeyPressEventHandler(this.PhonetextBox_KeyPress);
             this.PurInvoiceDataGridView.Click += new System.EventHandler(this.PurInvoiceDataGridView_Click);

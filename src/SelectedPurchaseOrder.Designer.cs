@@ -340,6 +340,7 @@ namespace TaldeVio
             this.panel_buyer.Paint += new PaintEventHandler(this.panel_buyer_Paint);
             this.tableLayoutPanel3.Paint += new PaintEventHandler(this.tableLayoutPanel3_Paint);
             this.tableLayoutPanel5.Paint += new PaintEventHandler(this.tableLayoutPanel5_Paint);
+            this.ItemSelectionbutton.Click += new System.EventHandler(this.ItemSelectionbutton_Click);
             this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
             this.button1.Click += new System.EventHandler(this.button1_Click);
             this.PurOrderDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.PurOrderDataGridView_CellValueChanged);

@@ -176,5 +176,34 @@ namespace TaldeVio.Tests
                 rows.Skip(last + 1).Take(5));
             main.Dispose();
         }
+
+        [Fact]
+        public void Select_Items_adds_the_picked_item_at_its_purchase_price_and_Remove_Items_takes_the_selected_line_out()
+        {
+            Sql("INSERT INTO ItemDetails(ItemCode, ItemName, SaleItem, PurchaseItem) VALUES(1, 'Bolt', 9, 4)");
+            SelectedPurchaseOrder page = Open<SelectedPurchaseOrder>("PurchOrdToolStripMenuItem");
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurOrderDataGridView");
+            Line(grid, "Widget", "2", "10");
+
+            Dialogs.Field<Button>(page, "ItemSelectionbutton").PerformClick();
+            Application.DoEvents();
+            ItemListForm list = Dialogs.Find<ItemListForm>(main.Rightpanel, x => true);
+            DataGridView items = Dialogs.Field<DataGridView>(list, "ItemListDataGridView");
+            items.CurrentCell = items[0, 0];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(items, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Assert.Equal(new[] { "2", "Bolt", "1.00", "04.00", "04.00" }, grid.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Assert.Equal("24.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+            Assert.Equal("25.92", Dialogs.Field<TextBox>(page, "TotalPaymenttextBox").Text);
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Dialogs.Field<Button>(page, "Removebutton").PerformClick();
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(new[] { "1", "Bolt" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(2).Select(c => c.Value.ToString()));
+            Assert.Equal("04.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+            Assert.Equal("04.32", Dialogs.Field<TextBox>(page, "TotalPaymenttextBox").Text);
+            main.Dispose();
+        }
     }
 }
