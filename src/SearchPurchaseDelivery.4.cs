@@ -549,7 +549,7 @@ namespace TaldeVio
                         #endregion
                     }
                 }
-                else if (exc.Message == "Object reference not set to an instance of an object.")
+                else if (exc is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 

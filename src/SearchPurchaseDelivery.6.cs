@@ -773,7 +773,7 @@ namespace TaldeVio
                 {
                     MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                else if (e1.Message == "Object reference not set to an instance of an object.")
+                else if (e1 is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

@@ -878,7 +878,7 @@ namespace TaldeVio
                     MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
-                else if (ee.Message == "Object reference not set to an instance of an object.")
+                else if (ee is NullReferenceException) // Mono words the message without the final period
                 {
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

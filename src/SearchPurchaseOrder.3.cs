@@ -608,7 +608,7 @@ namespace TaldeVio
                             PurOrderDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
                         }
                     }
-                    else if (e2.Message == "Object reference not set to an instance of an object.")
+                    else if (e2 is NullReferenceException) // Mono words the message without the final period
                     {
                         System.Windows.Forms.MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         for (int i = 0; i < PurOrderDataGridView.Rows.Count - 1; i++)

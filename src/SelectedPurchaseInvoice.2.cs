@@ -793,7 +793,7 @@ namespace TaldeVio
 						PurInvoiceDataGridView.FirstDisplayedScrollingRowIndex=RowNumber;
 					}
 				}
-				else if (myException.Message =="Object reference not set to an instance of an object.")
+				else if (myException is NullReferenceException) // Mono words the message without the final period
 				{
 					MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					for(int i=0; i<PurInvoiceDataGridView.Rows.Count - 1; i++)

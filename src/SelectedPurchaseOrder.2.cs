@@ -633,7 +633,7 @@ namespace TaldeVio
                         MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
-                        if (es.Message == "Object reference not set to an instance of an object.")
+                        if (es is NullReferenceException) // Mono words the message without the final period
                         {
                             MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
