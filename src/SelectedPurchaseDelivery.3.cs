@@ -254,12 +254,37 @@ namespace TaldeVio
                         PurDeliveryDataGridView.Rows.RemoveAt(i);
                     }
                 }
-                // The grid has no RowsRemoved handler: BeforeDiscountRupee renumbers and totals.
-                BeforeDiscountRupee();
             }
             catch
             {
             }
+        }
+
+        // Each committed edit renumbers the lines and recomputes the line totals and their sum.
+        private void PurDeliveryDataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            BeforeDiscountRupee();
+        }
+
+        // Commits the edit as soon as the cell turns dirty, so the totals update while typing.
+        private void PurDeliveryDataGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (PurDeliveryDataGridView.IsCurrentCellDirty)
+                {
+                    PurDeliveryDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Removing rows raises no CellValueChanged, so the lines are renumbered and totalled here.
+        private void PurDeliveryDataGridView_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            BeforeDiscountRupee();
         }
     }
 }

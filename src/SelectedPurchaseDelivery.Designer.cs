@@ -290,6 +290,9 @@ namespace TaldeVio
             this.PurOrdSelbutton.Click += new System.EventHandler(this.PurOrdSelbutton_Click);
             this.ItemSelectionbutton.Click += new System.EventHandler(this.ItemSelectionbutton_Click);
             this.Removebutton.Click += new System.EventHandler(this.Removebutton_Click);
+            this.PurDeliveryDataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.PurDeliveryDataGridView_CellValueChanged);
+            this.PurDeliveryDataGridView.CurrentCellDirtyStateChanged += new System.EventHandler(this.PurDeliveryDataGridView_CurrentCellDirtyStateChanged);
+            this.PurDeliveryDataGridView.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.PurDeliveryDataGridView_RowsRemoved);
             this.BeforeDiscounttextBox.TextChanged += new System.EventHandler(this.BeforeDiscounttextBox_TextChanged);
             this.DiscountPercenttextBox.TextChanged += new System.EventHandler(this.DiscountPercenttextBox_TextChanged);
             this.StatecheckBox.Click += new System.EventHandler(this.StatecheckBox_Click);

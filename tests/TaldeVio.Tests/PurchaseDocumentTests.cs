@@ -115,6 +115,24 @@ namespace TaldeVio.Tests
         }
     
         [Fact]
+        public void A_quantity_typed_into_a_new_delivery_updates_the_line_total_and_Total_Payment_and_Remove_Items_clears_them()
+        {
+            SelectedPurchaseDelivery page = Open<SelectedPurchaseDelivery>("purchaseDeliveryToolStripMenuItem");
+            DataGridView grid = Dialogs.Field<DataGridView>(page, "PurDeliveryDataGridView");
+            Line(grid, "Widget", "2", "10");
+            grid[2, 0].Value = "3";
+            Assert.Equal(new[] { "1", "Widget", "3.00", "10.00", "30.00" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Assert.Equal("32.40", Dialogs.Field<TextBox>(page, "TotalPaymenttextBox").Text);
+
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Dialogs.Field<Button>(page, "Removebutton").PerformClick();
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("00.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
+            main.Dispose();
+        }
+
+        [Fact]
         public void An_invoice_made_from_a_delivery_sets_its_balance_and_moves_the_quantities_to_invoiced()
         {
             Sql("INSERT INTO ItemDetails(ItemCode, ItemName, QtyBought1, QtyBought2) VALUES(1, 'Widget', 10, 1)");
