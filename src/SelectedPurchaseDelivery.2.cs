@@ -646,7 +646,7 @@ namespace TaldeVio
 						PurDeliveryDataGridView.FirstDisplayedScrollingRowIndex = RowNumber;
 					}
 				}
-				else if (ex.Message == "Object reference not set to an instance of an object.")
+				else if (ex is NullReferenceException) // Mono words the message without the final period
 				{
 					MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					for (int q = 0; q < PurDeliveryDataGridView.Rows.Count - 1; q++)
