@@ -45,6 +45,9 @@ namespace TaldeVio.Tests
 
         public void Dispose()
         {
+            // The pages and windows a test leaves open go with it.
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
             Directory.Delete(AppData, true);
         }
     }
@@ -60,11 +63,17 @@ namespace TaldeVio.Tests
         {
             Timer timer = new Timer();
             timer.Interval = 200;
+            Exception failed = null;
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Visible && f.Modal)
-                        answer(f);
+                    {
+                        // A failing answer closes its dialog, so that the action ends, and fails
+                        // the test afterwards.
+                        try { answer(f); }
+                        catch (Exception ex) { failed = failed ?? ex; f.Close(); }
+                    }
             };
             timer.Start();
             try
@@ -76,6 +85,8 @@ namespace TaldeVio.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failed != null)
+                throw new Exception("A dialog's answer failed", failed);
         }
 
         /// <summary>A field of a form or page (its controls are private fields).</summary>
