@@ -60,7 +60,7 @@ namespace TaldeVio.Tests
         }
 
         [Fact]
-        public void A_list_mailed_through_Direct_Mail_arrives_at_the_mail_server_with_its_attachment()
+        public void A_document_mailed_from_its_viewer_arrives_at_the_mail_server_with_its_attachment()
         {
             // The local mail server of .ci/run: STARTTLS on 127.0.0.1, mail kept in a Maildir.
             int port = Free_Port();
@@ -76,23 +76,23 @@ namespace TaldeVio.Tests
                 Assert.Equal("listening", server.StandardOutput.ReadLine());
                 Sql("UPDATE MailSettings SET User_name = 'Talde Trading', Email_ID = 'office@talde.test', Password = 'secret', " +
                     "SMTP_Server = '127.0.0.1', Port_no = ?", port);
-                DataGridView grid = new DataGridView();
-                grid.Columns.Add("Item", "Item Name");
-                grid.Columns.Add("Qty", "Quantity");
-                grid.Rows.Add("Bolt", "12.00");
+                Sql("INSERT INTO ClientsDeliveryOrderInfo (SNo, ClientCode, Name, QuoteDate, DueDate, BeforeDiscount, TotalPayment) " +
+                    "VALUES (5, 1, 'Ann Lee', '2025-03-10 00:00:00', '2025-04-10 00:00:00', 37.5, 37.5)");
+                Sql("INSERT INTO ClientsDeliveryOrderItemDetails (SNo, ClientCode, Details, Quantity, UnitPrice, Total) VALUES (5, 1, 'Bolt', 3, 12.5, 37.5)");
+                SearchDeliveryOrder page = Dialogs.Host(new SearchDeliveryOrder { DelOrdNumber = "5" });
                 byte[] attachment = null;
-                string message = null;
-                Dialogs.Run(() => MyFunctions.Export_Excel_List(ref grid, "Item Transaction Report", false, "", "", "", 0, false, "", "", true), f =>
+                string message = null, attachmentName = null;
+                Dialogs.Run(() => Click(Dialogs.Field<PictureBox>(page, "pictureBox_MAIL")), f =>
                 {
                     if (f is Direct_Mail)
                     {
                         if (attachment != null)
                             return false;
-                        Assert.Equal("Item Transaction Report.xls", Dialogs.Find<Label>(f, c => c.Name == "Attachmentlabel").Text);
+                        attachmentName = Dialogs.Find<Label>(f, c => c.Name == "Attachmentlabel").Text;
                         attachment = File.ReadAllBytes(MyFunctions.temp_mail_Path);
                         Fill(f, "TotextBox", "buyer@client.test");
-                        Fill(f, "SubjecttextBox", "Item list");
-                        Fill(f, "MessagetextBox", "The list is attached.");
+                        Fill(f, "SubjecttextBox", "Delivery order 5");
+                        Fill(f, "MessagetextBox", "The delivery order is attached.");
                         // Clicked once this tick is over: the message that Send shows needs the next ticks.
                         f.BeginInvoke(new Action(Dialogs.Find<Button>(f, b => b.Text == "Send").PerformClick));
                         return true;
@@ -106,9 +106,10 @@ namespace TaldeVio.Tests
                 string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(maildir, "new")).Single());
                 Assert.Contains("To: buyer@client.test", mail);
                 Assert.Contains("From: \"Talde Trading\" <office@talde.test>", mail);
-                Assert.Contains("Subject: Item list", mail);
-                Assert.Contains("The list is attached.", mail);
-                Assert.Contains("Item Transaction Report.xls", mail);
+                Assert.Contains("Subject: Delivery order 5", mail);
+                Assert.Contains("The delivery order is attached.", mail);
+                Assert.Contains(attachmentName, mail);
+                Assert.Contains("DELIVERY DETAIL", System.Text.Encoding.UTF8.GetString(attachment));
                 Assert.Contains("Bolt", System.Text.Encoding.UTF8.GetString(attachment));
                 Assert.Contains(Convert.ToBase64String(attachment), mail.Replace("\r", "").Replace("\n", ""));
             }

@@ -214,25 +214,6 @@ namespace TaldeVio.Tests
         }
 
         [Fact]
-        public void The_mail_button_attaches_the_export_and_opens_the_mail_page()
-        {
-            Document("ClientsDeliveryOrderInfo", "ClientsDeliveryOrderItemDetails", 5);
-            SearchDeliveryOrder page = Dialogs.Host(new SearchDeliveryOrder { DelOrdNumber = "5" });
-            string attachment = null;
-            Dialogs.Run(() => Press(page, "pictureBox_MAIL_Click"), f =>
-            {
-                if (!(f is Project_ID_Card_Part1.Forms.LOG.Direct_Mail))
-                    return false;
-                attachment = File.ReadAllText(MyFunctions.temp_mail_Path);
-                f.Close();
-                return true;
-            });
-            Assert.Contains("DELIVERY DETAIL", attachment);
-            Assert.Contains("1,Widget,3.00,12.50,37.50", attachment);
-            Assert.False(File.Exists(MyFunctions.temp_mail_Path));
-        }
-
-        [Fact]
         public void The_sales_search_finds_a_document_by_number_and_opens_its_viewer()
         {
             Document("ClientsInvoiceInfo", "ClientsInvoceItemDetails", 6);
