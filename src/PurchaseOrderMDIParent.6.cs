@@ -252,7 +252,7 @@ namespace TaldeVio
 
         private void PurchaseSearchLabelClick()
         {
-            Open_Page(new Forms.Search_Record.Search_Records());
+            Open_Page(new Forms.Search_Record.Search_Records { FirstDocument = 3 });
         }
 
         // The reports are reached through the Reports menu.

@@ -12,6 +12,8 @@ namespace TaldeVio.Forms.Search_Record
     {
         public string connectionString = "";
         public string DateString;
+        // The kind shown first: 0 (quotes) from the sales search, 3 (purchase orders) from the purchase search.
+        public int FirstDocument;
 
         /// <summary>Each kind of document and its header table, in the order of DocumentcomboBox.</summary>
         private static readonly string[,] Documents =
@@ -41,7 +43,7 @@ namespace TaldeVio.Forms.Search_Record
                 {
                     DocumentcomboBox.Items.Add(Documents[i, 0]);
                 }
-                DocumentcomboBox.SelectedIndex = 0;
+                DocumentcomboBox.SelectedIndex = FirstDocument;
             }
             catch (Exception ex)
             {

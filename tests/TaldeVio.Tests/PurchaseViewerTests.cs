@@ -281,5 +281,26 @@ namespace TaldeVio.Tests
             Assert.Equal("39.00", Text(page, "BeforeDiscounttextBox"));
             Assert.Equal("02.00", Text(page, "ShipChargetextBox"));
         }
+
+        [Fact]
+        public void The_purchase_search_starts_at_purchase_orders_finds_them_by_vendor_name_and_opens_one()
+        {
+            Document("PurchaseOrder", 3);
+            Document("PurchaseOrder", 4, 2);
+            PurchaseOrderMDIParent main = new PurchaseOrderMDIParent();
+            main.Show();
+            Dialogs.Field<ToolStripMenuItem>(main, "PurchaseSearchToolStripMenuItem").PerformClick();
+            Application.DoEvents();
+            Form search = main.Rightpanel.Controls.OfType<Forms.Search_Record.Search_Records>().Single();
+            Assert.Equal("Purchase Order", Get<ComboBox>(search, "DocumentcomboBox").SelectedItem);
+            Get<TextBox>(search, "NametextBox").Text = "Bob";
+            Get<Button>(search, "Searchbutton").PerformClick();
+            Assert.Equal(2, Get<DataGridView>(search, "RecordsDataGridView").Rows.Count);
+            Get<Button>(search, "Displaydocbutton").PerformClick();
+            Application.DoEvents();
+            SearchPurchaseOrder viewer = (SearchPurchaseOrder)main.Rightpanel.Controls[0];
+            Assert.Equal(Text(viewer, "SNotextBox"), viewer.POrderNumber);
+            main.Dispose();
+        }
     }
 }
