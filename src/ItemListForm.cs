@@ -23,6 +23,22 @@ namespace TaldeVio
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Opens the list as a document page's picker, inside the page in front of the right panel
+        /// (the page's Parent.Controls[0]), at sale ("Sales") or purchase prices; the chosen item
+        /// goes to picked.
+        /// </summary>
+        internal static void Open_Picker(Form page, string priceType, ValueUpdatedEventHandler picked)
+        {
+            ItemListForm list = new ItemListForm();
+            list.TopLevel = false;
+            list.PriceType = priceType;
+            page.Parent.Controls[0].Controls.Add(list);
+            list.ValueUpdated += picked;
+            list.WindowState = FormWindowState.Maximized;
+            list.Show();
+        }
+
         private void ItemListForm_Load(object sender, EventArgs e)
         {
             try

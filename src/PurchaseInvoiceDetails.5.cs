@@ -187,13 +187,7 @@ namespace TaldeVio
             try
             {
                 TotalBeforeDiscountVar = Convert.ToDouble(BeforeDiscounttextBox.Text);
-                ItemListForm itemlistform = new ItemListForm();
-                itemlistform.TopLevel = false;
-                itemlistform.PriceType = "Purchase";
-                this.Parent.Controls[0].Controls.Add(itemlistform);
-                itemlistform.ValueUpdated += new ValueUpdatedEventHandler(ItemListForm_ValueUpdated);
-                itemlistform.WindowState = FormWindowState.Maximized;
-                itemlistform.Show();
+                ItemListForm.Open_Picker(this, "Purchase", ItemListForm_ValueUpdated);
             }
             catch (Exception ex)
             {

@@ -131,13 +131,7 @@ namespace TaldeVio
                 // Items picked in ItemListForm add to the sum already shown.
                 TotalBeforeDiscountVar = Convert.ToDouble(BeforeDiscounttextBox.Text);
 
-                ItemListForm ItemListFormObj = new ItemListForm();
-                ItemListFormObj.TopLevel = false;
-                ItemListFormObj.PriceType = "Sales";
-                this.Parent.Controls[0].Controls.Add(ItemListFormObj);
-                ItemListFormObj.ValueUpdated += new ValueUpdatedEventHandler(ItemListForm_ValueUpdated);
-                ItemListFormObj.WindowState = FormWindowState.Maximized;
-                ItemListFormObj.Show();
+                ItemListForm.Open_Picker(this, "Sales", ItemListForm_ValueUpdated);
             }
             catch (Exception exc)
             {

@@ -309,13 +309,7 @@ namespace TaldeVio
                 // Items picked in ItemListForm add to the sum already shown.
                 TotalBeforeDiscountVar = Convert.ToDouble(BeforeDiscounttextBox.Text);
 
-                ItemListForm itemlistform = new ItemListForm();
-                itemlistform.TopLevel = false;
-                itemlistform.PriceType = "Sales";
-                this.Parent.Controls[0].Controls.Add(itemlistform);
-                itemlistform.ValueUpdated += new ValueUpdatedEventHandler(ItemListForm_ValueUpdated);
-                itemlistform.WindowState = FormWindowState.Maximized;
-                itemlistform.Show();
+                ItemListForm.Open_Picker(this, "Sales", ItemListForm_ValueUpdated);
             }
             catch (Exception ex)
             {
