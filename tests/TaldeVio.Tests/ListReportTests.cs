@@ -8,23 +8,17 @@ namespace TaldeVio.Tests
 {
     public class ListReportTests : DatabaseTest
     {
-        /// <summary>A control of the shared report page (a private field of ListReport).</summary>
-        static T Field<T>(Form report, string name)
-        {
-            return (T)typeof(ListReport).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
-        }
-
         /// <summary>Sets the range as a user would (the To date first: it caps From) and displays.</summary>
         static void Display(Form report, DateTime from, DateTime to)
         {
-            Field<DateTimePicker>(report, "TodateTimePicker").Value = to;
-            Field<DateTimePicker>(report, "FromdateTimePicker").Value = from;
-            Field<Button>(report, "DisplyReptbutton").PerformClick();
+            Dialogs.Field<DateTimePicker>(report, "TodateTimePicker").Value = to;
+            Dialogs.Field<DateTimePicker>(report, "FromdateTimePicker").Value = from;
+            Dialogs.Field<Button>(report, "DisplyReptbutton").PerformClick();
         }
 
         static DataGridView Grid(Form report)
         {
-            return Field<DataGridView>(report, "ReportdataGridView");
+            return Dialogs.Field<DataGridView>(report, "ReportdataGridView");
         }
 
         [Theory]
@@ -50,12 +44,12 @@ namespace TaldeVio.Tests
             Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DocNo"].Value));
             Assert.Equal("Canceled", grid.Rows[1].Cells["Status"].Value);
             Assert.Equal("03/10/2025", grid.Rows[0].Cells[date].Value);
-            Assert.Equal("150.50", Field<TextBox>(report, "TotaltextBox").Text);
+            Assert.Equal("150.50", Dialogs.Field<TextBox>(report, "TotaltextBox").Text);
 
-            Field<CheckBox>(report, "CanceledDoccheckBox").Checked = false;
-            Field<Button>(report, "DisplyReptbutton").PerformClick();
+            Dialogs.Field<CheckBox>(report, "CanceledDoccheckBox").Checked = false;
+            Dialogs.Field<Button>(report, "DisplyReptbutton").PerformClick();
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal("100.00", Field<TextBox>(report, "TotaltextBox").Text);
+            Assert.Equal("100.00", Dialogs.Field<TextBox>(report, "TotaltextBox").Text);
         }
 
         [Fact]
@@ -67,17 +61,17 @@ namespace TaldeVio.Tests
                 "(6, 12, 'Bob Stone', '2025-03-12 00:00:00', 20, 20, 0)");
 
             InvoicesReport report = Dialogs.Host(new InvoicesReport());
-            ComboBox client = Field<ComboBox>(report, "NamecomboBox");
+            ComboBox client = Dialogs.Field<ComboBox>(report, "NamecomboBox");
             client.SelectedItem = "12     |  Bob Stone";
             Display(report, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
             DataGridView grid = Grid(report);
             Assert.Equal(new object[] { 5, 6 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DocNo"].Value));
-            Assert.Equal("100.00", Field<TextBox>(report, "TotaltextBox").Text);
-            Assert.Equal("80.00", Field<TextBox>(report, "Total2textBox").Text);
+            Assert.Equal("100.00", Dialogs.Field<TextBox>(report, "TotaltextBox").Text);
+            Assert.Equal("80.00", Dialogs.Field<TextBox>(report, "Total2textBox").Text);
 
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
-            Dialogs.Run(() => Field<Button>(report, "Displaydocbutton").PerformClick(), f => Dialogs.Click(f, "OK"));
+            Dialogs.Run(() => Dialogs.Field<Button>(report, "Displaydocbutton").PerformClick(), f => Dialogs.Click(f, "OK"));
             SearchInvoice viewer = Dialogs.Find<SearchInvoice>(report.Parent, v => true);
             Assert.Equal("6", viewer.InvoiceNumber);
             Assert.True(viewer.Visible);
@@ -96,8 +90,8 @@ namespace TaldeVio.Tests
             });
             Assert.Equal("No record found.", message);
             Assert.Equal(0, Grid(report).Rows.Count);
-            Assert.False(Field<PictureBox>(report, "Printbutton").Enabled);
-            Assert.False(Field<Button>(report, "Displaydocbutton").Enabled);
+            Assert.False(Dialogs.Field<PictureBox>(report, "Printbutton").Enabled);
+            Assert.False(Dialogs.Field<Button>(report, "Displaydocbutton").Enabled);
         }
 
         [Fact]
@@ -107,7 +101,7 @@ namespace TaldeVio.Tests
                 Sql("INSERT INTO ClientsQuoteInfo (SNo, ClientCode, Name, QuoteDate, TotalPayment) VALUES (?, 1, 'Ann Lee', '2025-03-10 00:00:00', 10)", i);
             QuotesReport report = Dialogs.Host(new QuotesReport());
             Display(report, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
-            Assert.Equal("600.00", Field<TextBox>(report, "TotaltextBox").Text);
+            Assert.Equal("600.00", Dialogs.Field<TextBox>(report, "TotaltextBox").Text);
             int pages = Dialogs.Preview(() => typeof(ListReport).GetMethod("Printbutton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(report, new object[] { null, EventArgs.Empty }), () => PrintReportInfoCenter.PageNum);
             Assert.True(pages >= 2, "60 quotes should need more than one page, got " + pages);

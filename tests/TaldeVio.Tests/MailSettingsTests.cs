@@ -37,10 +37,6 @@ namespace TaldeVio.Tests
             return Answer(() => Dialogs.Find<Button>(page, b => b.Text == button).PerformClick());
         }
 
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
 
         static int Free_Port()
         {
@@ -82,7 +78,7 @@ namespace TaldeVio.Tests
                 SearchDeliveryOrder page = Dialogs.Host(new SearchDeliveryOrder { DelOrdNumber = "5" });
                 byte[] attachment = null;
                 string message = null, attachmentName = null;
-                Dialogs.Run(() => Click(Dialogs.Field<PictureBox>(page, "pictureBox_MAIL")), f =>
+                Dialogs.Run(() => Dialogs.OnClick(Dialogs.Field<PictureBox>(page, "pictureBox_MAIL")), f =>
                 {
                     if (f is Direct_Mail)
                     {
@@ -153,7 +149,7 @@ namespace TaldeVio.Tests
                 Answer(() => Dialogs.Field<ToolStripMenuItem>(main, "dataRestoreToolStripMenuItem").PerformClick(), "Yes"));
             Sql("UPDATE ItemDetails SET ItemName = 'Nut'");
             Assert.Equal("The data has been restored from '" + backup + "'.",
-                Answer(() => Click(Dialogs.Field<PictureBox>(main, "BackupRestoreLabel")), "No"));
+                Answer(() => Dialogs.OnClick(Dialogs.Field<PictureBox>(main, "BackupRestoreLabel")), "No"));
             Assert.Equal("Bolt", Sql("SELECT ItemName FROM ItemDetails"));
             main.Dispose();
         }
@@ -162,7 +158,7 @@ namespace TaldeVio.Tests
         public void A_changed_print_layout_is_what_the_next_print_reads()
         {
             PurchaseOrderMDIParent main = Start();
-            Click(Dialogs.Field<PictureBox>(main, "LayoutDesignLabel"));
+            Dialogs.OnClick(Dialogs.Field<PictureBox>(main, "LayoutDesignLabel"));
             LayoutDesign page = main.Rightpanel.Controls.OfType<LayoutDesign>().Single();
             Dialogs.Find<ComboBox>(page, c => c.Name == "sLayout").SelectedItem = "Left2";
             Dialogs.Find<CheckBox>(page, c => c.Name == "sLogo").Checked = false;

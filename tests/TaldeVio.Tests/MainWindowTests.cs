@@ -9,10 +9,6 @@ namespace TaldeVio.Tests
 {
     public class MainWindowTests : DatabaseTest
     {
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
 
         static PurchaseOrderMDIParent Start()
         {
@@ -45,7 +41,7 @@ namespace TaldeVio.Tests
             };
             foreach (var s in sections)
             {
-                Click(Dialogs.Field<PictureBox>(main, s.button));
+                Dialogs.OnClick(Dialogs.Field<PictureBox>(main, s.button));
                 Control[] expected = new[] { "OptionMenuLabel" }.Concat(s.items).Select(n => (Control)Dialogs.Field<PictureBox>(main, n)).ToArray();
                 menu.PerformLayout();
                 Assert.Equal(expected.Length, menu.Controls.Count);

@@ -184,7 +184,7 @@ namespace TaldeVio.Tests
             Line(grid, "Washer", "3", "1000");
             string file = Path.Combine(AppData, "order.xls");
             PictureBox excel = Dialogs.Field<PictureBox>(page, "ExcelPicBox");
-            Dialogs.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(excel, new object[] { EventArgs.Empty }),
+            Dialogs.Run(() => Dialogs.OnClick(excel),
                 f => Dialogs.SaveAs(f, file) || Dialogs.Click(f, "No"));
 
             string[] rows = File.ReadAllLines(file).Select(r => r.TrimEnd(',')).ToArray();

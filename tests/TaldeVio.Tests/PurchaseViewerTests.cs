@@ -51,7 +51,7 @@ namespace TaldeVio.Tests
         /// <summary>Clicks a control (the picture boxes have no PerformClick) through its wiring.</summary>
         static void Click(Form page, string name)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Dialogs.Field<Control>(page, name), new object[] { EventArgs.Empty });
+            Dialogs.OnClick(Dialogs.Field<Control>(page, name));
         }
 
         /// <summary>Clicks the page's control, answering each message with the first of the buttons named.</summary>
