@@ -237,61 +237,7 @@ namespace TaldeVio
         /// <summary>Prints the order after the checks Export_Excel_File makes.</summary>
         private void Printbutton_Click(object sender, EventArgs e)
         {
-            try
-            {
-                MyFunctions.set_english_culture();
-                int blank = 0, zero = 0;
-                for (int i = 0; i < PurOrderDataGridView.Rows.Count - 1; i++)
-                {
-                    string name = PurOrderDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                    string qty = MyFunctions.Conc_Val_Str(PurOrderDataGridView.Rows[i].Cells[2].Value.ToString());
-                    string price = MyFunctions.Conc_Val_Str(PurOrderDataGridView.Rows[i].Cells[3].Value.ToString());
-                    if (name == "" || qty == "" || price == "")
-                    {
-                        blank = 1;
-                    }
-                    else if (Convert.ToDouble(qty) == 0 || Convert.ToDouble(price) == 0)
-                    {
-                        zero = 1;
-                    }
-                }
-                if (PurOrderDataGridView.Rows.Count <= 1)
-                {
-                    MessageBox.Show("Please select or enter atleast one item.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else if (blank == 1)
-                {
-                    MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else if (zero == 1)
-                {
-                    MessageBox.Show("'Quantity' and 'Unit Price' cannot be zero.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else if (Convert.ToDouble(DiscountPercenttextBox.Text) >= 100)
-                {
-                    MessageBox.Show("Please enter valid 'Discount'.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else if (Convert.ToDouble(StateTaxTextBox.Text) >= 100 || Convert.ToDouble(CountyTaxTextBox.Text) >= 100 || Convert.ToDouble(CityTaxTextBox.Text) >= 100 || Convert.ToDouble(SaleTaxlabel.Text) >= 100)
-                {
-                    MessageBox.Show("Please enter valid tax rate.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                else
-                {
-                    PrintMyReport();
-                }
-            }
-            catch (FormatException)
-            {
-                MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            catch (NullReferenceException)
-            {
-                MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            PurchaseViewers.Print_Checked(PurOrderDataGridView, DiscountPercenttextBox, new TextBox[] { StateTaxTextBox, CountyTaxTextBox, CityTaxTextBox, SaleTaxlabel }, PrintMyReport);
         }
 
         /// <summary>

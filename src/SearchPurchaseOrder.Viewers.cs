@@ -1,14 +1,16 @@
+using System;
 using System.Collections;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TaldeVio
 {
     /// <summary>
     /// What the purchase viewers share: the layout of the designer parts written anew
-    /// (SearchPurchaseOrder, SearchPurchaseInvoice, PurchaseInvoiceDetails) and the step to the
-    /// previous or next document.
+    /// (SearchPurchaseOrder, SearchPurchaseInvoice, PurchaseInvoiceDetails), the step to the
+    /// previous or next document and the checks before a print.
     /// </summary>
     internal static class PurchaseViewers
     {
@@ -77,6 +79,69 @@ namespace TaldeVio
             dr.Close();
             con.Close();
             return numbers[numbers.IndexOf(current) + step].ToString();
+        }
+
+        /// <summary>
+        /// A viewer's Print: the checks that Export_Excel_File makes on the lines of the grid, the
+        /// discount and the tax rates, each refused with its message; then print.
+        /// </summary>
+        internal static void Print_Checked(DataGridView grid, TextBox discount, TextBox[] rates, Action print)
+        {
+            try
+            {
+                MyFunctions.set_english_culture();
+                int blank = 0, zero = 0;
+                for (int i = 0; i < grid.Rows.Count - 1; i++)
+                {
+                    string name = grid.Rows[i].Cells[1].Value.ToString().Trim();
+                    string qty = MyFunctions.Conc_Val_Str(grid.Rows[i].Cells[2].Value.ToString());
+                    string price = MyFunctions.Conc_Val_Str(grid.Rows[i].Cells[3].Value.ToString());
+                    if (name == "" || qty == "" || price == "")
+                    {
+                        blank = 1;
+                    }
+                    else if (Convert.ToDouble(qty) == 0 || Convert.ToDouble(price) == 0)
+                    {
+                        zero = 1;
+                    }
+                }
+                if (grid.Rows.Count <= 1)
+                {
+                    MessageBox.Show("Please select or enter atleast one item.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else if (blank == 1)
+                {
+                    MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else if (zero == 1)
+                {
+                    MessageBox.Show("'Quantity' and 'Unit Price' cannot be zero.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else if (Convert.ToDouble(discount.Text) >= 100)
+                {
+                    MessageBox.Show("Please enter valid 'Discount'.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else if (rates.Any(rate => Convert.ToDouble(rate.Text) >= 100))
+                {
+                    MessageBox.Show("Please enter valid tax rate.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    print();
+                }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (NullReferenceException)
+            {
+                MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }
