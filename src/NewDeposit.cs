@@ -105,7 +105,7 @@ namespace TaldeVio
                 string status = "False";
                 OleDbConnection conn = new OleDbConnection(connectionString);
                 conn.Open();
-                OleDbDataReader dr = NewReciept.CommandWithValues("SELECT * FROM BankAccountDetails WHERE BankCode = ?", conn, null,
+                OleDbDataReader dr = SearchPurchaseInvoice.CommandWithValues("SELECT * FROM BankAccountDetails WHERE BankCode = ?", conn, null,
                     BankAccountcomboBox.SelectedItem.ToString().Split(' ')[0]).ExecuteReader();
                 dr.Read();
                 BankName = dr["BankName"].ToString();
@@ -116,7 +116,7 @@ namespace TaldeVio
                 OleDbTransaction trans = conn.BeginTransaction();
                 try
                 {
-                    NewReciept.CommandWithValues("INSERT INTO DepositInfo (SNo, DepositDate, BankCode, BankName, Branch, AccountNo, BankRef, PaymentOption, NoOfCheques, Total) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    SearchPurchaseInvoice.CommandWithValues("INSERT INTO DepositInfo (SNo, DepositDate, BankCode, BankName, Branch, AccountNo, BankRef, PaymentOption, NoOfCheques, Total) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                         conn, trans, SNotextBox.Text, dateTimePicker.Value.ToString("yyyy-MM-dd"), BankCode, BankName, Branch,
                         AccountNo, BankReftextBox.Text.Trim(), PaymentModecomboBox.Text, NoofChequestextBox.Text,
                         MyFunctions.Conc_Val_Str(TotaltextBox.Text)).ExecuteNonQuery();
@@ -124,7 +124,7 @@ namespace TaldeVio
                     {
                         if (PaymentModecomboBox.Text == "Cheque" && (bool)row.Cells[0].Value)
                         {
-                            NewReciept.CommandWithValues("UPDATE PaymentDetails SET DepositNo = ? WHERE SNo = ? AND PaymentOption = 'Cheque'",
+                            SearchPurchaseInvoice.CommandWithValues("UPDATE PaymentDetails SET DepositNo = ? WHERE SNo = ? AND PaymentOption = 'Cheque'",
                                 conn, trans, SNotextBox.Text, row.Cells[1].Value.ToString()).ExecuteNonQuery();
                         }
                     }

@@ -130,7 +130,7 @@ namespace TaldeVio
                 string status = "False";
                 OleDbConnection conn = new OleDbConnection(connectionString);
                 conn.Open();
-                OleDbCommand cmd = CommandWithValues("SELECT * FROM QuoteClientDetails WHERE ClientCode = ?", conn, null, ClientCode());
+                OleDbCommand cmd = SearchPurchaseInvoice.CommandWithValues("SELECT * FROM QuoteClientDetails WHERE ClientCode = ?", conn, null, ClientCode());
                 OleDbDataReader dr = cmd.ExecuteReader();
                 dr.Read();
                 object[] client = { dr["BillClientName"].ToString(), dr["BillCompanyName"].ToString(), dr["BillAddress"].ToString(), dr["BillPhone"].ToString() };
@@ -152,15 +152,15 @@ namespace TaldeVio
                         left = Math.Round(left - paid, 2);
                         total += balance;
                         invoices = invoices == "" ? invoice : invoices + ", " + invoice;
-                        CommandWithValues("INSERT INTO ClientsReceiptInvoicePayment (ReceiptNo, InvoiceNo, PaymentOption, PaidAmount, BalanceAmount) VALUES (?, ?, ?, ?, ?)",
+                        SearchPurchaseInvoice.CommandWithValues("INSERT INTO ClientsReceiptInvoicePayment (ReceiptNo, InvoiceNo, PaymentOption, PaidAmount, BalanceAmount) VALUES (?, ?, ?, ?, ?)",
                             conn, trans, SNotextBox.Text, invoice, mode, paid, Math.Round(balance - paid, 2)).ExecuteNonQuery();
-                        CommandWithValues("UPDATE ClientsInvoiceInfo SET Paid = Paid + ?, Balance = ? WHERE ClientCode = ? AND SNo = ?",
+                        SearchPurchaseInvoice.CommandWithValues("UPDATE ClientsInvoiceInfo SET Paid = Paid + ?, Balance = ? WHERE ClientCode = ? AND SNo = ?",
                             conn, trans, paid, Math.Round(balance - paid, 2), ClientCode(), invoice).ExecuteNonQuery();
                     }
-                    CommandWithValues("INSERT INTO ClientsRecieptInfo (SNo, ClientCode, ClientName, Company, Address, Phone, RecieptDate, InvoiceNo, TotalPayment, Paid, PayWithoutInvoice, Comments, Status) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)",
+                    SearchPurchaseInvoice.CommandWithValues("INSERT INTO ClientsRecieptInfo (SNo, ClientCode, ClientName, Company, Address, Phone, RecieptDate, InvoiceNo, TotalPayment, Paid, PayWithoutInvoice, Comments, Status) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)",
                         conn, trans, SNotextBox.Text, ClientCode(), client[0], client[1], client[2], client[3], dateTimePicker.Value.ToString("yyyy-MM-dd"),
                         invoices, total, amount, left, CommentstextBox.Text.Trim()).ExecuteNonQuery();
-                    CommandWithValues("INSERT INTO PaymentDetails (SNo, PaymentOption, ChequeNo, ChequeDate, BankName, Branch, AccountNo, Amount) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+                    SearchPurchaseInvoice.CommandWithValues("INSERT INTO PaymentDetails (SNo, PaymentOption, ChequeNo, ChequeDate, BankName, Branch, AccountNo, Amount) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
                         conn, trans, SNotextBox.Text, mode, ChequeNotextBox.Text.Trim(), mode == "Cheque" ? (object)ChequeDateTimePicker.Value.ToString("yyyy-MM-dd") : DBNull.Value,
                         BankNametextBox.Text.Trim(), BranchtextBox.Text.Trim(), AccountNotextBox.Text.Trim(), amount).ExecuteNonQuery();
                     trans.Commit();
@@ -204,20 +204,6 @@ namespace TaldeVio
             {
                 MessageBox.Show(ex.Message);
             }
-        }
-
-        /// <summary>
-        /// A command with its "?" values bound in order (OleDb binds by position, not by name); used
-        /// by the receipt, deposit and vendor payment pages.
-        /// </summary>
-        internal static OleDbCommand CommandWithValues(string sql, OleDbConnection conn, OleDbTransaction trans, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, trans);
-            foreach (object value in values)
-            {
-                cmd.Parameters.AddWithValue("?", value);
-            }
-            return cmd;
         }
     }
 }

@@ -70,7 +70,7 @@ namespace TaldeVio
                 InvoicesdataGridView.Rows.Clear();
                 OleDbConnection conn = new OleDbConnection(connectionString);
                 conn.Open();
-                OleDbDataReader dr = NewReciept.CommandWithValues("SELECT SNo, ReferenceNum, Comments, TotalPayment, Balance FROM PurchaseInvoiceInfo WHERE VendorCode = ? AND Status <> 2 AND Balance > 0 ORDER BY SNo",
+                OleDbDataReader dr = SearchPurchaseInvoice.CommandWithValues("SELECT SNo, ReferenceNum, Comments, TotalPayment, Balance FROM PurchaseInvoiceInfo WHERE VendorCode = ? AND Status <> 2 AND Balance > 0 ORDER BY SNo",
                     conn, null, VendorCode()).ExecuteReader();
                 while (dr.Read())
                 {
@@ -131,7 +131,7 @@ namespace TaldeVio
                 string status = "False";
                 OleDbConnection conn = new OleDbConnection(connectionString);
                 conn.Open();
-                OleDbDataReader dr = NewReciept.CommandWithValues("SELECT * FROM VendorDetails WHERE VendorCode = ?", conn, null, VendorCode()).ExecuteReader();
+                OleDbDataReader dr = SearchPurchaseInvoice.CommandWithValues("SELECT * FROM VendorDetails WHERE VendorCode = ?", conn, null, VendorCode()).ExecuteReader();
                 dr.Read();
                 object[] vendor = { dr["Name"].ToString(), dr["Company"].ToString(), dr["Address"].ToString(), dr["Phone"].ToString() };
                 dr.Close();
@@ -158,20 +158,20 @@ namespace TaldeVio
                         left = Math.Round(left - paid, 2);
                         total += balance;
                         invoices = invoices == "" ? invoice : invoices + ", " + invoice;
-                        NewReciept.CommandWithValues("INSERT INTO VendorPaymentsInvoicePayment (ReceiptNo, InvoiceNo, PaymentOption, PaidAmount, BalanceAmount) VALUES (?, ?, ?, ?, ?)",
+                        SearchPurchaseInvoice.CommandWithValues("INSERT INTO VendorPaymentsInvoicePayment (ReceiptNo, InvoiceNo, PaymentOption, PaidAmount, BalanceAmount) VALUES (?, ?, ?, ?, ?)",
                             conn, trans, SNotextBox.Text, invoice, mode, paid, newbalance).ExecuteNonQuery();
-                        NewReciept.CommandWithValues("UPDATE PurchaseInvoiceInfo SET Balance = ? WHERE VendorCode = ? AND SNo = ?",
+                        SearchPurchaseInvoice.CommandWithValues("UPDATE PurchaseInvoiceInfo SET Balance = ? WHERE VendorCode = ? AND SNo = ?",
                             conn, trans, newbalance, VendorCode(), invoice).ExecuteNonQuery();
                         object[] payment = { row.Cells[2].Value.ToString(), row.Cells[3].Value.ToString(), MyFunctions.Conc_Val_Str(row.Cells[4].Value.ToString()),
                             newbalance, newbalance == 0 ? 1 : 0, invoice };
-                        if (NewReciept.CommandWithValues("UPDATE VendorPaymentInvoiceDetails SET ReferenceNum = ?, Comments = ?, Total = ?, Balance = ?, Status = ? WHERE InvoiceNo = ?",
+                        if (SearchPurchaseInvoice.CommandWithValues("UPDATE VendorPaymentInvoiceDetails SET ReferenceNum = ?, Comments = ?, Total = ?, Balance = ?, Status = ? WHERE InvoiceNo = ?",
                             conn, trans, payment).ExecuteNonQuery() == 0)
                         {
-                            NewReciept.CommandWithValues("INSERT INTO VendorPaymentInvoiceDetails (ReferenceNum, Comments, Total, Balance, Status, InvoiceNo) VALUES (?, ?, ?, ?, ?, ?)",
+                            SearchPurchaseInvoice.CommandWithValues("INSERT INTO VendorPaymentInvoiceDetails (ReferenceNum, Comments, Total, Balance, Status, InvoiceNo) VALUES (?, ?, ?, ?, ?, ?)",
                                 conn, trans, payment).ExecuteNonQuery();
                         }
                     }
-                    NewReciept.CommandWithValues("INSERT INTO VendorPaymentsInfo (SNo, VendorCode, Name, Company, Address, Phone, PaymentDate, InvoiceNo, TotalPayment, Paid, PayWithoutInvoice, " +
+                    SearchPurchaseInvoice.CommandWithValues("INSERT INTO VendorPaymentsInfo (SNo, VendorCode, Name, Company, Address, Phone, PaymentDate, InvoiceNo, TotalPayment, Paid, PayWithoutInvoice, " +
                         "PaymentOption, ChequeNo, ChequeDate, BankName, Branch, AccountNo, Comments, Status) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)",
                         conn, trans, SNotextBox.Text, VendorCode(), vendor[0], vendor[1], vendor[2], vendor[3], dateTimePicker.Value.ToString("yyyy-MM-dd"),
                         invoices, total, amount, left, mode, ChequeNotextBox.Text.Trim(),

@@ -57,7 +57,7 @@ namespace TaldeVio
             OleDbConnection conn = new OleDbConnection(new ConectionString().ConnString());
             conn.Open();
             DataSet ds = new DataSet();
-            new OleDbDataAdapter(NewReciept.CommandWithValues(sql, conn, null, RecieptNo)).Fill(ds);
+            new OleDbDataAdapter(SearchPurchaseInvoice.CommandWithValues(sql, conn, null, RecieptNo)).Fill(ds);
             conn.Close();
             return ds.Tables[0];
         }
@@ -169,12 +169,12 @@ namespace TaldeVio
                 OleDbTransaction trans = conn.BeginTransaction();
                 try
                 {
-                    NewReciept.CommandWithValues("UPDATE ClientsRecieptInfo SET CancelDate = ?, Status = 2 WHERE SNo = ?", conn, trans,
+                    SearchPurchaseInvoice.CommandWithValues("UPDATE ClientsRecieptInfo SET CancelDate = ?, Status = 2 WHERE SNo = ?", conn, trans,
                         DateTime.Now.ToString("yyyy-MM-dd"), RecieptNumber).ExecuteNonQuery();
                     foreach (DataGridViewRow row in RecieptdataGridView.Rows)
                     {
                         double paid = Convert.ToDouble(MyFunctions.Conc_Val_Str(row.Cells[2].Value.ToString()));
-                        NewReciept.CommandWithValues("UPDATE ClientsInvoiceInfo SET Paid = Paid - ?, Balance = Balance + ? WHERE ClientCode = ? AND SNo = ?",
+                        SearchPurchaseInvoice.CommandWithValues("UPDATE ClientsInvoiceInfo SET Paid = Paid - ?, Balance = Balance + ? WHERE ClientCode = ? AND SNo = ?",
                             conn, trans, paid, paid, ClientCode, row.Cells[0].Value.ToString()).ExecuteNonQuery();
                     }
                     trans.Commit();
