@@ -96,8 +96,7 @@ namespace TaldeVio.Forms.Search_Record
 
         /// <summary>
         /// Opens the selected document in its viewer, set to its number, as RecieptReport opens a
-        /// receipt (there inside Parent.Controls[0], the oldest page of the panel, which can lie
-        /// behind this one).
+        /// receipt.
         /// </summary>
         private void Displaydocbutton_Click(object sender, EventArgs e)
         {
@@ -114,12 +113,11 @@ namespace TaldeVio.Forms.Search_Record
                     case 4: widget = new SearchPurchaseDelivery { PDelOrdNumber = sno }; break;
                     default: widget = new SearchPurchaseInvoice { PInvoiceNumber = sno }; break;
                 }
-                // The viewer goes in this page's panel (Rightpanel) in front of the other pages: the
-                // viewer opens its own pages (item list, client details) in Parent.Controls[0],
-                // which is then the viewer itself.
+                // The viewer goes in this page's panel (Rightpanel), which puts it in front and first
+                // of the pages: the viewer opens its own pages (item list, client details) in
+                // Parent.Controls[0], which is then the viewer itself.
                 widget.TopLevel = false;
                 this.Parent.Controls.Add(widget);
-                widget.BringToFront();
                 widget.WindowState = FormWindowState.Maximized;
                 widget.Show();
             }
