@@ -178,14 +178,14 @@ INSERT INTO LoginOption (Status) VALUES (0);
 INSERT INTO PrintLayoutSales (sDateSale, sRegNoSale, sOrderNo, sDueDate, sCancelDate, sCancel,
   sSubTotal, sDiscount, sShipping, sSalesTax, sGrandTotal, sPaidAmount, sBalanceDue, sReceiverSign,
   sAuthorizedSign, sRptHeader, sRemarks, sSNoSale, sItemNameSale, sQuantitySale, sUnitPriceSale, sTotalSale)
-  VALUES ('Date', 'Reg. No.', 'Order No.', 'Due Date', 'Cancel Date', 'CANCELLED', 'Sub Total', 'Discount',
+  VALUES ('Date: ', 'Reg. No.: ', 'Order No.: ', 'Due Date: ', 'Cancel Date: ', 'CANCELLED', 'Sub Total', 'Discount',
   'Shipping', 'Sales Tax', 'Grand Total', 'Paid Amount', 'Balance Due', 'Receiver''s Signature',
   'Authorized Signature', 'To Add Title Click Here', 'Remarks', 'S.No.', 'Item Name', 'Quantity',
   'Unit Price', 'Total');
 INSERT INTO PrintLayoutPurchase (pDatePur, pRegNo, pOrderNo, pDueDate, pCancelDate, pCancel,
   pTotal, pDiscount, pShipping, pSalesTax, pGrandTotal, pPaidAmount, pBalanceDue, pReceiverSign,
   pAuthorizedSign, pRptHeader, pRemarks, pSNoPur, pItemNamePur, pQuantityPur, pUnitPricePur, pSubTotalPur)
-  VALUES ('Date', 'Reg. No.', 'Order No.', 'Due Date', 'Cancel Date', 'CANCELLED', 'Total', 'Discount',
+  VALUES ('Date: ', 'Reg. No.: ', 'Order No.: ', 'Due Date: ', 'Cancel Date: ', 'CANCELLED', 'Total', 'Discount',
   'Shipping', 'Sales Tax', 'Grand Total', 'Paid Amount', 'Balance Due', 'Receiver''s Signature',
   'Authorized Signature', 'To Add Title Click Here', 'Remarks', 'S.No.', 'Item Name', 'Quantity',
   'Unit Price', 'Sub Total');
