@@ -155,6 +155,7 @@ namespace TaldeVio
             
             pages.AddPage(page.objectNum);            //Add the page to the list of pages pages
             page.AddResource(font, content.objectNum);     //Assign the font to the page and its content
+            page.AddResource(fontI, content.objectNum);     //Assign the italic font to the page and its content
 
             tempTop = 10;
           
