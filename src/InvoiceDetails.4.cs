@@ -318,7 +318,10 @@ namespace TaldeVio
                                                     {
                                                         OleDbConnection cnn = new OleDbConnection(connectionString);
                                                         cnn.Open();
+                                                        OleDbTransaction trans1 = cnn.BeginTransaction();
 
+                                                        try
+                                                        {
                                                         // ProductsName and ProductQty hold the item names
                                                         // and quantities last saved for this invoice. Their
                                                         // quantities are taken away from QtySold before the
@@ -328,7 +331,7 @@ namespace TaldeVio
                                                         for (int i = 0; i < ProductsName.Count; i++)
                                                         {
                                                             string selectQueryitem = "SELECT QtySold FROM ItemDetails WHERE ItemName = ?";
-                                                            OleDbCommand itemcmd = new OleDbCommand(selectQueryitem, cnn);
+                                                            OleDbCommand itemcmd = new OleDbCommand(selectQueryitem, cnn, trans1);
                                                             itemcmd.Connection = cnn;
                                                             AddParameters(itemcmd, ProductsName[i].ToString());
                                                             OleDbDataReader itemdr = itemcmd.ExecuteReader();
@@ -349,22 +352,11 @@ namespace TaldeVio
                                                             string updateQueryQtySold = "UPDATE ItemDetails" +
                                                                                         " SET QtySold = ?" +
                                                                                         " WHERE ItemName = ?";
-                                                            OleDbCommand updateQueryQtySoldCmd = new OleDbCommand(updateQueryQtySold, cnn);
+                                                            OleDbCommand updateQueryQtySoldCmd = new OleDbCommand(updateQueryQtySold, cnn, trans1);
                                                             AddParameters(updateQueryQtySoldCmd, totalqty.ToString(), ProductsName[i].ToString());
                                                             updateQueryQtySoldCmd.ExecuteNonQuery();
                                                         }
 
-                                                        // Both lists are emptied here and refilled from the
-                                                        // grid only after the commit. That way the next save
-                                                        // reverses exactly the quantities that were saved
-                                                        // this time.
-                                                        ProductsName.Clear();
-                                                        ProductQty.Clear();
-
-                                                        OleDbTransaction trans1 = cnn.BeginTransaction();
-
-                                                        try
-                                                        {
                                                             // The header row is matched on ClientCode and on
                                                             // SNo, which is passed as a parameter. There are 20
                                                             // "?" markers before SNo, and the AddParameters call
@@ -463,16 +455,20 @@ namespace TaldeVio
                                                                     System.Data.DataTable dt1 = ds3.Tables[0];
 
                                                                     int itemrow = 0;
-                                                                    // Both branches give the row count plus one. For
-                                                                    // example, with 7 existing rows the new ItemCode is
-                                                                    // 8, and with none it is 1.
+                                                                    // Both branches give one more than the highest
+                                                                    // existing ItemCode. With no rows the new ItemCode
+                                                                    // is 1.
                                                                     if (dt1.Rows.Count.ToString() == "0")
                                                                     {
                                                                         itemrow = 1;
                                                                     }
                                                                     else
                                                                     {
-                                                                        itemrow = dt1.Rows.Count + 1;
+                                                                        foreach (DataRow coderow in dt1.Rows)
+                                                                        {
+                                                                            itemrow = Math.Max(itemrow, Convert.ToInt32(coderow["ItemCode"]));
+                                                                        }
+                                                                        itemrow = itemrow + 1;
                                                                     }
 
                                                                     // The current date is stored in the short date
@@ -523,6 +519,13 @@ namespace TaldeVio
                                                             trans1.Commit();
 
                                                             isinsert = "True";
+
+                                                            // Both lists are emptied and refilled from the grid
+                                                            // only after the commit. That way the next save
+                                                            // reverses exactly the quantities that were saved
+                                                            // this time.
+                                                            ProductsName.Clear();
+                                                            ProductQty.Clear();
 
                                                             // The grid quantities are stored raw, without going
                                                             // through Conc_Val_Str, so that the next save can
@@ -689,6 +692,10 @@ namespace TaldeVio
                     InvoiceDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                     InvoiceDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
                 }
+                else
+                {
+                    MessageBox.Show(n.Message);
+                }
             }
         }
 
@@ -752,12 +759,12 @@ namespace TaldeVio
                         AddParameters(updateQuery6cmd, SNotextBox.Text);
                         updateQuery6cmd.ExecuteNonQuery();
 
-                        // The quantities come from the grid as it is displayed now, not from the
-                        // saved line rows.
-                        for (int i = 0; i < this.InvoiceDataGridView.Rows.Count - 1; i++)
+                        // The quantities come from the item names and quantities last saved for
+                        // this invoice, not from the grid as it is displayed now.
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            string itemname = InvoiceDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            string qty = InvoiceDataGridView.Rows[i].Cells[2].Value.ToString();
+                            string itemname = ProductsName[i].ToString().Trim();
+                            string qty = ProductQty[i].ToString();
 
                             string selectQueryitem = "SELECT QtySold, QtyReturned FROM ItemDetails WHERE ItemName = ?";
                             OleDbCommand itemcmd = new OleDbCommand(selectQueryitem, cnn, trans1);

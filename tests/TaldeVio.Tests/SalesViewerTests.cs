@@ -188,8 +188,11 @@ namespace TaldeVio.Tests
             Assert.Equal(new[] { "6", "118.15" }, new[] { updated.NewValue1, updated.NewValue2 });
             Assert.Equal(2.0, Num("SELECT QtySold FROM ItemDetails WHERE ItemName = 'Gadget'"));
 
+            // A quantity changed but not saved: the cancel returns the saved 2.
+            Get<DataGridView>(page, "InvoiceDataGridView").Rows[1].Cells[2].Value = "9";
             Dialogs.Run(() => Get<Button>(page, "CancelDocbutton").PerformClick(), f => Dialogs.Click(f, "Yes", "OK"));
             Assert.Equal("Canceled", canceled.NewValue);
+            Assert.Equal(0.0, Num("SELECT QtySold FROM ItemDetails WHERE ItemName = 'Gadget'"));
             Assert.Equal(2L, Sql("SELECT Status FROM ClientsInvoiceInfo WHERE SNo = 6"));
             Assert.Equal(0L, Sql("SELECT Status FROM ClientsInvoiceInfo WHERE SNo = 7"));
         }
