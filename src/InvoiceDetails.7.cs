@@ -92,7 +92,7 @@ namespace TaldeVio
 
                 if (decCount == 1)
                 {
-                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                     {
                         e.Handled = false;
                     }
@@ -129,7 +129,7 @@ namespace TaldeVio
 
                 if (decCount == 1)
                 {
-                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                     {
                         e.Handled = false;
                     }
@@ -167,7 +167,7 @@ namespace TaldeVio
 
                 if (decCount == 1)
                 {
-                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                     {
                         e.Handled = false;
                     }
@@ -204,7 +204,7 @@ namespace TaldeVio
 
                  if (decCount == 1)
                  {
-                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                      {
                          e.Handled = false;
                      }
@@ -272,7 +272,7 @@ namespace TaldeVio
               
                 if (decCount == 1)
                 {
-                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                     {
                         e.Handled = false;
                     }
@@ -531,7 +531,7 @@ namespace TaldeVio
 
                 if (decCount == 1)
                 {
-                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)Keys.Delete))
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == (char)Keys.Tab) || (e.KeyChar == (char)127))
                     {
                         e.Handled = false;
                     }
