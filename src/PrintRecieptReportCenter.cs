@@ -236,11 +236,10 @@ namespace TaldeVio
             float AddressHeight1 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), m.Width).Height;
             float PrintPageWidth = m.Width;
 
-            // This estimates the wrapped height by scaling the measured height by the fraction of
-            // the margin width the text fills. Example: an address measured at 300 wide and 26
-            // high in a 600-wide margin gives 300 / 600 × 26 = 13.
+            // The footer address height is the measured height of the text wrapped to the margin
+            // width.
             float PageWidthRatio = AddressWidth / PrintPageWidth;
-            AddressHeight = PageWidthRatio * AddressHeight1;
+            AddressHeight = AddressHeight1;
 
             if (BankDetail != "")
             {
@@ -476,7 +475,7 @@ namespace TaldeVio
                             // This overwrites the footer address height computed at the top of the
                             // handler. With the same text and font the value is the same, so the
                             // footer reserve does not change.
-                            AddressHeight = PageWidthRatio2 * AddressHeight2;
+                            AddressHeight = AddressHeight2;
 
                             e.Graphics.DrawString(Address, new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF((float)m.Left, TopPoint, (float)e.MarginBounds.Width, AddressHeight), StrFormatNear);
 
@@ -734,6 +733,8 @@ namespace TaldeVio
                     {
                         TopPoint = e.MarginBounds.Top;
                         e.HasMorePages = true;
+                        connection.Close();
+                        connection.Dispose();
                         return;
                     }
                     // State advances only after the fit check. Moving it earlier would drop the
@@ -1008,9 +1009,8 @@ namespace TaldeVio
 
 
         /// <summary>
-        /// Only the basic format is rebuilt here. The counters are not reset, because PrintPage1
-        /// never reads State or FirstPage. PageNum still grows with each render, since it was reset
-        /// only once before the preview.
+        /// The basic format is rebuilt and PageNum is reset here, so each render starts at page 1.
+        /// State and FirstPage are not reset, because PrintPage1 never reads them.
         /// </summary>
         private static void PrintDoc_BeginPrint1(object sender, PrintEventArgs e)
         {
@@ -1020,6 +1020,7 @@ namespace TaldeVio
                 StrFormat.Alignment = StringAlignment.Near;
                 StrFormat.LineAlignment = StringAlignment.Center;
                 StrFormat.Trimming = StringTrimming.EllipsisCharacter;
+                PageNum = 0;
             }
             catch (Exception PrintCustInfoReportError1)
             {
@@ -1045,9 +1046,9 @@ namespace TaldeVio
             float AddrPageWidth = e.MarginBounds.Width;
 
             float AddrWidthRatio = AddressWidth1 / AddrPageWidth;
-            // This is the same width-ratio height estimate as in the invoice receipt. The footer
-            // address, bank details and rule below depend on it.
-            float AddressHeight = AddrWidthRatio * AddressHeight1;
+            // The measured height of the address wrapped to the margin width. The footer address,
+            // bank details and rule below depend on it.
+            float AddressHeight = AddressHeight1;
            
             try
             {
@@ -1228,7 +1229,7 @@ namespace TaldeVio
                         float PrintPageWidth2 = e.MarginBounds.Width;
 
                         float PageWidthRatio2 = AddressWidth11 / PrintPageWidth2;
-                        AddressHeight = PageWidthRatio2 * AddressHeight2;
+                        AddressHeight = AddressHeight2;
 
                         e.Graphics.DrawString(Address, new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF((float)m.Left, TopPoint, (float)e.MarginBounds.Width, AddressHeight), StrFormatNear);
 
@@ -1498,8 +1499,8 @@ namespace TaldeVio
 
 
                 DrawAnotherFooter(e, 1);
-                // This is always the last page. The footer numbering uses PageNum, which keeps
-                // growing across the preview and print passes.
+                // This is always the last page. The footer numbering uses PageNum, which
+                // BeginPrint1 resets before each pass.
                 e.HasMorePages = false;
 
 
