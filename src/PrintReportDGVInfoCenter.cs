@@ -696,10 +696,8 @@ namespace TaldeVio
                         if (SelectedColumns.Contains(GridCol.HeaderText))
                         {
                             HgtYCorr = 0;
-                            // A cell whose Value is null throws NullReferenceException here. That
-                            // exception is caught at the bottom, which shows "Data Values are not
-                            // Proper" and ends the page.
-                            SizeF GridCellSize = e.Graphics.MeasureString(GridRow.Cells[iRow].Value.ToString(), GridRow.Cells[iRow].InheritedStyle.Font, (int)ColumnWidths[icol]);
+                            // A cell whose Value is null is measured as empty text.
+                            SizeF GridCellSize = e.Graphics.MeasureString(Convert.ToString(GridRow.Cells[iRow].Value), GridRow.Cells[iRow].InheritedStyle.Font, (int)ColumnWidths[icol]);
                             HgtYCorr = (int)GridCellSize.Height + 10;
                             if (CellHeight < HgtYCorr)
                             {
@@ -1204,7 +1202,7 @@ namespace TaldeVio
                                 // Only text-box columns have their value drawn. Other column types
                                 // get an empty bordered cell.
                                 if (((Type)ColumnTypes[iCol]).Name == "DataGridViewTextBoxColumn")
-                                    e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF((int)ColumnLefts[iCol], yReportTitle, (int)ColumnWidths[iCol], CellHeight), StrFormat);
+                                    e.Graphics.DrawString(Convert.ToString(Cel.Value), Cel.InheritedStyle.Font, new SolidBrush(Cel.InheritedStyle.ForeColor), new RectangleF((int)ColumnLefts[iCol], yReportTitle, (int)ColumnWidths[iCol], CellHeight), StrFormat);
 
 
                                 e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)ColumnLefts[iCol], yReportTitle, (int)ColumnWidths[iCol], CellHeight));
