@@ -317,9 +317,9 @@ namespace TaldeVio
                         if (SelectedColumns.Contains(GridCol.HeaderText))
                         {
                             Count = 0;
-                            // Cell values are read with ToString, so a null value in a selected
-                            // column throws. The catch below then ends the page.
-                            Count = (int)e.Graphics.MeasureString(GridRow.Cells[count].Value.ToString(),
+                            // Cell values are read with Convert.ToString, so a null value in a
+                            // selected column is measured as empty text.
+                            Count = (int)e.Graphics.MeasureString(Convert.ToString(GridRow.Cells[count].Value),
                                 GridRow.Cells[count].InheritedStyle.Font, (int)ColumnWidths[j]).Height;
 
                             // The 27 minimum applies only when a measured height raises
@@ -340,8 +340,8 @@ namespace TaldeVio
                     // Breaks the page when this row plus 120 units of reserve would reach the
                     // bottom margin. The footer and page number are drawn, NewPage makes the next
                     // page repeat the column headers, and the function returns without printing
-                    // the row.
-                    if (top + CellHeight + 120 >= e.MarginBounds.Height + e.MarginBounds.Top)
+                    // the row. The first row of a page is always printed, so paging advances.
+                    if (!NewPage && top + CellHeight + 120 >= e.MarginBounds.Height + e.MarginBounds.Top)
                     {
                         DrawFooter(e, RowsPerPage);
                         NewPage = true;
@@ -781,7 +781,7 @@ namespace TaldeVio
                             // border.
                             if (((Type)ColumnTypes[Count]).Name == "DataGridViewTextBoxColumn")
                             {
-                                e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font,
+                                e.Graphics.DrawString(Convert.ToString(Cel.Value), Cel.InheritedStyle.Font,
                                    new SolidBrush(Cel.InheritedStyle.ForeColor),
                                    new RectangleF((int)ColumnLefts[Count], top,
                                    (int)ColumnWidths[Count], CellHeight), StrFormat);
