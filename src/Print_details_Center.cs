@@ -91,6 +91,7 @@ namespace TaldeVio
                 connectionString = constr.ConnString();
                 OleDbConnection Condb = new OleDbConnection(connectionString);
                 Condb.Open();
+                Condb.Dispose();
                 //Here get Print Layout Value from our call function
                 MyFunctions.Get_Print_Layout_Val("S");
                 //for getting these two twlve value
@@ -383,8 +384,8 @@ namespace TaldeVio
                             float CurrentCoulmnWidth3 = e.MarginBounds.Width;
                             float blnakMultiLines3 = LastCoulmnWidth3 / CurrentCoulmnWidth3;
                             HeighttoBeAdded = blnakMultiLines3 * stringHeight4;
-                            e.Graphics.DrawString(Address, new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(leftMargin, yPos, e.MarginBounds.Width, HeighttoBeAdded), StrFormatNear);
-                            yPos = yPos + HeighttoBeAdded + 3;
+                            e.Graphics.DrawString(Address, new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(leftMargin, yPos, e.MarginBounds.Width, stringHeight4), StrFormatNear);
+                            yPos = yPos + stringHeight4 + 3;
                         }
                     }
                     // Rule under the letterhead, spanning the full margin width.
@@ -483,6 +484,7 @@ namespace TaldeVio
                     string str = "";
                     foreach (FieldInfo fi in fiTitle)
                     {
+                        if (i < State) { i++; continue; }
                         // A null field value makes ToString throw. The catch then shows a message
                         // and the page stops.
                         str = fi.GetValue(objTitle).ToString();
@@ -517,6 +519,7 @@ namespace TaldeVio
                         if ((e.MarginBounds.Bottom - (footerYpos + yPos)) < footerHeight)
                         {
                             // Numbers the page before asking for another one.
+                            State = i + 1;
                             DrawAnotherFooter(e, 1);
                             e.HasMorePages = true;
                             return;
