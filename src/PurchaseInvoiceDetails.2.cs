@@ -144,7 +144,7 @@ namespace TaldeVio
                     {
                         // Setting this text raises StateTaxTextBox_TextChanged, which runs
                         // TotalPayments with shipping included. The branch below then writes
-                        // TotalPaymenttextBox again, without shipping.
+                        // TotalPaymenttextBox again, without shipping, until TotalPayments at the end.
                         StateTaxTextBox.Text = string.Format("{0:0.00}", myReader["StateSalesTaxPercent"]);
                         StateTaxTextBox.Enabled = true;
 
@@ -264,6 +264,8 @@ namespace TaldeVio
                     saleTaxInRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -438,6 +440,8 @@ namespace TaldeVio
                     saleTaxInRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -605,6 +609,8 @@ namespace TaldeVio
                     saleTaxInRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -680,9 +686,11 @@ namespace TaldeVio
 
                     DataGridValueUpdated_flag = false;
                 }
+                DataGridValueUpdated_flag = false;
             }
             catch (Exception)
-            {//Do Nothing - To Avoid the Error in 1st Time
+            {//Only clear the guard - To Avoid the Error in 1st Time
+                DataGridValueUpdated_flag = false;
             }
         }
 
