@@ -396,16 +396,19 @@ namespace TaldeVio
 													{
 														OleDbConnection myconnection = new OleDbConnection(connectionString);
 														myconnection.Open();
+														OleDbTransaction MyTransaction = myconnection.BeginTransaction();
+														try
+														{
 														// Undo the quantities recorded at the last load or
 														// save: each item in ProductsName has its ProductQty
-														// taken off QtySent. The rows are added back inside
-														// the transaction below. For example, QtySent 10
+														// taken off QtySent. The rows are added back later in
+														// the same transaction. For example, QtySent 10
 														// with a stored 4 becomes 6; a later save of 5 makes
 														// it 11.
 														for(int i = 0; i < ProductsName.Count; i++)
 														{
 															string query = "SELECT QtySent FROM ItemDetails WHERE ItemName = ?";
-															OleDbCommand cmd = new OleDbCommand(query, myconnection);
+															OleDbCommand cmd = new OleDbCommand(query, myconnection, MyTransaction);
 															cmd.Connection = myconnection;
 															cmd.Parameters.AddWithValue("@ItemName", ProductsName[i].ToString());
 															OleDbDataReader dreader = cmd.ExecuteReader();
@@ -419,19 +422,11 @@ namespace TaldeVio
 															dreader.Close();
 															ItemQtyVar = ItemQtyVar - Convert.ToDouble(ProductQty[i]);
 															string DecreaseQuery = "UPDATE ItemDetails SET QtySent = ? WHERE ItemName = ?";
-															OleDbCommand DecreaseQueryCMD = new OleDbCommand(DecreaseQuery, myconnection);
+															OleDbCommand DecreaseQueryCMD = new OleDbCommand(DecreaseQuery, myconnection, MyTransaction);
 															DecreaseQueryCMD.Parameters.AddWithValue("@QtySent", ItemQtyVar.ToString());
 															DecreaseQueryCMD.Parameters.AddWithValue("@ItemName", ProductsName[i].ToString());
 															DecreaseQueryCMD.ExecuteNonQuery();
 														}
-														// The lists are emptied here and refilled only after
-														// a commit. After a failed save they stay empty, and
-														// the next save subtracts nothing.
-														ProductsName.Clear();
-														ProductQty.Clear();
-														OleDbTransaction MyTransaction = myconnection.BeginTransaction();
-														try
-														{
 															string QuerytoUpdateOrderInfo = "UPDATE ClientsDeliveryOrderInfo SET Name = ?, Company = ?"
 																+ ", Address = ?, Phone = ?, DueDate = ?"
 																+ ", Comments = ?, BeforeDiscount = ?, DiscountPercent = ?"
@@ -442,7 +437,7 @@ namespace TaldeVio
 																+ " WHERE ClientCode = ? AND SNo = ?";
 															// The header update, item deletion, inserts and
 															// catalogue changes all share MyTransaction. Any
-															// OleDbException rolls all of them back together.
+															// exception rolls all of them back together.
 															OleDbCommand cmdtoUpdateOrderInfo = new OleDbCommand(QuerytoUpdateOrderInfo, myconnection, MyTransaction);
 															cmdtoUpdateOrderInfo.Parameters.AddWithValue("@Name", ClientNameVar);
 															cmdtoUpdateOrderInfo.Parameters.AddWithValue("@Company", CompanyNameVar);
@@ -588,8 +583,8 @@ namespace TaldeVio
 																}
 																drtoExtractQtyfromItemDet.Close();
 																// Add this row's quantity to the stock sent. This is
-																// the counterpart of the subtraction done before the
-																// transaction.
+																// the counterpart of the subtraction done at the start
+																// of the transaction.
 																ItemQtyVar = ItemQtyVar + Convert.ToDouble(QuantityVar);
 
 																string QuerytoIncreaseQty = "UPDATE ItemDetails SET QtySent = ? WHERE ItemName = ?";
@@ -601,6 +596,11 @@ namespace TaldeVio
 
 															MyTransaction.Commit();
 															MessageForProcess = "True";
+															// The lists are emptied and refilled only after a
+															// commit. After a failed save they keep the last
+															// saved quantities.
+															ProductsName.Clear();
+															ProductQty.Clear();
 
 															// Record exactly what was just saved, so the next
 															// update can reverse these quantities before it adds
@@ -614,7 +614,7 @@ namespace TaldeVio
 																ProductQty.Add(QuantityVar);
 															}
 														}
-														catch (OleDbException Exc)
+														catch (Exception Exc)
 														{
 															MyTransaction.Rollback();
 															MessageForProcess = "False";
@@ -737,6 +737,10 @@ namespace TaldeVio
 					}
 					DeliveryOrderDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
 					DeliveryOrderDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
+				}
+				else
+				{
+					MessageBox.Show(exc.Message);
 				}
 			}
 		}
