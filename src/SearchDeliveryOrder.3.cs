@@ -53,15 +53,12 @@ namespace TaldeVio
                         insertCommands.Parameters.AddWithValue("@MethodSNo", SNotextBox.Text);
                         insertCommands.ExecuteNonQuery();
 
-                        // The last grid row is left out, which matches the grid's blank new-entry
-                        // row. If that row is not present, the last real item is never returned to
-                        // stock.
-                        for (int i = 0; i < DeliveryOrderDataGridView.Rows.Count - 1; i++)
+                        // The quantities come from the item names and quantities last saved for
+                        // this delivery order, not from the grid as it is displayed now.
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            // Column 1 holds the item name and column 2 the quantity. A null cell
-                            // value throws here, and the exception is not an OleDbException.
-                            string itemName = DeliveryOrderDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            string Qty = DeliveryOrderDataGridView.Rows[i].Cells[2].Value.ToString();
+                            string itemName = ProductsName[i].ToString().Trim();
+                            string Qty = ProductQty[i].ToString();
                             Qty = MyFunctions.Conc_Val_Str(Qty);
 
 
@@ -83,6 +80,7 @@ namespace TaldeVio
                                 QtySent = Convert.ToDouble(QtySents);
                                 QtyReturned = Convert.ToDouble(QtyReturneds);
                             }
+                            myDataReader.Close();
                             // The cancelled quantity moves from sent to returned. For example,
                             // QtySent 10 and QtyReturned 2 with a row quantity of 3 become 7 and
                             // 5.
@@ -103,10 +101,9 @@ namespace TaldeVio
                         transaction.Commit();
                         status = "True";
                     }
-                    catch (OleDbException odbe)
+                    catch (Exception odbe)
                     {
-                        // Only OleDbException rolls back here. Any other exception goes to the
-                        // outer handler.
+                        // Any exception rolls back here.
                         transaction.Rollback();
                         status = "False";
                         MessageBox.Show(odbe.Message);
