@@ -35,7 +35,8 @@ namespace TaldeVio
                 string StartupPath = Application.StartupPath.ToString();
                 MyConnection2 =connectionString;
 
-                OleDbConnection MyConnection = new OleDbConnection(MyConnection2);
+                using (OleDbConnection MyConnection = new OleDbConnection(MyConnection2))
+                {
                 MyConnection.Open();
                 string Fetc = "SELECT SNo FROM ClientsInvoiceInfo";
                 OleDbCommand cmd = new OleDbCommand(Fetc, MyConnection);
@@ -69,6 +70,7 @@ namespace TaldeVio
                      PreviousImage = 0; PreviousPictureBox.Image = TaldeVio.Properties.Resources.prev_n;
                      PreviousPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
                 }
+                }
            }
             catch
             {
@@ -85,7 +87,8 @@ namespace TaldeVio
                 string MyConnection2, x;
                 string StartupPath = System.Windows.Forms.Application.StartupPath.ToString();
                 MyConnection2 =connectionString;
-                OleDbConnection MyConnection = new OleDbConnection(MyConnection2);
+                using (OleDbConnection MyConnection = new OleDbConnection(MyConnection2))
+                {
                 MyConnection.Open();
 
                 string Fetc = "SELECT SNo FROM ClientsInvoiceInfo";
@@ -123,6 +126,7 @@ namespace TaldeVio
                 {
                     NextImage = 0; NextPictureBox.Image = TaldeVio.Properties.Resources.next_n;
                     NextPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+                }
                 }
             }
             catch
