@@ -16,6 +16,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application oXL = null;
             try
             {
                 // Save mode asks for a path first and stops when the user cancels, leaving an
@@ -28,7 +29,7 @@ namespace TaldeVio
                 }
                 string excel_title_name = "INVOICE DETAIL";
 
-                Excel.Application oXL = default(Excel.Application);
+                oXL = default(Excel.Application);
                 Excel.Workbook oWB = default(Excel.Workbook);
                 Excel.Sheets oSheetsColl = default(Excel.Sheets);
                 Excel.Worksheet oSheet = default(Excel.Worksheet);
@@ -236,6 +237,20 @@ namespace TaldeVio
                 else
                 {
                     MessageBox.Show(exp.Message);
+                }
+            }
+            finally
+            {
+                if (oXL != null)
+                {
+                    try
+                    {
+                        oXL.DisplayAlerts = false;
+                        oXL.Quit();
+                    }
+                    catch { }
+                    oXL = null;
+                    GC.Collect();
                 }
             }
         }

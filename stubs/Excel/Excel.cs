@@ -21,6 +21,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         public bool Visible { get; set; }
         public bool UserControl { get; set; }
+        public bool DisplayAlerts { get; set; }
         public Workbooks Workbooks { get; } = new Workbooks();
 
         // The sheets of the workbook added last, which is Excel's active workbook.
