@@ -216,6 +216,7 @@ namespace TaldeVio
 
                                                         OleDbConnection myConnection = new OleDbConnection(this.connectionString);
                                                         myConnection.Open();
+                                                        OleDbTransaction myTransaction = myConnection.BeginTransaction();
 
                                                         #region productquantityAdjust
 
@@ -228,7 +229,7 @@ namespace TaldeVio
                                                         for (int i = 0; i < this.ProductsName.Count; i++)
                                                         {
                                                             string myselect = "SELECT QtyBought1 FROM ItemDetails WHERE ItemName = ?";
-                                                            OleDbCommand myCommmand = new OleDbCommand(myselect, myConnection);
+                                                            OleDbCommand myCommmand = new OleDbCommand(myselect, myConnection, myTransaction);
                                                             myCommmand.Connection = myConnection;
                                                             myCommmand.Parameters.AddWithValue("?", ProductsName[i].ToString());
                                                             OleDbDataReader myReader = myCommmand.ExecuteReader();
@@ -242,25 +243,19 @@ namespace TaldeVio
                                                             dbquantity = dbquantity - Convert.ToDouble(this.ProductQty[i]);
 
                                                             string strSqlInventory = "UPDATE ItemDetails SET QtyBought1 = ? WHERE ItemName = ?";
-                                                            OleDbCommand myCommmandInventory = new OleDbCommand(strSqlInventory, myConnection);
+                                                            OleDbCommand myCommmandInventory = new OleDbCommand(strSqlInventory, myConnection, myTransaction);
                                                             myCommmandInventory.Parameters.AddWithValue("?", dbquantity.ToString());
                                                             myCommmandInventory.Parameters.AddWithValue("?", ProductsName[i].ToString());
                                                             myCommmandInventory.ExecuteNonQuery();
                                                         }
-                                                        // The lists are cleared before the transaction
-                                                        // starts. They are filled again only after a commit,
-                                                        // from the grid rows.
-                                                        this.ProductsName.Clear();
-                                                        this.ProductQty.Clear();
+                                                        // The lists are cleared only after a commit and
+                                                        // filled again from the grid rows.
 
                                                         #endregion
-                                                        // The stock reversal above runs outside this
-                                                        // transaction and commits at once. If the
-                                                        // transaction below rolls back, the quantities stay
-                                                        // reduced, and the two lists have already been
-                                                        // cleared, so a later save does not subtract them
-                                                        // again.
-                                                        OleDbTransaction myTransaction = myConnection.BeginTransaction();
+                                                        // The stock reversal above runs inside this
+                                                        // transaction. If it rolls back, the quantities are
+                                                        // restored and the two lists are kept for the next
+                                                        // save.
 
                                                         try
                                                         {
@@ -362,14 +357,13 @@ namespace TaldeVio
                                                                     int itemcode = 0;
                                                                     // The new item code is one above the highest
                                                                     // existing code. For example, codes 1, 2 and 7 give
-                                                                    // 8. If the table is empty, MAX returns DBNull and
-                                                                    // Convert.ToInt32 turns it into 0, so the first code
-                                                                    // is 1.
+                                                                    // 8. If the table is empty, MAX returns DBNull,
+                                                                    // itemcode stays 0, and the first code is 1.
                                                                     string strSqlInventorycode3 = "SELECT MAX(ItemCode) AS RowID FROM ItemDetails";
                                                                     OleDbCommand myCommmandInventorycode3 = new OleDbCommand(strSqlInventorycode3, myConnection, myTransaction);
                                                                     myCommmandInventorycode3.Connection = myConnection;
                                                                     OleDbDataReader myReader22 = myCommmandInventorycode3.ExecuteReader();
-                                                                    if (myReader22.Read())
+                                                                    if (myReader22.Read() && myReader22["RowID"] != DBNull.Value)
                                                                     {
                                                                         itemcode = Convert.ToInt32(myReader22["RowID"]);
                                                                     }
@@ -416,6 +410,8 @@ namespace TaldeVio
 
                                                             myTransaction.Commit();
                                                             delFlag = "True";
+                                                            this.ProductsName.Clear();
+                                                            this.ProductQty.Clear();
 
                                                             // The saved rows are recorded for the next save's
                                                             // stock reversal. This happens only after a commit.
@@ -427,7 +423,7 @@ namespace TaldeVio
                                                                 this.ProductQty.Add(Unit1);
                                                             }
                                                         }
-                                                        catch (OleDbException dbexc)
+                                                        catch (Exception dbexc)
                                                         {
                                                             myTransaction.Rollback();
                                                             delFlag = "False";
@@ -562,6 +558,10 @@ namespace TaldeVio
                     this.PurDelOrderDataGridView.FirstDisplayedScrollingRowIndex = this.ItemNameBlankRowNo;
                     #endregion
                 }
+                else
+                {
+                    MessageBox.Show(exc.Message);
+                }
             }
         }
         /// <summary>
@@ -598,10 +598,10 @@ namespace TaldeVio
                         myCommand2.Parameters.AddWithValue("?", SNotextBox.Text);
                         myCommand2.ExecuteNonQuery();
 
-                        for (int i = 0; i < PurDelOrderDataGridView.Rows.Count - 1; i++)
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            string ItemName = PurDelOrderDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            string Unit = PurDelOrderDataGridView.Rows[i].Cells[2].Value.ToString();
+                            string ItemName = ProductsName[i].ToString().Trim();
+                            string Unit = ProductQty[i].ToString();
 
                             // A missing item is read as 0 for both columns, and the update then
                             // matches no row.
@@ -636,7 +636,7 @@ namespace TaldeVio
                         myTransaction.Commit();
                         delFlag = "True";
                     }
-                    catch (OleDbException dbexc)
+                    catch (Exception dbexc)
                     {
                         myTransaction.Rollback();
                         delFlag = "False";
