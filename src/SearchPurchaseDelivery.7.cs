@@ -17,6 +17,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application exlApp = null;
             try
             {
                 if (!send_mail)
@@ -33,7 +34,6 @@ namespace TaldeVio
 
 
                 ////Create new instance of Excel
-                Excel.Application exlApp = null;
                 Excel.Workbook exlWkb = null;
                 Excel.Sheets exlSht = null;
                 Excel.Worksheet exlWks = null;
@@ -278,6 +278,21 @@ namespace TaldeVio
                 else
                 {
                     MessageBox.Show(ex.Message);
+                }
+            }
+            finally
+            {
+                // Closes a hidden Excel instance that is still open when an error stops the export.
+                if (exlApp != null)
+                {
+                    try
+                    {
+                        exlApp.DisplayAlerts = false;
+                        exlApp.Quit();
+                    }
+                    catch
+                    {
+                    }
                 }
             }
         }
