@@ -227,16 +227,19 @@ namespace TaldeVio
                                                         //Opening Connection.
                                                         OleDbConnection con = new OleDbConnection(connectionString);
                                                         // Stock for the previously saved lines is taken back
-                                                        // out here, on the bare connection, before the
-                                                        // transaction starts. If the later transaction rolls
-                                                        // back, these subtractions stay in the database.
+                                                        // out here, inside the transaction, so a rollback
+                                                        // also undoes these subtractions.
                                                         con.Open();
 
+                                                        //Opening Transaction.
+                                                        OleDbTransaction trans = con.BeginTransaction();
+                                                        try
+                                                        {
                                                         //To Read Old Data From DB and Minus It From New Added Value.
                                                         for (int i1 = 0; i1 < ProductsName.Count; i1++)
                                                         {
                                                             string selectquery = "SELECT QtyBought2 FROM ItemDetails WHERE ItemName = ?";
-                                                            OleDbCommand cmd = CommandWithValues(selectquery, con, null, ProductsName[i1].ToString());
+                                                            OleDbCommand cmd = CommandWithValues(selectquery, con, trans, ProductsName[i1].ToString());
                                                             cmd.Connection = con;
                                                             OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -249,23 +252,15 @@ namespace TaldeVio
                                                                 string qty1 = MyFunctions.Conc_Val_Str(dr["QtyBought2"].ToString());
                                                                 a1 = Convert.ToDouble(qty1);
                                                             }
+                                                            dr.Close(); dr.Dispose();
                                                             a1 = a1 - Convert.ToDouble(ProductQty[i1]);
 
                                                             //Query To Update Values In DB.
                                                             string updatequery = "UPDATE ItemDetails SET QtyBought2 = ? WHERE ItemName = ?";
-                                                            OleDbCommand cmd1 = CommandWithValues(updatequery, con, null, a1.ToString(), ProductsName[i1].ToString());
+                                                            OleDbCommand cmd1 = CommandWithValues(updatequery, con, trans, a1.ToString(), ProductsName[i1].ToString());
                                                             cmd1.ExecuteNonQuery();
                                                         }
-                                                        // The lists are cleared here and refilled only after
-                                                        // a successful commit. A failed update therefore
-                                                        // leaves them empty, and the next update subtracts
-                                                        // nothing.
-                                                        ProductsName.Clear(); ProductQty.Clear();
 
-                                                        //Opening Transaction.
-                                                        OleDbTransaction trans = con.BeginTransaction();
-                                                        try
-                                                        {
                                                             //Updating Blank Value Also So It Can Let Us Insert Blank/New Value In Item Details.
                                                             string mainquery = "UPDATE PurchaseInvoiceInfo SET Name = ?, Company = ?, Address = ?, Phone = ?, BuyerDetails = ?, AddOtherAddress = ?, NewAddTitle = ?, NewAddDetails = ?, ReferenceNum = ?, DueDate = ?, Comments = ?, BeforeDiscount = ?, DiscountPercent = ?, Discount = ?, StateSalesTaxPercent = ?, StateSalesTax = ?, CountySalesTaxPercent = ?, CountySalesTax = ?, CitySalesTaxPercent = ?, CitySalesTax = ?, SalesTaxPercent = ?, SalesTax = ?, ShippingCharges = ?, TotalPayment = ?, Balance = ? WHERE VendorCode = ? AND SNo = ?";
                                                             OleDbCommand cmdmain = CommandWithValues(mainquery, con, trans,
@@ -354,9 +349,9 @@ namespace TaldeVio
                                                                     dommi.Connection = con;
                                                                     System.Data.OleDb.OleDbDataReader dro = dommi.ExecuteReader();
                                                                     // MAX over an empty table returns one row with a
-                                                                    // DBNull value, which Convert.ToInt32 cannot
-                                                                    // convert. That throws before rowi is set.
-                                                                    if (dro.Read())
+                                                                    // DBNull value; b0 then stays 0 and the first code
+                                                                    // is 1.
+                                                                    if (dro.Read() && dro["RowID"] != DBNull.Value)
                                                                     {
                                                                         b0 = Convert.ToInt32(dro["RowID"]);
                                                                     }
@@ -384,6 +379,7 @@ namespace TaldeVio
                                                                     string qty2 = MyFunctions.Conc_Val_Str (drqty["QtyBought2"].ToString());
                                                                     qtybought2 = Convert.ToDouble(qty2);
                                                                 }
+                                                                drqty.Close(); drqty.Dispose();
                                                                 // The new grid quantity is added on top of the stock
                                                                 // left after the old quantities were subtracted
                                                                 // above.
@@ -397,6 +393,7 @@ namespace TaldeVio
 
                                                             trans.Commit();
                                                             msgg = "True";
+                                                            ProductsName.Clear(); ProductQty.Clear();
 
                                                             // The current grid lines are recorded only after the
                                                             // commit. The next update then subtracts exactly
@@ -446,6 +443,12 @@ namespace TaldeVio
                                                             {
                                                                 MessageBox.Show(OexUp.Message);
                                                             }
+                                                        }
+                                                        catch (System.Exception)
+                                                        {
+                                                            if (msgg != "True") { trans.Rollback(); }
+                                                            con.Close(); con.Dispose();
+                                                            throw;
                                                         }
                                                         //Closing Connection.
                                                         con.Close(); con.Dispose();
@@ -551,6 +554,10 @@ namespace TaldeVio
                     PurInvDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                     PurInvDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
                 }
+                else
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -587,13 +594,13 @@ namespace TaldeVio
                         string reopenPD = "UPDATE PurchaseDeliveryInfo SET Status = 0, SelectionMethod = '0', MethodSNo = 0 WHERE VendorCode = ? AND SelectionMethod='Invoice' AND MethodSNo = ?";
                         CommandWithValues(reopenPD, con, trans, VendorCodeTextBox.Text, SNotextBox.Text).ExecuteNonQuery();
 
-                        // Each grid quantity is taken out of QtyBought2 and added to
+                        // Each saved quantity is taken out of QtyBought2 and added to
                         // PurQtyReturned. For example, bought 30 and returned 2 with a line of 5
                         // become 25 and 7.
-                        for (int i = 0; i < PurInvDataGridView.Rows.Count - 1; i++)
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            string pname = PurInvDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            string qty = PurInvDataGridView.Rows[i].Cells[2].Value.ToString();
+                            string pname = ProductsName[i].ToString().Trim();
+                            string qty = ProductQty[i].ToString();
 
                             string selectquery = "SELECT QtyBought2, PurQtyReturned FROM ItemDetails WHERE ItemName = ?";
                             OleDbCommand cmd = CommandWithValues(selectquery, con, trans, pname);
@@ -608,6 +615,7 @@ namespace TaldeVio
                                 string qty2 = MyFunctions.Conc_Val_Str(dr["PurQtyReturned"].ToString());
                                 b1 = Convert.ToDouble(qty2);
                             }
+                            dr.Close(); dr.Dispose();
                             a1 = a1 - Convert.ToDouble(qty);
                             b1 = b1 + Convert.ToDouble(qty);
 
@@ -624,6 +632,12 @@ namespace TaldeVio
                         trans.Rollback();
                         msgg = "False";
                         MessageBox.Show(OexDel.Message);
+                    }
+                    catch (System.Exception)
+                    {
+                        if (msgg != "True") { trans.Rollback(); }
+                        con.Close(); con.Dispose();
+                        throw;
                     }
                     
                     con.Close(); con.Dispose();
