@@ -75,8 +75,8 @@ namespace TaldeVio
                 Double SaleTaxPer = Convert.ToDouble(SaleTaxlabel.Text) / 100.0 * (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text));
                 SaleTaxRupeeTextBox.Text = string.Format("{0:0,0.00}", SaleTaxPer);
                 
-                // Only this recalculation adds shipping. The check-box handlers build their total
-                // from the net amount and tax alone.
+                // This recalculation adds shipping. The check-box handlers build their total
+                // from the net amount and tax alone, then call it.
                 Double TotalPayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + Convert.ToDouble(SaleTaxRupeeTextBox.Text) + Convert.ToDouble(ShipChargetextBox.Text);
                 TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", TotalPayment);
 
@@ -148,7 +148,7 @@ namespace TaldeVio
                         // Assigning Text raises StateTaxTextBox_TextChanged whenever the value
                         // differs, which recomputes everything through TotalPayments. The
                         // assignments below then overwrite the total without shipping or a new
-                        // balance.
+                        // balance, until TotalPayments at the end.
                         StateTaxTextBox.Text = String.Format("{0:0.00}", reader["StateSalesTaxPercent"]);
                         StateTaxTextBox.Enabled = true;
                         // Exactly one of three paths runs: all three boxes ticked, state plus
@@ -263,6 +263,8 @@ namespace TaldeVio
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalAmt);
 
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception erCC)
             {
@@ -315,7 +317,7 @@ namespace TaldeVio
                     if (reader.Read())
                     {
                         // Assigning Text raises CountyTaxTextBox_TextChanged whenever the value
-                        // differs. The block below then sets the total without shipping.
+                        // differs. The block below sets the total without shipping; TotalPayments at the end adds it.
                         CountyTaxTextBox.Text = String.Format("{0:0.00}", reader["CountySalesTaxPercent"]);
                         CountyTaxTextBox.Enabled = true;
                         // As in the state handler, only the all-three, county plus state, and
@@ -423,6 +425,8 @@ namespace TaldeVio
                     totalAmt = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + SaleTaxRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalAmt);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception erCC)
             {
@@ -475,7 +479,7 @@ namespace TaldeVio
                     if (reader.Read())
                     {
                         // Assigning Text raises CityTaxTextBox_TextChanged whenever the value
-                        // differs. The block below then sets the total without shipping.
+                        // differs. The block below sets the total without shipping; TotalPayments at the end adds it.
                         CityTaxTextBox.Text = String.Format("{0:0.00}", reader["CitySalesTaxPercent"]);
                         CityTaxTextBox.Enabled = true;
                         // As in the state handler, only the all-three, city plus county, and city
@@ -584,6 +588,8 @@ namespace TaldeVio
                     totalAmt = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + SaleTaxRupee;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalAmt);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception erCC)
             {
