@@ -407,6 +407,7 @@ namespace TaldeVio
                                                                     {
                                                                         flagItem = 0;
                                                                     }
+                                                                    reader1.Close();
                                                                     if (flagItem == 0)
                                                                     {
                                                                         string showItemQuery = "SELECT ItemCode FROM ItemDetails";
@@ -591,8 +592,8 @@ namespace TaldeVio
                 }
                 catch (Exception e2)
                 {
-                    // Only the messages tested below show anything. Any other exception is caught
-                    // and ignored.
+                    // The messages tested below show their own text. Any other exception shows its
+                    // message as is.
                     if (e2.Message == "Data type mismatch in criteria expression." || e2.Message == "Input string was not in a correct format.")
                     {
                         System.Windows.Forms.MessageBox.Show("Some entries are in invalid format.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -617,6 +618,10 @@ namespace TaldeVio
                         }
                         PurOrderDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                         PurOrderDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show(e2.Message);
                     }
                 }
         }
