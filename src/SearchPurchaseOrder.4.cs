@@ -385,6 +385,8 @@ namespace TaldeVio
                     TotalPT = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + (TotalRupee);
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", TotalPT);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -559,6 +561,8 @@ namespace TaldeVio
                     TotalPT = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + (TotalRupee);
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", TotalPT);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -732,6 +736,8 @@ namespace TaldeVio
                     TotalPT = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text)) + (TotalRupee);
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", TotalPT);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
