@@ -469,13 +469,13 @@ namespace TaldeVio
                                                                     // The new ItemCode is MAX(ItemCode) + 1. This
                                                                     // replaces the row-count value worked out above. On
                                                                     // an empty table MAX returns DBNull and
-                                                                    // Convert.ToInt32 turns it into 0, so the first code
+                                                                    // ItemCodeFrmItem stays 0, so the first code
                                                                     // is 1.
                                                                     string SQlStmt5 = "SELECT MAX(ItemCode) AS RowID FROM ItemDetails";
                                                                     OleDbCommand myCmd1 = new OleDbCommand(SQlStmt5, conn, objTrans);
                                                                     myCmd1.Connection = conn;
                                                                     OleDbDataReader reader1 = myCmd1.ExecuteReader();
-                                                                    if (reader1.Read())
+                                                                    if (reader1.Read() && reader1["RowID"] != DBNull.Value)
                                                                     {
                                                                         ItemCodeFrmItem = Convert.ToInt32(reader1["RowID"]);
                                                                     }
@@ -666,6 +666,10 @@ namespace TaldeVio
                     QuoteDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                     QuoteDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
 
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message);
                 }
 
 
