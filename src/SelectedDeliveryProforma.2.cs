@@ -14,7 +14,7 @@ namespace TaldeVio
 
         /// <summary>
         /// Prints the delivery order when the confirmation value is "1". Any exception is
-        /// swallowed, so a failure shows no message.
+        /// reported to the user in a message box.
         /// </summary>
         private void PrintingConfirmation_ValueUpdated(object sender, ValueUpdatedEventArgs e)
         {
@@ -165,8 +165,9 @@ namespace TaldeVio
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
@@ -317,6 +318,8 @@ namespace TaldeVio
                     TotalPayment = (Convert.ToDouble(this.BeforeDiscounttextBox.Text) - Convert.ToDouble(this.DiscounttextBox.Text)) + AnsTax;
                     this.TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", TotalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -430,6 +433,8 @@ namespace TaldeVio
                     TotalPayment = (Convert.ToDouble(this.BeforeDiscounttextBox.Text) - Convert.ToDouble(this.DiscounttextBox.Text)) + AnsTax;
                     this.TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", TotalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -544,6 +549,8 @@ namespace TaldeVio
                     TotalPayment = (Convert.ToDouble(this.BeforeDiscounttextBox.Text) - Convert.ToDouble(this.DiscounttextBox.Text)) + AnsTax;
                     this.TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", TotalPayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
