@@ -463,7 +463,7 @@ namespace TaldeVio
                                                                             OleDbCommand selectCommand = new OleDbCommand(rowCheck, myConnection, myTrans);
                                                                             selectCommand.Connection = myConnection;
                                                                             OleDbDataReader myReader = selectCommand.ExecuteReader();
-                                                                            if (myReader.Read())
+                                                                            if (myReader.Read() && myReader["RowID"] != DBNull.Value)
                                                                             {
                                                                                 RowID = Convert.ToInt32(myReader["RowID"]);
                                                                             }
@@ -644,7 +644,7 @@ namespace TaldeVio
             catch (Exception excep)
             {
                 // This catch handles conversion failures and null cells raised anywhere above,
-                // again by matching message text. Any other exception is dropped without a
+                // again by matching message text. Any other exception is shown with its own
                 // message.
                 if ((excep.Message == "Data type mismatch in criteria expression.") || (excep.Message == "Input string was not in a correct format."))
                 {
@@ -668,6 +668,10 @@ namespace TaldeVio
                     }
                     ProformaDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                     ProformaDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
+                }
+                else
+                {
+                    MessageBox.Show(excep.Message);
                 }
             }
         }

@@ -89,6 +89,8 @@ namespace TaldeVio.Tests
         public void Delivery_order_from_a_quote_takes_over_its_lines_and_marks_the_quote_as_taken()
         {
             Sql("UPDATE DocLastNum SET DeliveryDoc = 7");
+            // With no items yet, the order's items are added as codes 1 and 2.
+            Sql("DELETE FROM ItemDetails");
             Sql("INSERT INTO ClientsQuoteInfo(SNo, ClientCode, QuoteDate, DiscountPercent, TotalPayment) VALUES(3, 1, '2026-01-05 00:00:00', 10, 63.18)");
             Sql("INSERT INTO ClientsQuoteItemDetails(SNo, ClientCode, Details, Quantity, UnitPrice, Total) VALUES(3, 1, 'Widget', 2, 12.5, 25)");
             Sql("INSERT INTO ClientsQuoteItemDetails(SNo, ClientCode, Details, Quantity, UnitPrice, Total) VALUES(3, 1, 'Gadget', 1, 40, 40)");
@@ -102,6 +104,7 @@ namespace TaldeVio.Tests
             Assert.Equal(63.18, D(Sql("SELECT TotalPayment FROM ClientsDeliveryOrderInfo WHERE SNo = 8")), 2);
             Assert.Equal("Widget 2.0 12.5 25.0|Gadget 1.0 40.0 40.0", Sql("SELECT group_concat(Details || ' ' || Quantity || ' ' || UnitPrice || ' ' || Total, '|') FROM ClientsDeliveryOrderItemDetails WHERE SNo = 8"));
             Assert.Equal("1 Delivery 8", Sql("SELECT Status || ' ' || SelectionMethod || ' ' || MethodSNo FROM ClientsQuoteInfo WHERE SNo = 3"));
+            Assert.Equal("1 Widget,2 Gadget", Sql("SELECT group_concat(ItemCode || ' ' || ItemName) FROM ItemDetails"));
         }
 
         [Fact]
