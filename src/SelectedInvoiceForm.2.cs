@@ -337,6 +337,8 @@ namespace TaldeVio
                     totalpayment = System.Convert.ToDouble(BeforeDiscounttextBox.Text) - System.Convert.ToDouble(DiscounttextBox.Text) + TotTaxValue;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalpayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Err)
             {
@@ -462,6 +464,8 @@ namespace TaldeVio
                     totalpayment = System.Convert.ToDouble(BeforeDiscounttextBox.Text) - System.Convert.ToDouble(DiscounttextBox.Text) + TotTaxValue;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalpayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Err)
             {
@@ -586,6 +590,8 @@ namespace TaldeVio
                     totalpayment = System.Convert.ToDouble(BeforeDiscounttextBox.Text) - System.Convert.ToDouble(DiscounttextBox.Text) + TotTaxValue;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalpayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception Err)
             {
@@ -650,8 +656,8 @@ namespace TaldeVio
                 // Example: rates 6, 1.5 and 1 on a net of 900 give 8.5 / 100 * 900 = 76.50.
                 double TotTaxValue = System.Convert.ToDouble(SaleTaxlabel.Text) / 100 * (System.Convert.ToDouble(BeforeDiscounttextBox.Text) - System.Convert.ToDouble(DiscounttextBox.Text));
                 SaleTaxRupeeTextBox.Text = string.Format("{0:0,0.00}", TotTaxValue);
-                // Only this total adds the shipping charge. The check box handlers leave it out of
-                // TotalPaymenttextBox, so the shown total depends on which path ran last. The tax
+                // This total adds the shipping charge. The check box handlers leave it out of their
+                // own total and then call this. The tax
                 // part is parsed from its own formatted text, so it is rounded to two places
                 // before it is added.
                 double totalpayment = System.Convert.ToDouble(BeforeDiscounttextBox.Text) - System.Convert.ToDouble(DiscounttextBox.Text) + System.Convert.ToDouble(SaleTaxRupeeTextBox.Text) + System.Convert.ToDouble(ShipChargetextBox.Text);
