@@ -446,7 +446,7 @@ namespace TaldeVio
                                                                         //Getting txtItemDetails from database ItemDetails to check and updating ItemDetails database.
                                                                         string ItemSelectQuery1 = "SELECT ItemName FROM ItemDetails WHERE ItemName = ?";
                                                                         OleDbCommand ItemSelectCommand1 = CreateCommand(ItemSelectQuery1, mycon, myTransaction, txtItemDetails.Trim());
-                                                                        // This reader is not closed before the commands that
+                                                                        // This reader is closed before the commands that
                                                                         // follow on the same connection.
                                                                         OleDbDataReader ItemSelectReader1 = ItemSelectCommand1.ExecuteReader();
                                                                         ItemExists = 0;
@@ -458,6 +458,8 @@ namespace TaldeVio
                                                                         {
                                                                             ItemExists = 0;
                                                                         }
+                                                                        ItemSelectReader1.Close();
+                                                                        ItemSelectReader1.Dispose();
 
                                                                         if (ItemExists == 0)
                                                                         {
@@ -724,6 +726,10 @@ namespace TaldeVio
                     }
                     InvoiceDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
                     InvoiceDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
+                }
+                else
+                {
+                    MessageBox.Show(ex1.Message);
                 }
             }
 		}
