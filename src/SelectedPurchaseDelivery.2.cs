@@ -448,13 +448,11 @@ namespace TaldeVio
 																			OleDbCommand oleDbCommand = new OleDbCommand(commandText, Conn, oleDbTransaction);
 																			oleDbCommand.Connection = Conn;
 																			OleDbDataReader oleDbDataReader2 = oleDbCommand.ExecuteReader();
-																			if (oleDbDataReader2.Read())
+																			if (oleDbDataReader2.Read() && oleDbDataReader2["RowID"] != DBNull.Value)
 																			{
-																				// On an empty table MAX returns DBNull, and
-																				// Convert.ToInt32(DBNull) throws
-																				// InvalidCastException. That is not an
-																				// OleDbException, so it skips the inner rollback and
-																				// goes to the outer catch.
+																				// On an empty table MAX returns DBNull. That case
+																				// skips this read, leaves num8 at 0 and makes the
+																				// first code 1.
 																				num8 = Convert.ToInt32(oleDbDataReader2["RowID"]);
 																			}
 																			num7 = num8 + 1;
@@ -655,6 +653,10 @@ namespace TaldeVio
 					}
 					PurDeliveryDataGridView.Rows[ItemNameBlankRowNo].Selected = true;
 					PurDeliveryDataGridView.FirstDisplayedScrollingRowIndex = ItemNameBlankRowNo;
+				}
+				else
+				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
