@@ -87,8 +87,7 @@ namespace TaldeVio
 							totalTax = stateTax + countyTax + cityTax;
 							SaleTaxRupeeTextBox.Text = $"{totalTax:0,0.00}";
 							// This total is net amount plus tax and has no shipping charge.
-							// TotalPayments adds shipping, so the two totals can differ until the
-							// next recalculation.
+							// TotalPayments, called at the end of the handler, adds shipping.
 							totalPayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalTax;
 							TotalPaymenttextBox.Text = $"{totalPayment:0,0.00}";
 						}
@@ -154,6 +153,8 @@ namespace TaldeVio
 					totalPayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalTax;
 					TotalPaymenttextBox.Text = $"{totalPayment:0,0.00}";
 				}
+				// The branches above total without the shipping charge; TotalPayments adds it.
+				TotalPayments();
 			}
 			catch (Exception ex)
 			{
@@ -289,6 +290,8 @@ namespace TaldeVio
 					totalPayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalTax;
 					TotalPaymenttextBox.Text = $"{totalPayment:0,0.00}";
 				}
+				// The branches above total without the shipping charge; TotalPayments adds it.
+				TotalPayments();
 			}
 			catch (Exception ex)
 			{
@@ -422,6 +425,8 @@ namespace TaldeVio
 					totalPayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalTax;
 					TotalPaymenttextBox.Text = $"{totalPayment:0,0.00}";
 				}
+				// The branches above total without the shipping charge; TotalPayments adds it.
+				TotalPayments();
 			}
 			catch (Exception ex)
 			{
