@@ -524,7 +524,7 @@ namespace TaldeVio
 																			myAccessCommand7.Connection = myAccessConn;
 																			OleDbDataReader myAccessReader6 = myAccessCommand7.ExecuteReader();
 
-																			if (myAccessReader6.Read())
+																			if (myAccessReader6.Read() && myAccessReader6["RowID"] != DBNull.Value)
 																			{
 																				MaxIdNum = Convert.ToInt32( myAccessReader6["RowID"] );
 																			}
@@ -802,6 +802,10 @@ namespace TaldeVio
 					}
 					PurInvoiceDataGridView.Rows[ItemNameBlankRowNo].Selected=true;
 					PurInvoiceDataGridView.FirstDisplayedScrollingRowIndex=ItemNameBlankRowNo;
+				}
+				else
+				{
+					MessageBox.Show(myException.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
