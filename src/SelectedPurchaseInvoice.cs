@@ -176,6 +176,8 @@ namespace TaldeVio
                     Totalpayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + Totaltax1;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", Totalpayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -339,6 +341,8 @@ namespace TaldeVio
                     Totalpayment = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + Totaltax1;
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", Totalpayment);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -497,6 +501,8 @@ namespace TaldeVio
 
                 }
 
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (Exception ex)
             {
@@ -569,7 +575,7 @@ namespace TaldeVio
                 double before8 = Convert.ToDouble(SaleTaxlabel.Text) / 100 * (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text));
                 SaleTaxRupeeTextBox.Text = string.Format("{0:0,0.00}", before8);
 
-                // Unlike the check box handlers, this total adds the shipping charge. Example: 900
+                // Unlike the check box handlers' own totals, this adds the shipping charge. Example: 900
                 // after discount, 72 tax and 50 shipping give 1,022.00.
                 double before3 = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + Convert.ToDouble(SaleTaxRupeeTextBox.Text) + Convert.ToDouble(ShipChargetextBox.Text);
                 TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", before3);
