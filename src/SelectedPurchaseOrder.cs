@@ -182,6 +182,8 @@ namespace TaldeVio
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", z1);
 
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (System.Exception ab)
             {
@@ -348,6 +350,8 @@ namespace TaldeVio
                     TotalPaymenttextBox.Text = String.Format("{0:0,0.00}", z1);
 
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (System.Exception ab)
             {
@@ -512,6 +516,8 @@ namespace TaldeVio
 
                 }
 
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
             catch (System.Exception ab)
             {

@@ -67,6 +67,11 @@ namespace TaldeVio.Tests
             Line(grid, "Gadget", "3", "1250");
             Assert.Equal("3,770.00", Dialogs.Field<TextBox>(page, "BeforeDiscounttextBox").Text);
             Dialogs.Field<TextBox>(page, "ShipChargetextBox").Text = "10";
+            // Unticking and ticking a tax box again keeps the shipping charge in the total.
+            CheckBox state = Dialogs.Field<CheckBox>(page, "StatecheckBox");
+            Dialogs.OnClick(state);
+            Dialogs.OnClick(state);
+            Assert.Equal("4,081.60", Dialogs.Field<TextBox>(page, "TotalPaymenttextBox").Text);
             Dialogs.Run(() => Dialogs.Field<Button>(page, "OKbutton").PerformClick(), f => Dialogs.Click(f, "No"));
 
             Assert.True(page.IsDisposed);
