@@ -147,6 +147,8 @@ namespace TaldeVio
 					totale=( Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalRupee);
 					TotalPaymenttextBox.Text=string.Format("{0:0,0.00}",totale);
 				}
+				// The branches above total without the shipping charge; TotalPayments adds it.
+				TotalPayments();
 			}
 			catch(Exception ex)
 			{
@@ -278,6 +280,8 @@ namespace TaldeVio
                     totale = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalRupee);
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totale);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
 			}
 			catch(Exception ex)
 			{
@@ -402,6 +406,8 @@ namespace TaldeVio
                     totale = (Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + totalRupee);
                     TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totale);
                 }
+                // The branches above total without the shipping charge; TotalPayments adds it.
+                TotalPayments();
             }
 			catch(Exception ex)
 			{
