@@ -8,8 +8,8 @@ namespace TaldeVio
     {
         /// <summary>
         /// Saves the invoice as InvoiceDetails.Updatebutton_Click does: the same checks in the same
-        /// order, then the quantities booked at the last load or save are taken off QtySold, and the
-        /// header, the lines, new items and the new QtySold are written in one transaction.
+        /// order, then, in one transaction, the quantities booked at the last load or save are taken
+        /// off QtySold and the header, the lines, new items and the new QtySold are written.
         /// </summary>
         private void Updatebutton_Click(object sender, EventArgs e)
         {
@@ -122,17 +122,14 @@ namespace TaldeVio
 
                 OleDbConnection cnn = new OleDbConnection(connectionString);
                 cnn.Open();
-                for (int i = 0; i < ProductsName.Count; i++)
-                {
-                    AddQtySold(cnn, null, ProductsName[i].ToString(), -Convert.ToDouble(ProductQty[i]));
-                }
-                ProductsName.Clear();
-                ProductQty.Clear();
-
                 string isinsert = "";
                 OleDbTransaction trans1 = cnn.BeginTransaction();
                 try
                 {
+                    for (int i = 0; i < ProductsName.Count; i++)
+                    {
+                        AddQtySold(cnn, trans1, ProductsName[i].ToString(), -Convert.ToDouble(ProductQty[i]));
+                    }
                     OleDbCommand update = new OleDbCommand("UPDATE ClientsInvoiceInfo SET Name = ?, Company = ?, Address = ?, Phone = ?, DueDate = ?, Comments = ?"
                         + ", BeforeDiscount = ?, DiscountPercent = ?, Discount = ?, StateSalesTaxPercent = ?, StateSalesTax = ?"
                         + ", CountySalesTaxPercent = ?, CountySalesTax = ?, CitySalesTaxPercent = ?, CitySalesTax = ?, SalesTaxPercent = ?"
@@ -181,6 +178,8 @@ namespace TaldeVio
                     trans1.Commit();
                     isinsert = "True";
 
+                    ProductsName.Clear();
+                    ProductQty.Clear();
                     for (int i = 0; i < InvoiceDataGridView.Rows.Count - 1; i++)
                     {
                         ProductsName.Add(InvoiceDataGridView.Rows[i].Cells[1].Value.ToString().Trim());
@@ -224,13 +223,17 @@ namespace TaldeVio
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     SelectRow(ItemNameBlankRowNo);
                 }
+                else
+                {
+                    MessageBox.Show(n.Message);
+                }
             }
         }
 
         /// <summary>
         /// Cancels the invoice as InvoiceDetails.CancelDocbutton_Click does: Status 2 and today's
-        /// date, the quotes and delivery orders it took over open again, and each line's quantity
-        /// moves from QtySold to QtyReturned, all in one transaction.
+        /// date, the quotes and delivery orders it took over open again, and each saved line's
+        /// quantity moves from QtySold to QtyReturned, all in one transaction.
         /// </summary>
         private void CancelDocbutton_Click(object sender, EventArgs e)
         {
@@ -254,10 +257,10 @@ namespace TaldeVio
                             AddParameters(reopen, ClientCodeTextBox.Text, SNotextBox.Text);
                             reopen.ExecuteNonQuery();
                         }
-                        for (int i = 0; i < InvoiceDataGridView.Rows.Count - 1; i++)
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            string itemname = InvoiceDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            double qty = Convert.ToDouble(InvoiceDataGridView.Rows[i].Cells[2].Value.ToString());
+                            string itemname = ProductsName[i].ToString().Trim();
+                            double qty = Convert.ToDouble(ProductQty[i].ToString());
                             OleDbCommand itemcmd = new OleDbCommand("SELECT QtySold, QtyReturned FROM ItemDetails WHERE ItemName = ?", cnn, trans1);
                             AddParameters(itemcmd, itemname);
                             OleDbDataReader itemdr = itemcmd.ExecuteReader();
