@@ -522,10 +522,10 @@ namespace TaldeVio
                         SearchPurchaseInvoice.CommandWithValues("UPDATE PurchaseInvoiceInfo SET CancelDate = ?, Status = 2 WHERE VendorCode = ? AND SNo = ?", con, trans, DateTime.Now.Date.ToShortDateString(), VendorCodeTextBox.Text, SNotextBox.Text).ExecuteNonQuery();
                         SearchPurchaseInvoice.CommandWithValues("UPDATE PurchaseOrderInfo SET Status = 0, SelectionMethod = '0', MethodSNo = 0 WHERE VendorCode = ? AND SelectionMethod='Invoice' AND MethodSNo = ?", con, trans, VendorCodeTextBox.Text, SNotextBox.Text).ExecuteNonQuery();
                         SearchPurchaseInvoice.CommandWithValues("UPDATE PurchaseDeliveryInfo SET Status = 0, SelectionMethod = '0', MethodSNo = 0 WHERE VendorCode = ? AND SelectionMethod='Invoice' AND MethodSNo = ?", con, trans, VendorCodeTextBox.Text, SNotextBox.Text).ExecuteNonQuery();
-                        for (int i = 0; i < InvoiceDataGridView.Rows.Count - 1; i++)
+                        for (int i = 0; i < ProductsName.Count; i++)
                         {
-                            string pname = InvoiceDataGridView.Rows[i].Cells[1].Value.ToString().Trim();
-                            double qty = Convert.ToDouble(InvoiceDataGridView.Rows[i].Cells[2].Value.ToString());
+                            string pname = ProductsName[i].ToString().Trim();
+                            double qty = Convert.ToDouble(ProductQty[i].ToString());
                             OleDbDataReader dr = SearchPurchaseInvoice.CommandWithValues("SELECT QtyBought2, PurQtyReturned FROM ItemDetails WHERE ItemName = ?", con, trans, pname).ExecuteReader();
                             double a1 = 0, b1 = 0;
                             if (dr.Read())
