@@ -595,6 +595,10 @@ namespace TaldeVio
                     MessageBox.Show("'Item Name', 'Unit Price' and 'Quantity' can not be left blank!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     SelectRow(ItemNameBlankRowNo);
                 }
+                else
+                {
+                    MessageBox.Show(excep.Message);
+                }
             }
         }
     }
