@@ -215,67 +215,85 @@ namespace TaldeVio
                 }
             }
             object m = Missing.Value;
-            Excel.Application xl = new Excel.Application();
-            xl.Visible = false;
-            xl.UserControl = true;
-            set_english_culture();
-            Excel.Workbook wb = xl.Workbooks.Add(m);
-            Excel.Worksheet sheet = (Excel.Worksheet)xl.Worksheets["Sheet1"];
-            Excel.Range cell = (Excel.Range)sheet.Cells[1, 1];
-            cell.Font.Bold = true;
-            cell.Value2 = title;
-            int row = 3;
-            for (int c = 0; c < dgv.Columns.Count; c++)
+            Excel.Application xl = null;
+            try
             {
-                cell = (Excel.Range)sheet.Cells[row, c + 1];
+                xl = new Excel.Application();
+                xl.Visible = false;
+                xl.UserControl = true;
+                set_english_culture();
+                Excel.Workbook wb = xl.Workbooks.Add(m);
+                Excel.Worksheet sheet = (Excel.Worksheet)xl.Worksheets["Sheet1"];
+                Excel.Range cell = (Excel.Range)sheet.Cells[1, 1];
                 cell.Font.Bold = true;
-                cell.Value2 = dgv.Columns[c].HeaderText;
-            }
-            foreach (DataGridViewRow r in dgv.Rows)
-            {
-                if (!r.IsNewRow)
+                cell.Value2 = title;
+                int row = 3;
+                for (int c = 0; c < dgv.Columns.Count; c++)
                 {
-                    row++;
-                    for (int c = 0; c < dgv.Columns.Count; c++)
+                    cell = (Excel.Range)sheet.Cells[row, c + 1];
+                    cell.Font.Bold = true;
+                    cell.Value2 = dgv.Columns[c].HeaderText;
+                }
+                foreach (DataGridViewRow r in dgv.Rows)
+                {
+                    if (!r.IsNewRow)
                     {
-                        cell = (Excel.Range)sheet.Cells[row, c + 1];
-                        cell.Value2 = r.Cells[c].Value;
+                        row++;
+                        for (int c = 0; c < dgv.Columns.Count; c++)
+                        {
+                            cell = (Excel.Range)sheet.Cells[row, c + 1];
+                            cell.Value2 = r.Cells[c].Value;
+                        }
                     }
                 }
-            }
-            row++;
-            if (withTotal)
-            {
                 row++;
-                cell = (Excel.Range)sheet.Cells[row, totalColumn - 1];
-                cell.Font.Bold = true;
-                cell.Value2 = totalLabel + " :";
-                cell = (Excel.Range)sheet.Cells[row, totalColumn];
-                cell.Value2 = (currency + " " + totalValue).Trim();
+                if (withTotal)
+                {
+                    row++;
+                    cell = (Excel.Range)sheet.Cells[row, totalColumn - 1];
+                    cell.Font.Bold = true;
+                    cell.Value2 = totalLabel + " :";
+                    cell = (Excel.Range)sheet.Cells[row, totalColumn];
+                    cell.Value2 = (currency + " " + totalValue).Trim();
+                }
+                if (withAdvance)
+                {
+                    row++;
+                    cell = (Excel.Range)sheet.Cells[row, totalColumn - 1];
+                    cell.Font.Bold = true;
+                    cell.Value2 = advanceLabel + " :";
+                    cell = (Excel.Range)sheet.Cells[row, totalColumn];
+                    cell.Value2 = (currency + " " + advanceValue).Trim();
+                }
+                if (sendMail)
+                {
+                    Create_Mail_Excel_File_Name_Path(title);
+                    Remove_Temp_Attachment_File_If_Exist();
+                    wb.SaveAs(temp_mail_Path, m, m, m, m, m, Excel.XlSaveAsAccessMode.xlNoChange, m, m, m, m, m);
+                    xl.Quit();
+                    xl = null;
+                    new Project_ID_Card_Part1.Forms.LOG.Direct_Mail().ShowDialog();
+                    Remove_Temp_Attachment_File_If_Exist();
+                }
+                else
+                {
+                    wb.SaveAs(Excel_export_path, m, m, m, m, m, Excel.XlSaveAsAccessMode.xlNoChange, m, m, m, m, m);
+                    xl.Quit();
+                    xl = null;
+                    open_file_box();
+                }
             }
-            if (withAdvance)
+            finally
             {
-                row++;
-                cell = (Excel.Range)sheet.Cells[row, totalColumn - 1];
-                cell.Font.Bold = true;
-                cell.Value2 = advanceLabel + " :";
-                cell = (Excel.Range)sheet.Cells[row, totalColumn];
-                cell.Value2 = (currency + " " + advanceValue).Trim();
-            }
-            if (sendMail)
-            {
-                Create_Mail_Excel_File_Name_Path(title);
-                Remove_Temp_Attachment_File_If_Exist();
-                wb.SaveAs(temp_mail_Path, m, m, m, m, m, Excel.XlSaveAsAccessMode.xlNoChange, m, m, m, m, m);
-                xl.Quit();
-                new Project_ID_Card_Part1.Forms.LOG.Direct_Mail().ShowDialog();
-                Remove_Temp_Attachment_File_If_Exist();
-            }
-            else
-            {
-                wb.SaveAs(Excel_export_path, m, m, m, m, m, Excel.XlSaveAsAccessMode.xlNoChange, m, m, m, m, m);
-                xl.Quit();
-                open_file_box();
+                if (xl != null)
+                {
+                    try
+                    {
+                        xl.DisplayAlerts = false;
+                        xl.Quit();
+                    }
+                    catch { }
+                }
             }
         }
 

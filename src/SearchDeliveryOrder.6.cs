@@ -7,6 +7,7 @@ namespace TaldeVio
     {
         private void ExcelReport_PO(bool send_mail)
         {
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
                 // Asking for the export path comes first. An empty path means no file was chosen,
@@ -23,7 +24,6 @@ namespace TaldeVio
 
                 String Company_Name = "DELIVERY DETAIL";
                 //declaration part
-                Microsoft.Office.Interop.Excel.Application excelApp = null;
                 Microsoft.Office.Interop.Excel.Workbook oWB = null;
                 Microsoft.Office.Interop.Excel.Sheets oSheetsColl = null;
                 Microsoft.Office.Interop.Excel.Worksheet oSheet = null;
@@ -318,6 +318,20 @@ namespace TaldeVio
 
 
 
+            }
+            finally
+            {
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch { }
+                    excelApp = null;
+                    System.GC.Collect();
+                }
             }
 
         }

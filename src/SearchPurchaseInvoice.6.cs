@@ -332,6 +332,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application exlApp = null;
             try
             {
                 if (!send_mail)
@@ -344,7 +345,7 @@ namespace TaldeVio
                 }
                 string rpt_Title = "PURCHASE INVOICE DETAIL";
                 object Default = System.Reflection.Missing.Value;
-                Excel.Application exlApp = new Excel.Application();
+                exlApp = new Excel.Application();
                 exlApp.Visible = false;
                 exlApp.UserControl = true;
                 MyFunctions.set_english_culture();
@@ -416,6 +417,7 @@ namespace TaldeVio
                     MyFunctions.Remove_Temp_Attachment_File_If_Exist();
                     exlWkb.SaveAs(MyFunctions.temp_mail_Path, Excel.XlFileFormat.xlWorkbookNormal, Default, Default, Default, Default, Excel.XlSaveAsAccessMode.xlNoChange, Default, Default, Default, Default, Default);
                     exlApp.Quit();
+                    exlApp = null;
                     Project_ID_Card_Part1.Forms.LOG.Direct_Mail Direct_Mail = new Project_ID_Card_Part1.Forms.LOG.Direct_Mail();
                     Direct_Mail.ShowDialog();
                     MyFunctions.Remove_Temp_Attachment_File_If_Exist();
@@ -424,6 +426,7 @@ namespace TaldeVio
                 {
                     exlWkb.SaveAs(MyFunctions.Excel_export_path, Excel.XlFileFormat.xlWorkbookNormal, Default, Default, Default, Default, Excel.XlSaveAsAccessMode.xlNoChange, Default, Default, Default, Default, Default);
                     exlApp.Quit();
+                    exlApp = null;
                     MyFunctions.open_file_box();
                 }
             }
@@ -434,6 +437,18 @@ namespace TaldeVio
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (exlApp != null)
+                {
+                    try
+                    {
+                        exlApp.DisplayAlerts = false;
+                        exlApp.Quit();
+                    }
+                    catch { }
+                }
             }
         }
     }

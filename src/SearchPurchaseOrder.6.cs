@@ -17,6 +17,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application oXL = null;
             try
             {
                 if (!send_mail)
@@ -32,7 +33,6 @@ namespace TaldeVio
 
                 string fname = "PURCHASE ORDER DETAIL";
 
-                Excel.Application oXL = null;
                 Excel.Workbook oWB = null;
                 Excel.Sheets m_sheets = null;
 
@@ -208,6 +208,20 @@ namespace TaldeVio
                 else
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
+                }
+            }
+            finally
+            {
+                if (oXL != null)
+                {
+                    try
+                    {
+                        oXL.DisplayAlerts = false;
+                        oXL.Quit();
+                    }
+                    catch { }
+                    oXL = null;
+                    GC.Collect();
                 }
             }
         }

@@ -837,6 +837,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application oXL = null;
             try
             {
                 if (!send_mail)
@@ -853,7 +854,6 @@ namespace TaldeVio
 
                 string Subject = "QUOTE DETAIL";
 
-                Excel.Application oXL = null;
                 Excel.Workbook oWB = null;
                 Excel.Sheets oSheets = null;
                 Excel.Worksheet oSheet = null;
@@ -1077,6 +1077,20 @@ namespace TaldeVio
                 else
                 {
                     MessageBox.Show(er.Message);
+                }
+            }
+            finally
+            {
+                if (oXL != null)
+                {
+                    try
+                    {
+                        oXL.DisplayAlerts = false;
+                        oXL.Quit();
+                    }
+                    catch { }
+                    oXL = null;
+                    GC.Collect();
                 }
             }
         }

@@ -145,6 +145,7 @@ namespace TaldeVio
         /// </summary>
         private void ExcelReport_PO(bool send_mail)
         {
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
                 if (!send_mail)
@@ -157,7 +158,7 @@ namespace TaldeVio
                 }
                 String Company_Name = "DELIVERY DETAIL";
                 object oMissing = System.Reflection.Missing.Value;
-                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 excelApp.Visible = false;
                 excelApp.UserControl = true;
                 MyFunctions.set_english_culture();
@@ -228,6 +229,7 @@ namespace TaldeVio
                     oWB.SaveAs(MyFunctions.temp_mail_Path, oMissing, oMissing, oMissing, oMissing, oMissing,
                         Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, oMissing, oMissing, oMissing, oMissing, oMissing);
                     excelApp.Quit();
+                    excelApp = null;
                     Project_ID_Card_Part1.Forms.LOG.Direct_Mail Email_Form = new Project_ID_Card_Part1.Forms.LOG.Direct_Mail();
                     Email_Form.ShowDialog();
                     MyFunctions.Remove_Temp_Attachment_File_If_Exist();
@@ -237,12 +239,25 @@ namespace TaldeVio
                     oWB.SaveAs(MyFunctions.Excel_export_path, oMissing, oMissing, oMissing, oMissing, oMissing,
                         Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, oMissing, oMissing, oMissing, oMissing, oMissing);
                     excelApp.Quit();
+                    excelApp = null;
                     MyFunctions.open_file_box();
                 }
             }
             catch (Exception es)
             {
                 MessageBox.Show(es.Message);
+            }
+            finally
+            {
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch { }
+                }
             }
         }
     }

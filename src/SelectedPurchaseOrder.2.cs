@@ -655,6 +655,7 @@ namespace TaldeVio
         /// </summary>
         void ExcelReport_PO(bool send_mail)
         {
+            Excel.Application excelApp = null;
             try
             {
                 // Only a plain export asks for a path. An empty path ends the export before Excel
@@ -667,7 +668,6 @@ namespace TaldeVio
                 }
                 // Create an Excel object
                 string mySheetName = "PURCHASE ORDER DETAIL";
-                Excel.Application excelApp = null;
                 Excel.Workbook wb = null;
                 Excel.Sheets wsXLS = null;
                 Excel.Worksheet ws = null;
@@ -892,6 +892,20 @@ namespace TaldeVio
                 else
                 {
                     MessageBox.Show(es.Message);
+                }
+            }
+            finally
+            {
+                if (excelApp != null)
+                {
+                    try
+                    {
+                        excelApp.DisplayAlerts = false;
+                        excelApp.Quit();
+                    }
+                    catch { }
+                    excelApp = null;
+                    GC.Collect();
                 }
             }
         }
