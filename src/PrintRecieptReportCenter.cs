@@ -232,13 +232,10 @@ namespace TaldeVio
             // takes a line, so the reserve is never zero.
             Ht2 = e.Graphics.MeasureString("Amount (In Words):  " + AmountinWords, new Font("Verdana", 9, FontStyle.Regular), m.Width).Height + 20;
 
-            float AddressWidth = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), m.Width).Width;
             float AddressHeight1 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), m.Width).Height;
-            float PrintPageWidth = m.Width;
 
             // The footer address height is the measured height of the text wrapped to the margin
             // width.
-            float PageWidthRatio = AddressWidth / PrintPageWidth;
             AddressHeight = AddressHeight1;
 
             if (BankDetail != "")
@@ -467,11 +464,8 @@ namespace TaldeVio
                     {
                         if (Address != "")
                         {
-                            float AddressWidth1 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Width;
                             float AddressHeight2 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Height;
-                            float PrintPageWidth2 = e.MarginBounds.Width;
 
-                            float PageWidthRatio2 = AddressWidth1 / PrintPageWidth2;
                             // This overwrites the footer address height computed at the top of the
                             // handler. With the same text and font the value is the same, so the
                             // footer reserve does not change.
@@ -1041,11 +1035,8 @@ namespace TaldeVio
         {
 
             Rectangle m = e.MarginBounds;
-            float AddressWidth1 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Width;
             float AddressHeight1 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Height;
-            float AddrPageWidth = e.MarginBounds.Width;
 
-            float AddrWidthRatio = AddressWidth1 / AddrPageWidth;
             // The measured height of the address wrapped to the margin width. The footer address,
             // bank details and rule below depend on it.
             float AddressHeight = AddressHeight1;
@@ -1224,11 +1215,7 @@ namespace TaldeVio
                 {
                     if (Address != "")
                     {
-                        float AddressWidth11 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Width;
                         float AddressHeight2 = e.Graphics.MeasureString(Address, new Font("Verdana", 8, FontStyle.Bold), e.MarginBounds.Width).Height;
-                        float PrintPageWidth2 = e.MarginBounds.Width;
-
-                        float PageWidthRatio2 = AddressWidth11 / PrintPageWidth2;
                         AddressHeight = AddressHeight2;
 
                         e.Graphics.DrawString(Address, new Font("Verdana", 8, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF((float)m.Left, TopPoint, (float)e.MarginBounds.Width, AddressHeight), StrFormatNear);
