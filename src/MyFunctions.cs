@@ -285,16 +285,27 @@ namespace TaldeVio
             }
             finally
             {
-                if (xl != null)
-                {
-                    try
-                    {
-                        xl.DisplayAlerts = false;
-                        xl.Quit();
-                    }
-                    catch { }
-                }
+                Quit_Excel_Left_Open(xl);
             }
+        }
+
+        /// <summary>
+        /// Quits an Excel that an error left open during an export; an error while quitting is
+        /// ignored. The collection releases the COM objects that held it.
+        /// </summary>
+        public static void Quit_Excel_Left_Open(Excel.Application xl)
+        {
+            if (xl == null)
+            {
+                return;
+            }
+            try
+            {
+                xl.DisplayAlerts = false;
+                xl.Quit();
+            }
+            catch { }
+            GC.Collect();
         }
 
         /// <summary>Prints a report grid with the letterhead, a date range and two totals.</summary>

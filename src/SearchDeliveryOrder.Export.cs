@@ -321,17 +321,7 @@ namespace TaldeVio
             }
             finally
             {
-                if (excelApp != null)
-                {
-                    try
-                    {
-                        excelApp.DisplayAlerts = false;
-                        excelApp.Quit();
-                    }
-                    catch { }
-                    excelApp = null;
-                    System.GC.Collect();
-                }
+                MyFunctions.Quit_Excel_Left_Open(excelApp);
             }
 
         }

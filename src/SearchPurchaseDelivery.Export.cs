@@ -282,18 +282,7 @@ namespace TaldeVio
             }
             finally
             {
-                // Closes a hidden Excel instance that is still open when an error stops the export.
-                if (exlApp != null)
-                {
-                    try
-                    {
-                        exlApp.DisplayAlerts = false;
-                        exlApp.Quit();
-                    }
-                    catch
-                    {
-                    }
-                }
+                MyFunctions.Quit_Excel_Left_Open(exlApp);
             }
         }
 

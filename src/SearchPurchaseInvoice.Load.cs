@@ -440,15 +440,7 @@ namespace TaldeVio
             }
             finally
             {
-                if (exlApp != null)
-                {
-                    try
-                    {
-                        exlApp.DisplayAlerts = false;
-                        exlApp.Quit();
-                    }
-                    catch { }
-                }
+                MyFunctions.Quit_Excel_Left_Open(exlApp);
             }
         }
     }

@@ -1081,17 +1081,7 @@ namespace TaldeVio
             }
             finally
             {
-                if (oXL != null)
-                {
-                    try
-                    {
-                        oXL.DisplayAlerts = false;
-                        oXL.Quit();
-                    }
-                    catch { }
-                    oXL = null;
-                    GC.Collect();
-                }
+                MyFunctions.Quit_Excel_Left_Open(oXL);
             }
         }
 

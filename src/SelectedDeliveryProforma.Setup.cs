@@ -249,15 +249,7 @@ namespace TaldeVio
             }
             finally
             {
-                if (excelApp != null)
-                {
-                    try
-                    {
-                        excelApp.DisplayAlerts = false;
-                        excelApp.Quit();
-                    }
-                    catch { }
-                }
+                MyFunctions.Quit_Excel_Left_Open(excelApp);
             }
         }
     }

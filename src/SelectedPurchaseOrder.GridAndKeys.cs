@@ -896,17 +896,7 @@ namespace TaldeVio
             }
             finally
             {
-                if (excelApp != null)
-                {
-                    try
-                    {
-                        excelApp.DisplayAlerts = false;
-                        excelApp.Quit();
-                    }
-                    catch { }
-                    excelApp = null;
-                    GC.Collect();
-                }
+                MyFunctions.Quit_Excel_Left_Open(excelApp);
             }
         }
 
