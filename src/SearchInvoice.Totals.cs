@@ -158,8 +158,8 @@ namespace TaldeVio
                             SaleTaxRupee = statetaxrupee + countytaxrupee + cityyaxrupee;
                             SaleTaxRupeeTextBox.Text = string.Format("{0:0,0.00}", SaleTaxRupee);
                             totalrupee = Convert.ToDouble(BeforeDiscounttextBox.Text) - Convert.ToDouble(DiscounttextBox.Text) + SaleTaxRupee;
-                            // This total leaves out shipping and does not update the balance, so
-                            // those boxes keep values from the last TotalPayments run.
+                            // This total leaves out shipping; TotalPayments at the end adds it and
+                            // updates the balance.
                             TotalPaymenttextBox.Text = string.Format("{0:0,0.00}", totalrupee);
                         }
                         else

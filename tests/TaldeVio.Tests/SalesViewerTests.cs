@@ -117,6 +117,12 @@ namespace TaldeVio.Tests
             Get<DataGridView>(page, "InvoiceDataGridView").Rows[0].Cells[2].Value = "5";
             Assert.Equal("103.71", Get<TextBox>(page, "TotalPaymenttextBox").Text);
             Assert.Equal("83.71", Get<TextBox>(page, "BalancetextBox").Text);
+            // Unticking and ticking a tax box again keeps the shipping charge in total and balance.
+            CheckBox county = Get<CheckBox>(page, "CountycheckBox");
+            Dialogs.OnClick(county);
+            Dialogs.OnClick(county);
+            Assert.Equal("103.71", Get<TextBox>(page, "TotalPaymenttextBox").Text);
+            Assert.Equal("83.71", Get<TextBox>(page, "BalancetextBox").Text);
 
             for (int i = 0; i < 2; i++)
             {
